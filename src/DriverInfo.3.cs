@@ -11,7 +11,6 @@ namespace Client.Driver
     public partial class DriverInfo : Form
     {
         #region 변수 및 속성 설정
-        private System.ComponentModel.IContainer components = null;
 
         public string mArea = "";
         public string mCity = "";

@@ -7,8 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Client.Driver.Common;
-using CS_Driver_Biz;
-using CS_AdminDB_Biz;
 
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
@@ -34,7 +32,7 @@ namespace Client.Driver
 			// this form.
 			sbParam.AppendFormat("{0}{1}{2}{3}{4}", "driverId", ",string,", pDriverId, "", "|");
 			
-			CS_Driver_Biz.CS_Driver_Biz biz = new CS_Driver_Biz.CS_Driver_Biz();
+			CS_Driver_Biz biz = new CS_Driver_Biz();
 
             
             DataSet ds = biz.Driver_NTx_DataSet("sp_drv_getDriver", Common.clsComn.GetDbName(mArea), sbParam.ToString(), 82, mUserInfo.mBranchID, mUserInfo.mUserID);
@@ -429,7 +427,7 @@ namespace Client.Driver
                 {
                     if (resultCode == "27902")
                     {
-                        CS_Driver_Biz.CS_Driver_Biz biz = new CS_Driver_Biz.CS_Driver_Biz();
+                        CS_Driver_Biz biz = new CS_Driver_Biz();
                         StringBuilder sbParam = new StringBuilder("");
 
                         sbParam.AppendFormat("{0}{1}{2}{3}{4}", "driverId", ",string,", mDriverId, "", "|");
@@ -466,7 +464,7 @@ namespace Client.Driver
                 }
                 else
                 {
-                    CS_Driver_Biz.CS_Driver_Biz biz = new CS_Driver_Biz.CS_Driver_Biz();
+                    CS_Driver_Biz biz = new CS_Driver_Biz();
                     StringBuilder sbParam = new StringBuilder("");
 
                     sbParam.AppendFormat("{0}{1}{2}{3}{4}", "driverId", ",string,", mDriverId, "", "|");
@@ -626,7 +624,7 @@ namespace Client.Driver
 					else if(mDriverData10 != null)					    mDriverData10.mdir = fi.ToString();
 					else											    mDriverData4.mdir = fi.ToString();
 
-					CS_Driver_Biz.CS_Driver_Biz biz = new CS_Driver_Biz.CS_Driver_Biz();
+					CS_Driver_Biz biz = new CS_Driver_Biz();
 					StringBuilder sbParam = new StringBuilder("");
 
 					sbParam.AppendFormat("{0}{1}{2}{3}{4}","driverId",",string,",mDriverId,"","|");

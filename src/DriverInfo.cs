@@ -6,13 +6,8 @@ using System.Windows.Forms;
 
 using Excel = Microsoft.Office.Interop.Excel;
 
-using Client.Driver.Common.clsInfo;
-using Client.Driver.Common.clsEnum;
-using Client.Driver.Common.clsProc;
-using Client.Driver.Common.clsCommon;
-using Client.Driver.Common.clsError;
+using static Client.Driver.Common.clsInfo;
 
-using Driver.Proxy.DriverService;
 #endregion
 
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Text;
 using System.Data;
 using System.Data.OleDb;
-using Client.Driver.Common.clsInfo;
+using static Client.Driver.Common.clsInfo;
 using Client.Driver.Common;
 
 

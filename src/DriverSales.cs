@@ -10,7 +10,7 @@ using System.Drawing;
 using Client.MngComn.Common;
 
 using Client.Driver.Common;
-using Client.Driver.Common.clsInfo;
+using static Client.Driver.Common.clsInfo;
 using PulseButton;
 
 

@@ -1,0 +1,43 @@
+// The host program's part, nothing more: signs in as the user named on the command line (default
+// "admin") by asking the server, puts DriverMain in a window, calls InitMng and BindSearch, and
+// InitMngDriver when a driver id follows the user id.
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Client.Driver;
+using Client.Driver.Common;
+
+public static class Program
+{
+    [STAThread]
+    static void Main(string[] args)
+    {
+        Application.EnableVisualStyles();
+        DriverMain main = Start(args.Length > 0 ? args[0] : "admin");
+        Form form = new Form { Text = "기사관리", Size = new System.Drawing.Size(1280, 800) };
+        main.Dock = DockStyle.Fill;
+        form.Controls.Add(main);
+        main.InitMng();
+        main.BindSearch();
+        if (args.Length > 1)
+            form.Shown += (s, e) => main.InitMngDriver(main.mUserInfo.mArea, main.mUserInfo.mHeadID, main.mUserInfo.mBranchID, args[1], "", "");
+        form.FormClosed += (s, e) => main.initClose();
+        Application.Run(form);
+    }
+
+    /// <summary>Signs in as userId: fills the user and the shared region that DriverMain is handed.</summary>
+    public static DriverMain Start(string userId)
+    {
+        DataTable user = new CS_Driver_Biz().Driver_NTx_DataSet("sp_cmm_selectUserInfo", "INT_Main", "userId,string," + userId + "|", 0, "", userId).Tables[0];
+        if (user.Rows.Count == 0)
+            throw new ArgumentException("unknown user: " + userId);
+        clsInfo.UserInfo info = new clsInfo.UserInfo();
+        foreach (DataColumn column in user.Columns)
+            typeof(clsInfo.UserInfo).GetField(column.ColumnName).SetValue(info, user.Rows[0][column].ToString());
+        return new DriverMain
+        {
+            mUserInfo = info,
+            mShareInfo = new clsInfo.ShareInfo { mArea = info.mArea, mCity = info.mCity, mHeadID = info.mHeadID, mBranchID = info.mBranchID },
+        };
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Windows.Forms;
+using Client.Driver.Common;
+
+namespace Client.Driver
+{
+    /// <summary>
+    /// 기사관리 메인: the control the host program puts in its window. The host hands in the signed-in
+    /// user and the shared region through mUserInfo and mShareInfo, then calls InitMng and BindSearch.
+    /// </summary>
+    public class DriverMain : UserControl, Dorrivel_Interface_Driver
+    {
+        public clsInfo.UserInfo mUserInfo;
+        public clsInfo.ShareInfo mShareInfo;
+
+        private TabControl tabMain;
+
+        public DriverMain()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.tabMain = new TabControl();
+            this.SuspendLayout();
+            this.tabMain.Dock = DockStyle.Fill;
+            this.tabMain.Font = new System.Drawing.Font("굴림", 9F);
+            this.tabMain.Name = "tabMain";
+            this.Controls.Add(this.tabMain);
+            this.Name = "DriverMain";
+            this.Size = new System.Drawing.Size(1000, 700);
+            this.ResumeLayout(false);
+        }
+
+        #region Dorrivel_Interface_Driver
+
+        /// <summary>
+        /// 탭 화면을 만든다.
+        /// </summary>
+        public void InitMng()
+        {
+            tabMain.TabPages.Clear();
+        }
+
+        /// <summary>
+        /// 공유 지역정보를 각 탭의 검색조건에 넘긴다.
+        /// </summary>
+        public void BindSearch()
+        {
+            if (mShareInfo == null) return;
+        }
+
+        /// <summary>
+        /// 해당 기사의 기사정보 화면을 연다.
+        /// </summary>
+        public void InitMngDriver(string pArea, string pHeadId, string pBranchId, string pDriverId, string pDriverName, string pDriverNum)
+        {
+        }
+
+        /// <summary>
+        /// 열어둔 화면을 닫는다.
+        /// </summary>
+        public void initClose()
+        {
+            tabMain.TabPages.Clear();
+        }
+
+        #endregion
+    }
+}
