@@ -17,6 +17,13 @@ namespace Client.Driver.Tests
     /// </summary>
     public static class Ui
     {
+        static Ui()
+        {
+            string port = Environment.GetEnvironmentVariable("DRIVER_PORT");
+            if (!string.IsNullOrEmpty(port))
+                Properties.Settings.Default.ServerAddress = "http://127.0.0.1:" + port;
+        }
+
         public static DriverMain SignIn(string userId = "admin") => Program.Start(userId);
 
         public static void WaitFor(Func<bool> done, int timeoutMs = 20000)
