@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Client.Driver.Common;
+
+namespace Client.Driver
+{
+    // SHELL: members the first commit calls; its issue fills it.
+    public class DriverData11 : UserControl
+    {
+        public void SelectDriverReload() { }
+    }
+}

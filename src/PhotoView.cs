@@ -1,0 +1,15 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Client.Driver.Common;
+
+namespace Client.Driver
+{
+    // SHELL: members the first commit calls; its issue fills it.
+    public class PhotoView : Form
+    {
+        public string mImg = "";
+        public string mLicense = "";
+        public string mServer = "";
+    }
+}
