@@ -217,8 +217,8 @@ namespace Client.Driver
 
                 }
                 //기본적으로 오늘날짜를 입력한다.
-                joinDate.Text = DateTime.Now.Date.ToString();
-                chargeDate.Text = DateTime.Now.Date.ToString();
+                joinDate.Text = DateTime.Now.Date.ToShortDateString();
+                chargeDate.Text = DateTime.Now.Date.ToShortDateString();
             }
             else
             {

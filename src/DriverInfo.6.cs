@@ -37,12 +37,12 @@ namespace Client.Driver {
 			licenseType.SelectedIndex = 0;
 			licenseNum.Text = "";
 			// Takes DateTime.Now.Date, so the time part is midnight and only the day matters.
-			chargeDate.Text = DateTime.Now.Date.ToString();
+			chargeDate.Text = DateTime.Now.Date.ToShortDateString();
 			chargeDateYN.Checked = false;
 			photo.Text = "";
 			openTypeInfo.Text = "등록";
 			pcsSort.Text = "개통시생성";
-			joinDate.Text = DateTime.Now.Date.ToString();
+			joinDate.Text = DateTime.Now.Date.ToShortDateString();
 			terminalInfo.Text = "";
 			mapN.Checked = true;
 			mapType.SelectedIndex = 0;

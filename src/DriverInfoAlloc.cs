@@ -402,8 +402,8 @@ namespace Client.Driver
 			this.maxAlloc.Text = "1";
 			this.homeRadius.Text = "0";
 			this.shuttleName.Text = "";
-			this.shuttleStartDate.Text = System.DateTime.Now.Date.ToString();
-			this.shuttleEndDate.Text = System.DateTime.Now.Date.ToString();
+			this.shuttleStartDate.Text = System.DateTime.Now.Date.ToShortDateString();
+			this.shuttleEndDate.Text = System.DateTime.Now.Date.ToShortDateString();
 			this.kshuttleInfo.Text = "미사용기간";
 			this.shuttleCarNum.Text = "";
 			this.shuttleCarName.Text = "";

@@ -1025,8 +1025,8 @@ namespace Client.Driver
             insuranceNum.Text = "";
             // Default period is today to the same day next month; AddMonths clamps, so Jan 31 ends
             // on the last day of February.
-            insuranceStartDate.Text = DateTime.Now.Date.ToString();
-            insuranceEndDate.Text = DateTime.Now.Date.AddMonths(1).ToString();
+            insuranceStartDate.Text = DateTime.Now.Date.ToShortDateString();
+            insuranceEndDate.Text = DateTime.Now.Date.AddMonths(1).ToShortDateString();
             insuranceFee.Text = "0";
 
             if (pSimgIncYN == "N")
@@ -1064,8 +1064,8 @@ namespace Client.Driver
 			conInsurance.SelectedIndex = 0;
 			conInsurance.Enabled = true;
 			conInsuranceNum.Text = "";
-			conInsuranceStartDate.Text = DateTime.Now.Date.ToString();
-			conInsuranceEndDate.Text = DateTime.Now.Date.AddMonths(1).ToString();
+			conInsuranceStartDate.Text = DateTime.Now.Date.ToShortDateString();
+			conInsuranceEndDate.Text = DateTime.Now.Date.AddMonths(1).ToShortDateString();
             conInsuranceFee.Text = "0";
 
             if (pSimgIncYN == "N")

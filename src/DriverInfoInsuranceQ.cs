@@ -303,11 +303,11 @@ namespace Client.Driver
             insurance.SelectedIndex = 0;
 
             insuranceNum.Text = "";
-            insuranceStartDate.Text = System.DateTime.Now.Date.ToString();
+            insuranceStartDate.Text = System.DateTime.Now.Date.ToShortDateString();
             // Last day of the current month: going back to the 1st, adding a month and subtracting
             // a day gives, for the 10th of March, the 1st of March, then the 1st of April, then
             // the 31st of March.
-            insuranceEndDate.Text = (System.DateTime.Now.AddDays(1 - System.DateTime.Now.Day).AddMonths(1).AddDays(-1)).ToString();
+            insuranceEndDate.Text = (System.DateTime.Now.AddDays(1 - System.DateTime.Now.Day).AddMonths(1).AddDays(-1)).ToShortDateString();
 
             // The guard keeps SelectedIndex = 0 from throwing while the list is still unbound or
             // empty.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Client.Driver.Common;
 
@@ -14,6 +15,7 @@ namespace Client.Driver
         public clsInfo.ShareInfo mShareInfo;
 
         private TabControl tabMain;
+        private DriverInfo mDriverInfo;
 
         public DriverMain()
         {
@@ -56,6 +58,18 @@ namespace Client.Driver
         /// </summary>
         public void InitMngDriver(string pArea, string pHeadId, string pBranchId, string pDriverId, string pDriverName, string pDriverNum)
         {
+            if (mDriverInfo != null && !mDriverInfo.IsDisposed) mDriverInfo.Dispose();
+
+            mDriverInfo = new DriverInfo();
+            mDriverInfo.SaveDriverData(mUserInfo, tabMain.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<DriverData1>()).FirstOrDefault(), null);
+            mDriverInfo.mArea = pArea;
+            mDriverInfo.mCity = mUserInfo.mCity;
+            mDriverInfo.mHeadId = pHeadId;
+            mDriverInfo.mBranchId = pBranchId;
+            mDriverInfo.mDriverId = pDriverId;
+            mDriverInfo.mDriverName = pDriverName;
+            mDriverInfo.mDriverNum = pDriverNum;
+            mDriverInfo.Show();
         }
 
         /// <summary>
@@ -63,6 +77,7 @@ namespace Client.Driver
         /// </summary>
         public void initClose()
         {
+            if (mDriverInfo != null && !mDriverInfo.IsDisposed) mDriverInfo.Dispose();
             tabMain.TabPages.Clear();
         }
 

@@ -3,6 +3,7 @@
 // InitMngDriver when a driver id follows the user id.
 using System;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using Client.Driver;
 using Client.Driver.Common;
@@ -28,6 +29,8 @@ public static class Program
     /// <summary>Signs in as userId: fills the user and the shared region that DriverMain is handed.</summary>
     public static DriverMain Start(string userId)
     {
+        // The module reads and writes dates as the Korean short date (yyyy-MM-dd) the host runs with.
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("ko-KR");
         DataTable user = new CS_Driver_Biz().Driver_NTx_DataSet("sp_cmm_selectUserInfo", "INT_Main", "userId,string," + userId + "|", 0, "", userId).Tables[0];
         if (user.Rows.Count == 0)
             throw new ArgumentException("unknown user: " + userId);

@@ -9,5 +9,12 @@ builder.Services.AddSingleton<Database>();
 builder.Services.AddSingleton<ICS_Driver_Biz, CS_Driver_Biz>();
 var app = builder.Build();
 app.Services.GetRequiredService<Database>().EnsureCreated();
-((IApplicationBuilder)app).UseSoapEndpoint<ICS_Driver_Biz>("/CS_Driver_Biz.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+// Control characters pass as the old web service let them (DriverInfo's hiddenData is split on \u0002).
+((IApplicationBuilder)app).UseSoapEndpoint<ICS_Driver_Biz>(o =>
+{
+    o.Path = "/CS_Driver_Biz.asmx";
+    o.EncoderOptions = new[] { new SoapEncoderOptions() };
+    o.SoapSerializer = SoapSerializer.XmlSerializer;
+    o.CheckXmlCharacters = false;
+});
 app.Run();

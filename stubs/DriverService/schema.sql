@@ -23,4 +23,53 @@ CREATE TABLE drivers (driverId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCod
     driverOpenType TEXT NOT NULL DEFAULT '11401', changeWhy TEXT NOT NULL DEFAULT '', useYN TEXT NOT NULL DEFAULT 'Y',
     licenseType TEXT NOT NULL DEFAULT '', licenseNum TEXT NOT NULL DEFAULT '', joinDate TEXT NOT NULL DEFAULT '',
     driverCash INTEGER NOT NULL DEFAULT 0, outCash INTEGER NOT NULL DEFAULT 0, point INTEGER NOT NULL DEFAULT 0, memo TEXT NOT NULL DEFAULT '',
+    -- DriverInfo (sp_drv_getDriver / sp_drv_updateDriver); the per-service insurance and call fee are in driverService.
+    driverNameS TEXT NOT NULL DEFAULT '', driverNameE TEXT NOT NULL DEFAULT '', driverGrade TEXT NOT NULL DEFAULT 'N',
+    driverGroup TEXT NOT NULL DEFAULT '0', driverPart TEXT NOT NULL DEFAULT '0', smokingYN TEXT NOT NULL DEFAULT 'N',
+    licenseStick TEXT NOT NULL DEFAULT '0', licenseStatusCode TEXT NOT NULL DEFAULT '0', chargeDate TEXT NOT NULL DEFAULT '',
+    adverFeeYN TEXT NOT NULL DEFAULT 'Y', virtualBank TEXT NOT NULL DEFAULT '', virtualAccount TEXT NOT NULL DEFAULT '',
+    realBank TEXT NOT NULL DEFAULT '', realAccount TEXT NOT NULL DEFAULT '', realAccountName TEXT NOT NULL DEFAULT '',
+    realBankYN TEXT NOT NULL DEFAULT 'N', bizPost TEXT NOT NULL DEFAULT '', bizAddr TEXT NOT NULL DEFAULT '',
+    securityMemo TEXT NOT NULL DEFAULT '', etc TEXT NOT NULL DEFAULT '', iMapSerialNum TEXT NOT NULL DEFAULT '',
+    cardiunsYN TEXT NOT NULL DEFAULT 'N', cardReaderYN TEXT NOT NULL DEFAULT 'N', shopNaviUseYN TEXT NOT NULL DEFAULT 'N',
+    orderPenaltyUseYN TEXT NOT NULL DEFAULT 'N', loginType TEXT NOT NULL DEFAULT '', driverWorkType TEXT NOT NULL DEFAULT '',
+    driverVetoCount INTEGER NOT NULL DEFAULT 0, multiInfo TEXT NOT NULL DEFAULT '', maxCompleteOrderCnt TEXT NOT NULL DEFAULT '999',
+    maxAlloc TEXT NOT NULL DEFAULT '1', homeRadius TEXT NOT NULL DEFAULT '0', shuttleName TEXT NOT NULL DEFAULT '',
+    shuttleStartDate TEXT NOT NULL DEFAULT '', shuttleEndDate TEXT NOT NULL DEFAULT '', shuttleCarNum TEXT NOT NULL DEFAULT '',
+    shuttleCarName TEXT NOT NULL DEFAULT '', shuttleRunDrYN TEXT NOT NULL DEFAULT 'N', pickupRunDrCarNum TEXT NOT NULL DEFAULT '',
+    pickupRunDrCarName TEXT NOT NULL DEFAULT '', pickupRunDrYN TEXT NOT NULL DEFAULT 'N', pickupCarType TEXT NOT NULL DEFAULT '0',
+    carMaker TEXT NOT NULL DEFAULT '0', carNum TEXT NOT NULL DEFAULT '', carTon TEXT NOT NULL DEFAULT '0',
+    -- Designated-driving (10001) insurance plan: simgIncUseYN N monthly, Y per case, D unused, P personal; statuses are codes of group 285 or '0'.
+    insuranceFee INTEGER NOT NULL DEFAULT 0, simgIncUseYN TEXT NOT NULL DEFAULT 'N', simgIncStatus TEXT NOT NULL DEFAULT '0',
+    simgJoinYN TEXT NOT NULL DEFAULT 'N', simgStatusType TEXT NOT NULL DEFAULT '', conSignIncYN TEXT NOT NULL DEFAULT 'N',
+    simgConIncUseYN TEXT NOT NULL DEFAULT 'N', simgConJoinYN TEXT NOT NULL DEFAULT 'N', simgConStatusType TEXT NOT NULL DEFAULT '',
+    simgConIncStatus TEXT NOT NULL DEFAULT '0', conInsurance TEXT NOT NULL DEFAULT '0', conInsuranceNum TEXT NOT NULL DEFAULT '',
+    conInsuranceStartDate TEXT NOT NULL DEFAULT '', conInsuranceEndDate TEXT NOT NULL DEFAULT '', conInsuranceFee INTEGER NOT NULL DEFAULT 0,
+    photoFile TEXT NOT NULL DEFAULT '', photoServer TEXT NOT NULL DEFAULT '', licensePhoto TEXT NOT NULL DEFAULT '',
+    licensePhotoServerId TEXT NOT NULL DEFAULT '', mobilePhotoFile TEXT NOT NULL DEFAULT '', signUpFromMobile TEXT NOT NULL DEFAULT 'N',
+    pcsSort TEXT NOT NULL DEFAULT '', terminalInfo TEXT NOT NULL DEFAULT '', mapYN TEXT NOT NULL DEFAULT 'N', mapType TEXT NOT NULL DEFAULT '0',
+    rfidInfo TEXT NOT NULL DEFAULT '', chiefYN TEXT NOT NULL DEFAULT 'N', spInsuranceType TEXT NOT NULL DEFAULT 'L',
+    duplicationRegYN TEXT NOT NULL DEFAULT 'N', insertId TEXT NOT NULL DEFAULT '',
     regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')), updateDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+-- The services a branch offers (code group 100) and its option flags (Y/N; shuttleFlag Y/D/N).
+CREATE TABLE branchService (branchId TEXT NOT NULL, serviceCode TEXT NOT NULL, PRIMARY KEY (branchId, serviceCode));
+CREATE TABLE branchFlag (branchId TEXT PRIMARY KEY, callCntLimitYN TEXT NOT NULL DEFAULT 'N', drMaxAllocYN TEXT NOT NULL DEFAULT 'N',
+    shuttleUseYN TEXT NOT NULL DEFAULT 'N', shuttleFlag TEXT NOT NULL DEFAULT 'N', pickupUseYN TEXT NOT NULL DEFAULT 'N',
+    multiOrderYN TEXT NOT NULL DEFAULT 'N', realAccountEditYN TEXT NOT NULL DEFAULT 'N', consignYN TEXT NOT NULL DEFAULT 'N',
+    adverFeeYN TEXT NOT NULL DEFAULT 'N', cardiunsYN TEXT NOT NULL DEFAULT 'N', kiccCardYN TEXT NOT NULL DEFAULT 'N', simgIncYN TEXT NOT NULL DEFAULT 'Y');
+-- A driver's services, each with its insurance, call-fee policy (group 113) and value (group 112) and car type.
+CREATE TABLE driverService (driverId TEXT NOT NULL, serviceCode TEXT NOT NULL, insurance TEXT NOT NULL DEFAULT '0',
+    insuranceNum TEXT NOT NULL DEFAULT '', insuranceStartDate TEXT NOT NULL DEFAULT '', insuranceEndDate TEXT NOT NULL DEFAULT '',
+    callFeePolicy TEXT NOT NULL DEFAULT '0', callFeeValue TEXT NOT NULL DEFAULT '0', driverCarType TEXT NOT NULL DEFAULT '0',
+    PRIMARY KEY (driverId, serviceCode));
+-- Histories listed by sp_drv_selectDriverHis: cash in and out (payType group 127, payWhy group 129), dispatch penalties, unpaid cash.
+CREATE TABLE driverCashHis (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, branchId TEXT NOT NULL, payType TEXT NOT NULL,
+    payWhy TEXT NOT NULL, payCash INTEGER NOT NULL, afterCash INTEGER NOT NULL, memo TEXT NOT NULL DEFAULT '', insertId TEXT NOT NULL,
+    insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+CREATE TABLE driverPenalty (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, branchId TEXT NOT NULL, orderNum TEXT NOT NULL DEFAULT '',
+    penaltyWhy TEXT NOT NULL, penaltyMinute INTEGER NOT NULL DEFAULT 0, insertId TEXT NOT NULL, insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+CREATE TABLE driverOutCash (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, branchId TEXT NOT NULL, orderNum TEXT NOT NULL DEFAULT '',
+    outCash INTEGER NOT NULL, payYN TEXT NOT NULL DEFAULT 'N', payDate TEXT NOT NULL DEFAULT '', insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+-- Bad-driver marks: a branch that blocks a driver (badDriver), a customer of a branch who blocks one (custBadDriver).
+CREATE TABLE badDriver (driverId TEXT NOT NULL, service TEXT NOT NULL, branchId TEXT NOT NULL, warningDate TEXT NOT NULL);
+CREATE TABLE custBadDriver (driverId TEXT NOT NULL, service TEXT NOT NULL, custSeq TEXT NOT NULL, branchId TEXT NOT NULL, warningDate TEXT NOT NULL);

@@ -20,3 +20,42 @@ INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, 
     ('D0002','02','0201','H01','B011','1002',2,'이운전','850505','1234568','01012340002','11404','1','11-02-234567-02','2024-03-04',0,0),
     ('D0003','02','0201','H01','B012','1003',3,'박대리','900909','2234569','01012340003','11403','2','11-03-345678-03','2025-05-06',12000,0),
     ('D0004','02','0202','H02','B021','2001',4,'최탁송','750303','1234560','01012340004','11407','1','11-04-456789-04','2023-07-08',0,0);
+-- DriverInfo: services (100), call-fee values (112) and policies (113), multi-order groups (116), per-case insurance statuses (285),
+-- cash types (127) and reasons (129), and the names of the client's fixed lists (clsDefine) that sp_drv_getDriver shows.
+INSERT INTO code VALUES ('100','10001','대리운전',1), ('100','10002','퀵',2), ('100','10003','버스',3), ('100','10004','골프',4),
+    ('100','10005','화물',5), ('100','10006','꽃배달',6), ('100','10007','심부름',7),
+    ('112','10','10%',1), ('112','15','15%',2), ('112','20','20%',3),
+    ('113','11301','정액제',1), ('113','11302','정률제',2), ('113','11303','무료',3), ('113','11304','개별정률제',4), ('113','11305','개별정액제',5),
+    ('116','M01','강남멀티',1), ('116','M02','역삼멀티',2),
+    ('285','28501','신청',1), ('285','28502','심사중',2), ('285','28503','통과',3), ('285','28504','거부',4), ('285','28505','취소',5),
+    ('285','28506','해지',6), ('285','28507','만료',7), ('285','28508','중지',8),
+    ('127','12701','충전',1), ('127','12702','차감',2),
+    ('129','12901','입금충전',1), ('129','12902','보험료입금',2), ('129','12903','기타충전',3), ('129','13006','기사(가상)캐쉬전환',4),
+    ('129','13008','보험료차감',5), ('129','13009','기타출금',6), ('129','13019','계좌출금',7), ('129','13028','지사캐쉬이동',8), ('129','13033','수수료입력',9),
+    ('grade','N','일반',1), ('grade','A','우수',2), ('grade','S','최우수',3), ('grade','B','신입',4), ('grade','W','주의',5),
+    ('group','0','미지정',1), ('group','1','A조',2), ('group','2','B조',3), ('group','3','C조',4), ('group','4','D조',5),
+    ('part','1','전업',1), ('part','2','부업',2), ('part','3','아르바이트',3),
+    ('license','1','1종대형',1), ('license','2','1종보통',2), ('license','3','1종특수',3), ('license','4','2종보통',4), ('license','5','2종소형',5), ('license','6','2종원동기',6),
+    ('map','0','미사용',1), ('map','1','아이나비',2), ('map','2','맵피',3), ('map','3','지니',4),
+    ('carQ','1','오토바이',1), ('carQ','2','다마스',2), ('carQ','3','라보',3), ('carQ','4','1톤트럭',4), ('carQ','5','승용차',5),
+    ('carG','0','-선택-',0), ('carG','1','25인승버스',1), ('carG','2','45인승버스',2), ('carG','3','미니버스',3),
+    ('carTon','0','-선택-',0), ('carTon','1','1톤',1), ('carTon','2','2.5톤',2), ('carTon','3','5톤',3),
+    ('carMaker','0','-선택-',0), ('carMaker','1','현대',1), ('carMaker','2','기아',2), ('carMaker','3','대우',3);
+INSERT INTO branchService VALUES ('B011','10001'), ('B011','10002'), ('B011','10003'), ('B012','10001'), ('B021','10001'), ('B021','10004'), ('B031','10001');
+INSERT INTO branchFlag VALUES ('B011','Y','Y','Y','Y','Y','Y','Y','Y','Y','Y','Y','Y'), ('B012','N','N','N','N','N','N','N','N','N','N','N','Y'),
+    ('B021','N','N','N','N','N','N','N','Y','N','N','N','N'), ('B031','N','N','N','N','N','N','N','N','N','N','N','Y');
+UPDATE drivers SET socialNo2 = '1234560', pcsNum = '01012340001', driverGrade = 'A', driverGroup = '1', driverPart = '1', licenseStick = '1',
+    virtualBank = '04', virtualAccount = '국민은행 123-456-7890', realBank = '88', realAccount = '110123456789', realAccountName = '김기사',
+    memo = '야간 선호', outCash = 3000, multiInfo = 'M01', shopNaviUseYN = 'Y', insuranceFee = 30000 WHERE driverId = 'D0001';
+UPDATE drivers SET socialNo2 = '1234566' WHERE driverId = 'D0004';
+INSERT INTO driverService (driverId, serviceCode, insurance, insuranceNum, insuranceStartDate, insuranceEndDate, callFeePolicy, callFeeValue, driverCarType) VALUES
+    ('D0001','10001','10620','P-1001','2025-01-01','2025-12-31','11301','0','0'), ('D0001','10002','10630','Q-1001','2025-01-01','2025-12-31','11302','15','2'),
+    ('D0002','10001','10610','','','','11301','0','0'), ('D0003','10001','10610','','','','11301','0','0'), ('D0004','10001','10610','','','','11301','0','0');
+INSERT INTO driverCashHis (driverId, branchId, payType, payWhy, payCash, afterCash, memo, insertId, insertDate) VALUES
+    ('D0001','B011','12701','12901',60000,60000,'입금','admin',datetime('now','localtime','-3 days')),
+    ('D0001','B011','12702','13008',10000,50000,'보험료','admin',datetime('now','localtime','-1 days'));
+INSERT INTO driverPenalty (driverId, branchId, orderNum, penaltyWhy, penaltyMinute, insertId, insertDate) VALUES
+    ('D0001','B011','O20001','배차취소',30,'admin',datetime('now','localtime','-2 days'));
+INSERT INTO driverOutCash (driverId, branchId, orderNum, outCash, insertDate) VALUES ('D0001','B011','O20002',3000,datetime('now','localtime','-2 days'));
+INSERT INTO badDriver VALUES ('D0004','10001','B011','2023-09-01'), ('D0004','10001','B021','2023-10-01');
+INSERT INTO custBadDriver VALUES ('D0004','10001','C100','B011','2023-09-02');
