@@ -19,6 +19,12 @@ public class Database
     {
         Directory.CreateDirectory(PhotoDir);
         if (File.Exists(path)) return;
+        foreach (string photo in Directory.GetFiles(Path.Combine(AppContext.BaseDirectory, "photos"), "*", SearchOption.AllDirectories))
+        {
+            string to = Path.Combine(PhotoDir, Path.GetRelativePath(Path.Combine(AppContext.BaseDirectory, "photos"), photo));
+            Directory.CreateDirectory(Path.GetDirectoryName(to));
+            File.Copy(photo, to, true);
+        }
         using var conn = Open();
         foreach (string file in new[] { "schema.sql", "seed.sql" })
         {

@@ -10,4 +10,27 @@ builder.Services.AddSingleton<ICS_Driver_Biz, CS_Driver_Biz>();
 var app = builder.Build();
 app.Services.GetRequiredService<Database>().EnsureCreated();
 ((IApplicationBuilder)app).UseSoapEndpoint<ICS_Driver_Biz>("/CS_Driver_Biz.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+// The photo server: the upload pages store the posted file in the photo folder (licence photos under
+// NewDrLicense/, mobile drivers' photos under NewDrPhoto/), and /driver/photo/<file> serves it back.
+app.MapPost("/driver/driverPhotoUpload.aspx", (HttpRequest req, Database db) => SavePhoto(req, db, ""));
+app.MapPost("/driver/DriverLicensePhotoUpload.aspx", (HttpRequest req, Database db)
+    => SavePhoto(req, db, req.Query["licensePhotoYN"] == "Y" ? "NewDrLicense" : "NewDrPhoto"));
+app.MapGet("/driver/photo/{**file}", (string file, Database db) =>
+{
+    string path = Path.GetFullPath(Path.Combine(db.PhotoDir, file));
+    return path.StartsWith(db.PhotoDir + Path.DirectorySeparatorChar) && File.Exists(path)
+        ? Results.File(path, path.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) ? "image/gif" : "image/jpeg") : Results.NotFound();
+});
 app.Run();
+
+static async Task<IResult> SavePhoto(HttpRequest req, Database db, string folder)
+{
+    string name = req.Query["newName"].ToString() + req.Query["ext"];
+    IFormCollection form = await req.ReadFormAsync();
+    if (form.Files.Count == 0 || name != Path.GetFileName(name) || name.StartsWith("."))
+        return Results.BadRequest("사진 파일이 없습니다");
+    Directory.CreateDirectory(Path.Combine(db.PhotoDir, folder));
+    using (FileStream file = File.Create(Path.Combine(db.PhotoDir, folder, name)))
+        await form.Files[0].CopyToAsync(file);
+    return Results.Text("OK");
+}
