@@ -70,7 +70,7 @@ namespace Client.Driver
             bw_his.WorkerReportsProgress = true;
 
             //기본데이타
-            useDay1.Text = DateTime.Now.Date.AddDays(-7).ToString();
+            useDay1.Text = DateTime.Now.Date.AddDays(-7).ToShortDateString();
 
             // The database name depends on mArea, so SaveDriverInfo must be called before the
             // control loads.

@@ -268,7 +268,7 @@ namespace Client.Driver
             bw_his.WorkerReportsProgress = true;
 
             //맨처음에는 일주일 전부터 데이터 출력
-            this.useDay1.Text = System.DateTime.Now.Date.AddDays(-7).ToString();
+            this.useDay1.Text = System.DateTime.Now.Date.AddDays(-7).ToShortDateString();
 
             this.Controls.Add(this.mIngBar);
             this.mIngBar.Visible = false;

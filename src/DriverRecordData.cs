@@ -281,8 +281,8 @@ namespace Client.Driver
             else
             {
                 // type "D" tells the shared procedure to delete; memo is still sent because the
-                // procedure takes the same parameter list for every type.
-                pType = "D";
+                // procedure takes the same parameter list for every type. pType keeps the type a
+                // later Save sends.
                 txtmemo.Text = txtmemo.Text.Replace("\n", " ");
                 txtmemo.Text = txtmemo.Text.Replace("\r", " ");
 
@@ -308,7 +308,7 @@ namespace Client.Driver
                     sb.AppendFormat("driverId,string,{0}|", mDriverId);
                     sb.AppendFormat("memo,string,{0}|", txtmemo.Text);
                     sb.AppendFormat("insertId,string,{0}|", mUserInfo.mUserID);
-                    sb.AppendFormat("type,string,{0}|", pType);
+                    sb.AppendFormat("type,string,{0}|", "D");
                     sb.AppendFormat("result,string,{0}|", "");
 
                     CS_Driver_Biz objService = new CS_Driver_Biz();
