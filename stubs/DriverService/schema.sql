@@ -50,6 +50,7 @@ CREATE TABLE drivers (driverId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCod
     pcsSort TEXT NOT NULL DEFAULT '', terminalInfo TEXT NOT NULL DEFAULT '', mapYN TEXT NOT NULL DEFAULT 'N', mapType TEXT NOT NULL DEFAULT '0',
     rfidInfo TEXT NOT NULL DEFAULT '', chiefYN TEXT NOT NULL DEFAULT 'N', spInsuranceType TEXT NOT NULL DEFAULT 'L',
     duplicationRegYN TEXT NOT NULL DEFAULT 'N', insertId TEXT NOT NULL DEFAULT '',
+    virtualCash INTEGER NOT NULL DEFAULT 0, virtualCashUseYN TEXT NOT NULL DEFAULT 'N',
     regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')), updateDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
 -- The services a branch offers (code group 100) and its option flags (Y/N; shuttleFlag Y/D/N).
 CREATE TABLE branchService (branchId TEXT NOT NULL, serviceCode TEXT NOT NULL, PRIMARY KEY (branchId, serviceCode));
@@ -73,3 +74,26 @@ CREATE TABLE driverOutCash (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT
 -- Bad-driver marks: a branch that blocks a driver (badDriver), a customer of a branch who blocks one (custBadDriver).
 CREATE TABLE badDriver (driverId TEXT NOT NULL, service TEXT NOT NULL, branchId TEXT NOT NULL, warningDate TEXT NOT NULL);
 CREATE TABLE custBadDriver (driverId TEXT NOT NULL, service TEXT NOT NULL, custSeq TEXT NOT NULL, branchId TEXT NOT NULL, warningDate TEXT NOT NULL);
+-- The licence authority's records (licence number without dashes): state 27902 valid, 27904 invalid, 27905 lost, 27906 reissued.
+CREATE TABLE licenseAuthority (licenseNum TEXT PRIMARY KEY, driverName TEXT NOT NULL, socialNo TEXT NOT NULL, state TEXT NOT NULL DEFAULT '27902');
+CREATE TABLE postNum (postNum TEXT NOT NULL, si TEXT NOT NULL, gu TEXT NOT NULL, dong TEXT NOT NULL);
+-- A driver's virtual accounts; a changed account stays with useYN 'N'.
+CREATE TABLE virtualAccount (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, bankCode TEXT NOT NULL, accountNo TEXT NOT NULL UNIQUE,
+    useYN TEXT NOT NULL DEFAULT 'Y', regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+CREATE TABLE driverStateHis (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, oldState TEXT NOT NULL, newState TEXT NOT NULL,
+    oldPcsSort TEXT NOT NULL DEFAULT '', newPcsSort TEXT NOT NULL DEFAULT '', memo TEXT NOT NULL DEFAULT '', insertId TEXT NOT NULL,
+    insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+-- Transfers asked for to a driver's own account (sendType 2), taken from the driver's cash.
+CREATE TABLE vacSend (seq INTEGER PRIMARY KEY AUTOINCREMENT, orderNum TEXT NOT NULL, sendType TEXT NOT NULL, branchId TEXT NOT NULL,
+    targetId TEXT NOT NULL, tranAmount INTEGER NOT NULL, memo TEXT NOT NULL DEFAULT '', insertId TEXT NOT NULL,
+    insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+CREATE TABLE driverRecord (recordSeq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, memo TEXT NOT NULL, insertId TEXT NOT NULL,
+    insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+-- Orders a driver ran (call history).
+CREATE TABLE driverCall (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, branchId TEXT NOT NULL, orderNum TEXT NOT NULL,
+    orderType TEXT NOT NULL, sAddr TEXT NOT NULL, eAddr TEXT NOT NULL, editFee INTEGER NOT NULL, callFee INTEGER NOT NULL, insertId TEXT NOT NULL,
+    insertDate TEXT NOT NULL);
+-- Dispatch limits put on a driver (warningType 등록 = set, 해제 = lifted) by a branch.
+CREATE TABLE driverWarning (warningSeq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, warningType TEXT NOT NULL, warningReason TEXT NOT NULL,
+    memo TEXT NOT NULL DEFAULT '', warningDate TEXT NOT NULL DEFAULT '', insertBranchId TEXT NOT NULL, insertId TEXT NOT NULL,
+    insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
