@@ -180,12 +180,4 @@ public partial class Procedures
             + " JOIN branch b ON b.branchId = w.insertBranchId LEFT JOIN users u ON u.userId = w.insertId"
             + " WHERE w.driverId = @driverId AND (w.insertBranchId = @usrBranchId) = (@mode = 'WARNJA') ORDER BY w.insertDate DESC"),
     });
-
-    /// <summary>A date the client sends as its date picker shows it, as yyyy-MM-dd.</summary>
-    private static string Day(string text)
-    {
-        string[] formats = { "yyyy-MM-dd", "MM/dd/yyyy", "M/d/yyyy", "yyyyMMdd", "yyyy.MM.dd", "yyyy/MM/dd" };
-        return DateTime.TryParseExact(text.Trim(), formats, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day)
-            ? day.ToString("yyyy-MM-dd") : throw new ArgumentException("date " + text);
-    }
 }

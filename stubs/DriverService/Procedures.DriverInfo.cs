@@ -12,13 +12,6 @@ public partial class Procedures
     private static string CodeName(string group, string expr)
         => $"IFNULL((SELECT codeName FROM code WHERE codeGroup = '{group}' AND code = {expr}), '')";
 
-    /// <summary>A date as the client sends it (yyyyMMdd, or its short date text) stored as yyyy-MM-dd; "" stays "".</summary>
-    private static string Day(string text)
-    {
-        text = (text ?? "").Trim();
-        return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day)
-            || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day.ToString("yyyy-MM-dd") : text;
-    }
 
     private DataTable CodeList(string group)
         => Query("SELECT code AS CD, codeName AS NM FROM code WHERE codeGroup = @group ORDER BY sortNo, code", new { group });

@@ -2,6 +2,7 @@
 // Procedures.*.cs. A method reads its parameters with P(name); in SQL, @name binds the request's
 // parameter of that name (or a value given in args), @_branchId and @_userId the caller's.
 using System.Data;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Microsoft.Data.Sqlite;
 
@@ -71,6 +72,14 @@ public partial class Procedures
     {
         using var cmd = Command(sql, args);
         return cmd.ExecuteScalar();
+    }
+
+    /// <summary>A date as the client sends it (yyyyMMdd, or its short date text) stored as yyyy-MM-dd; "" stays "".</summary>
+    private static string Day(string text)
+    {
+        text = (text ?? "").Trim();
+        return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day)
+            || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day.ToString("yyyy-MM-dd") : text;
     }
 
     private static DataSet Set(params DataTable[] tables)

@@ -9,7 +9,6 @@ builder.Services.AddSingleton<Database>();
 builder.Services.AddSingleton<ICS_Driver_Biz, CS_Driver_Biz>();
 var app = builder.Build();
 app.Services.GetRequiredService<Database>().EnsureCreated();
-<<<<<<< HEAD
 // Control characters pass as the old web service let them (DriverInfo's hiddenData is split on \u0002).
 ((IApplicationBuilder)app).UseSoapEndpoint<ICS_Driver_Biz>(o =>
 {
@@ -17,8 +16,7 @@ app.Services.GetRequiredService<Database>().EnsureCreated();
     o.EncoderOptions = new[] { new SoapEncoderOptions() };
     o.SoapSerializer = SoapSerializer.XmlSerializer;
     o.CheckXmlCharacters = false;
-=======
-((IApplicationBuilder)app).UseSoapEndpoint<ICS_Driver_Biz>("/CS_Driver_Biz.asmx", new SoapEncoderOptions(), SoapSerializer.XmlSerializer);
+});
 // The photo server: the upload pages store the posted file in the photo folder (licence photos under
 // NewDrLicense/, mobile drivers' photos under NewDrPhoto/), and /driver/photo/<file> serves it back.
 app.MapPost("/driver/driverPhotoUpload.aspx", (HttpRequest req, Database db) => SavePhoto(req, db, ""));
@@ -29,7 +27,6 @@ app.MapGet("/driver/photo/{**file}", (string file, Database db) =>
     string path = Path.GetFullPath(Path.Combine(db.PhotoDir, file));
     return path.StartsWith(db.PhotoDir + Path.DirectorySeparatorChar) && File.Exists(path)
         ? Results.File(path, path.EndsWith(".gif", StringComparison.OrdinalIgnoreCase) ? "image/gif" : "image/jpeg") : Results.NotFound();
->>>>>>> i4
 });
 app.Run();
 
