@@ -1,14 +1,24 @@
 using System;
-using System.Data;
-using System.Windows.Forms;
 using Client.Driver.Common;
 
 namespace Client.Driver
 {
-    // SHELL: members the first commit calls; its issue fills it.
-    public class DriverData2 : UserControl
+    /// <summary>
+    /// 보험관리 : 기사 보험목록 (컬럼은 사용자설정 DriverData2)
+    /// </summary>
+    public class DriverData2 : DriverDataBase
     {
-        public void SelectDriverReload() { }
-        public void SetListColumn(string pColumn) { }
+        public DriverData2()
+        {
+            this.Text = "보험관리";
+            mListType = "2";
+            mPage = "DriverData2";
+            mOpen = btnInfoInc_Click;
+
+            AddButton("보험정보", btnInfoInc_Click);
+            AddButton("건별보험", btnSimgInc_Click);
+            AddButton("일괄보험", btnInc_Click);
+            AddButton("컬럼설정", btnConfig_Click);
+        }
     }
 }

@@ -1,13 +1,20 @@
 using System;
-using System.Data;
-using System.Windows.Forms;
 using Client.Driver.Common;
 
 namespace Client.Driver
 {
-    // SHELL: members the first commit calls; its issue fills it.
-    public class DriverData4 : UserControl
+    /// <summary>
+    /// 기사조회 : 상담용 기사목록, 더블클릭 시 기사정보
+    /// </summary>
+    public class DriverData4 : DriverDataBase
     {
-        public string mdir = "";
+        public DriverData4()
+        {
+            this.Text = "기사조회";
+            mListType = "4";
+            mOpen = btnInfo_Click;
+
+            AddButton("기사정보", btnInfo_Click);
+        }
     }
 }

@@ -14,6 +14,7 @@ namespace Client.Driver
         public clsInfo.ShareInfo mShareInfo;
 
         private TabControl tabMain;
+        private DriverDataBase[] mDriverData;
 
         public DriverMain()
         {
@@ -41,6 +42,17 @@ namespace Client.Driver
         public void InitMng()
         {
             tabMain.TabPages.Clear();
+
+            // 기사목록 탭
+            mDriverData = new DriverDataBase[] { new DriverData1(), new DriverData2(), new DriverData3(), new DriverData4(), new DriverData6(), new DriverData10(), new DriverData11() };
+            foreach (DriverDataBase uData in mDriverData)
+            {
+                uData.Dock = DockStyle.Fill;
+                uData.SaveDriverMain(mUserInfo, this);
+                uData.DisplayLoad(mShareInfo);
+                tabMain.TabPages.Add(new TabPage(uData.Text));
+                tabMain.TabPages[tabMain.TabPages.Count - 1].Controls.Add(uData);
+            }
         }
 
         /// <summary>
@@ -49,6 +61,7 @@ namespace Client.Driver
         public void BindSearch()
         {
             if (mShareInfo == null) return;
+            foreach (DriverDataBase uData in mDriverData) uData.BindSearch(mShareInfo);
         }
 
         /// <summary>

@@ -284,24 +284,20 @@ namespace Client.Driver.Common
         // 캐쉬권한이 있을 때만 보이는 컬럼
         private static readonly string[] CASH_COLUMN = new string[] { "캐쉬", "가상캐쉬" };
 
-        // DriverData1 : 기사목록
+        // DriverData1 : 기사목록 (컬럼명 = 기사목록 조회 sp_drv_selectDriverList 의 컬럼명)
         private const string DATA1_COLUMN = FIX_COLUMN
-            + ",번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,상태|60|Center,기사등급|60|Center"
-            + ",핸드폰|95|Center,단말번호|95|Center,면허종류|70|Center,면허번호|100|Center,면허상태|80|Center"
-            + ",캐쉬|70|Right,가상캐쉬|70|Right,포인트|60|Right,가상계좌|110|Center,입사일|80|Center"
-            + ",등록일|80|Center,최종로그인|120|Center,메모|150|Left";
+            + ",번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,상태|60|Center,핸드폰|95|Center,단말번호|95|Center"
+            + ",면허번호|100|Center,캐쉬|70|Right,포인트|60|Right,입사일|80|Center,등록일|135|Center,메모|150|Left";
 
         // DriverData2 : 보험목록
         private const string DATA2_COLUMN = FIX_COLUMN
             + ",번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,주민번호|110|Center,면허번호|100|Center"
-            + ",핸드폰|95|Center,단말번호|95|Center,상태|60|Center,보험사|90|Left,건별보험|80|Center"
-            + ",보험시작일|80|Center,보험종료일|80|Center,캐쉬|70|Right";
+            + ",핸드폰|95|Center,단말번호|95|Center,상태|60|Center,캐쉬|70|Right";
 
         // DriverData3 : 상태/배차목록
         private const string DATA3_COLUMN = FIX_COLUMN
             + ",번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,상태|60|Center,핸드폰|95|Center"
-            + ",단말번호|95|Center,배차제한|70|Center,최대배차|60|Right,셔틀|60|Center,상태변경일|120|Center"
-            + ",변경사유|90|Left,캐쉬|70|Right";
+            + ",단말번호|95|Center,상태변경일|120|Center,캐쉬|70|Right";
 
         /// <summary>
         /// 목록화면 컬럼 설정 "name|width|align,..."
