@@ -1,0 +1,236 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Client.Driver.Properties;
+using Xunit;
+
+namespace Client.Driver.Tests
+{
+    /// <summary>
+    /// The driver lists (tabs of DriverMain): search, the dialogs each opens with their context, Config, DriverConfig, rights.
+    /// </summary>
+    public class DriverDataTests : IDisposable
+    {
+        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+        Form mForm;
+        DriverDataBase mList;
+
+        /// <summary>Signs in, hosts DriverMain as the host does and returns the list on tab pTab (0 = DriverData1 .. 6 = DriverData11).</summary>
+        DriverDataBase List(int pTab, string pUser = "admin")
+        {
+            DriverMain main = Ui.SignIn(pUser);
+            mForm = new Form { Size = new System.Drawing.Size(1100, 700) };
+            main.Dock = DockStyle.Fill;
+            mForm.Controls.Add(main);
+            mForm.Show();
+            main.InitMng();
+            main.BindSearch();
+            TabControl tab = (TabControl)Field(main, "tabMain");
+            tab.SelectedIndex = pTab;
+            return mList = (DriverDataBase)tab.TabPages[pTab].Controls[0];
+        }
+
+        public void Dispose() { mForm?.Dispose(); }
+
+        static object Field(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
+                if (f != null) return f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, All).Invoke(c, new object[] { e });
+        ListView Rows => (ListView)Field(mList, "listDriver");
+        TextBox Word => (TextBox)Field(mList, "searchWord");
+        string Info => ((Label)Field(mList, "info")).Text;
+        Button Button(string text) => ((Control)Field(mList, "pnButton")).Controls.Cast<Button>().First(b => b.Text == text);
+
+        void Search(string word = "")
+        {
+            Word.Text = word;
+            ((Button)Field(mList, "btnSearch")).PerformClick();
+            WaitSearched();
+        }
+
+        void WaitSearched() => Ui.WaitFor(() => ((Button)Field(mList, "btnSearch")).Enabled);
+
+        /// <summary>Runs click; while the dialog of type pDialog is shown, probe reads it, then it is closed. Returns the probe's answer.</summary>
+        static string Opened(string pDialog, Action click, Func<Form, string> probe)
+        {
+            string seen = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == pDialog && f.Visible);
+                if (dlg == null || seen != null) return;
+                seen = probe(dlg);
+                if (!dlg.IsDisposed) dlg.Close();
+            };
+            timer.Start();
+            try { Ui.Answer(click); }
+            finally { timer.Stop(); timer.Dispose(); }
+            return seen;
+        }
+
+        [Theory]
+        [InlineData(0, "", 2)]
+        [InlineData(1, "", 2)]
+        [InlineData(2, "", 2)]
+        [InlineData(3, "", 2)]
+        [InlineData(5, "", 2)]
+        [InlineData(0, "박대리", 0)]
+        public void ListSearchShowsTheDriversOfTheRegion(int tab, string word, int count)
+        {
+            List(tab);
+            Search(word);
+
+            Assert.Equal(count, Rows.Items.Count);
+            if (count > 0) Assert.Equal("김기사", Rows.Items[0].SubItems[Rows.Columns["기사명"].Index].Text);
+            else Assert.Equal("총 0명, 검색 결과 없음", Info);
+        }
+
+        [Theory]
+        [InlineData(0, "신규등록", "DriverInfo", "mBranchId", "B011")]
+        [InlineData(0, "", "DriverInfo", "mDriverId", "D0001")]
+        [InlineData(0, "상태변경", "DriverChange", "mDriverId", "D0001")]
+        [InlineData(0, "지사이관", "DriverMove", "mHeadId", "H01")]
+        [InlineData(0, "이력사항", "DriverRecordData", "mDriverId", "D0001")]
+        [InlineData(0, "캐쉬충전", "DriverCashInfo", "mDrBranchId", "B011")]
+        [InlineData(0, "일괄캐쉬", "DriverCashBulk", "mDataTable", "2")]
+        [InlineData(0, "일괄상태변경", "DriverChangeBulk", "mDataTable", "2")]
+        [InlineData(0, "일괄보험", "DriverInc", "mDataTable", "2")]
+        [InlineData(0, "계좌이체", "DriverAccount", "mArea", "02")]
+        [InlineData(0, "컬럼설정", "Config", "", "")]
+        [InlineData(0, "검색설정", "DriverConfig", "", "")]
+        [InlineData(1, "보험정보", "DriverInfoInc", "", "")]
+        [InlineData(1, "건별보험", "DriverSimgInc", "mDataTable", "2")]
+        [InlineData(1, "일괄보험", "DriverInc", "mDataTable", "2")]
+        [InlineData(1, "컬럼설정", "Config", "", "")]
+        [InlineData(2, "배차/상태정보", "DriverInfoAllocState", "mDriverId", "D0001")]
+        [InlineData(2, "상태변경", "DriverChange", "mDriverOpenType", "11401")]
+        [InlineData(2, "일괄상태변경", "DriverChangeBulk", "mDataTable", "2")]
+        [InlineData(2, "캐쉬충전", "DriverCashInfo", "mDriverId", "D0001")]
+        [InlineData(2, "일괄캐쉬", "DriverCashBulk", "mDataTable", "2")]
+        [InlineData(2, "컬럼설정", "Config", "", "")]
+        [InlineData(3, "기사정보", "DriverInfo", "mDriverId", "D0001")]
+        [InlineData(5, "기사정보", "DriverInfo", "mDriverNum", "1001")]
+        [InlineData(5, "캐쉬충전", "DriverCashInfo", "mDrArea", "02")]
+        [InlineData(5, "일괄캐쉬", "DriverCashBulk", "mDataTable", "2")]
+        public void ListOpensItsDialogWithTheSelectedDrivers(int tab, string button, string dialog, string field, string expected)
+        {
+            List(tab);
+            Search();
+            foreach (ListViewItem item in Rows.Items) item.Selected = true;
+            string open = Settings.Default.UOpenWin, cash = Settings.Default.UCashWin;
+
+            string seen = Opened(dialog, () =>
+            {
+                if (button == "") Raise(Rows, "OnDoubleClick", EventArgs.Empty);
+                else Button(button).PerformClick();
+            }, dlg =>
+            {
+                bool held = dialog == "DriverConfig" || dialog == "DriverInfoInc"
+                    || dlg.GetType().GetFields(All).Any(f => ReferenceEquals(f.GetValue(dlg), mList));
+                object value = field == "" ? "" : Field(dlg, field);
+                return held + ":" + (value is DataTable dt ? dt.Rows.Count.ToString() : value);
+            });
+
+            Settings.Default.UOpenWin = open;
+            Settings.Default.UCashWin = cash;
+            Settings.Default.Save();
+            Assert.Equal("True:" + expected, seen);
+        }
+
+        [Fact]
+        public void ConfigHidesShowsAndMovesColumnsAndTheListShowsThem()
+        {
+            string saved = Settings.Default.DriverData1;
+            try
+            {
+                List(0);
+                Search();
+                Opened("Config", () => Button("컬럼설정").PerformClick(), dlg =>
+                {
+                    ListBox view = (ListBox)Field(dlg, "viewList"), hide = (ListBox)Field(dlg, "hideList");
+                    Action<ListBox, string, string> move = (lb, name, arrow) =>
+                    {
+                        lb.ClearSelected();
+                        lb.SelectedIndex = lb.FindStringExact(name);
+                        Raise((Control)Field(dlg, arrow), "OnClick", EventArgs.Empty);
+                    };
+                    move(view, "포인트", "btnRight");
+                    move(view, "메모", "btnRight");
+                    move(hide, "메모", "btnLeft");
+                    move(view, "메모", "btnUp");
+                    ((Button)Field(dlg, "btnReg")).PerformClick();
+                    return "";
+                });
+                WaitSearched();
+
+                string[] names = Rows.Columns.Cast<ColumnHeader>().Select(c => c.Name).ToArray();
+                Assert.DoesNotContain("포인트", names);
+                Assert.Equal(new[] { "입사일", "메모", "등록일" }, names.Skip(names.Length - 3));
+                Assert.Contains("입사일|80|Center,메모|150|Left,등록일|135|Center", Settings.Default.DriverData1);
+                Assert.Equal("2024-01-02", Rows.Items[0].SubItems[Array.IndexOf(names, "입사일")].Text);
+            }
+            finally
+            {
+                Settings.Default.DriverData1 = saved;
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void DriverConfigExactMatchAndSearchOnEnterAreSavedAndHonoured()
+        {
+            string saved = Settings.Default.DriverConfig;
+            try
+            {
+                List(0);
+                Opened("DriverConfig", () => Button("검색설정").PerformClick(), dlg =>
+                {
+                    ((RadioButton)Field(dlg, "chk1N")).Checked = true;
+                    ((RadioButton)Field(dlg, "chk2Y")).Checked = true;
+                    ((Button)Field(dlg, "btnReg")).PerformClick();
+                    return "";
+                });
+                Assert.Equal("NY", Settings.Default.DriverConfig);
+
+                Word.Text = "100";
+                Assert.True(((Button)Field(mList, "btnSearch")).Enabled);
+                Raise(Word, "OnKeyPress", new KeyPressEventArgs('\r'));
+                WaitSearched();
+                Assert.Equal("총 0명, 검색 결과 없음", Info);
+
+                Settings.Default.DriverConfig = "YN";
+                Word.Text = "10";
+                WaitSearched();
+                Assert.Equal(2, Rows.Items.Count);
+            }
+            finally
+            {
+                Settings.Default.DriverConfig = saved;
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void RefusedMenuRightShowsItsMessage()
+        {
+            List(0, "clerk");
+            Search();
+            Rows.Items[0].Selected = true;
+            Assert.Equal(new[] { "해당 메뉴에 대한 권한이 없습니다." }, Ui.Answer(() => Button("캐쉬충전").PerformClick()));
+            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is DriverCashInfo);
+
+            Dispose();
+            List(6, "clerk");
+            Assert.Equal(new[] { "해당 메뉴에 대한 권한이 없습니다." }, Ui.Answer(() => ((Button)Field(mList, "btnSearch")).PerformClick()));
+        }
+    }
+}
