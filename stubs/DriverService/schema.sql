@@ -3,7 +3,9 @@ CREATE TABLE area (areaCode TEXT PRIMARY KEY, areaName TEXT NOT NULL);
 CREATE TABLE city (cityCode TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityName TEXT NOT NULL);
 CREATE TABLE head (headId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCode TEXT NOT NULL, headName TEXT NOT NULL);
 CREATE TABLE branch (branchId TEXT PRIMARY KEY, headId TEXT NOT NULL, areaCode TEXT NOT NULL, cityCode TEXT NOT NULL,
-    branchName TEXT NOT NULL, useYN TEXT NOT NULL DEFAULT 'Y');
+    branchName TEXT NOT NULL, useYN TEXT NOT NULL DEFAULT 'Y',
+    callCntLimitYN TEXT NOT NULL DEFAULT 'Y', drMaxAllocYN TEXT NOT NULL DEFAULT 'Y', shuttleUseYN TEXT NOT NULL DEFAULT 'N',
+    shuttleFlag TEXT NOT NULL DEFAULT 'N', pickupUseYN TEXT NOT NULL DEFAULT 'N');
 CREATE TABLE users (userId TEXT PRIMARY KEY, pwd TEXT NOT NULL DEFAULT '', userName TEXT NOT NULL, sys TEXT NOT NULL DEFAULT 'DRIVER',
     areaCode TEXT NOT NULL, cityCode TEXT NOT NULL, headId TEXT NOT NULL, branchId TEXT NOT NULL, unionId TEXT NOT NULL DEFAULT '',
     selfId TEXT NOT NULL DEFAULT '', cashUI TEXT NOT NULL DEFAULT '', centerId TEXT NOT NULL DEFAULT '', userGroup TEXT NOT NULL DEFAULT '',
@@ -23,4 +25,15 @@ CREATE TABLE drivers (driverId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCod
     driverOpenType TEXT NOT NULL DEFAULT '11401', changeWhy TEXT NOT NULL DEFAULT '', useYN TEXT NOT NULL DEFAULT 'Y',
     licenseType TEXT NOT NULL DEFAULT '', licenseNum TEXT NOT NULL DEFAULT '', joinDate TEXT NOT NULL DEFAULT '',
     driverCash INTEGER NOT NULL DEFAULT 0, outCash INTEGER NOT NULL DEFAULT 0, point INTEGER NOT NULL DEFAULT 0, memo TEXT NOT NULL DEFAULT '',
-    regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')), updateDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+    regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')), updateDate TEXT NOT NULL DEFAULT (datetime('now','localtime')),
+    maxCompleteOrderCnt INTEGER NOT NULL DEFAULT 999, maxAlloc INTEGER NOT NULL DEFAULT 1, homeRadius INTEGER NOT NULL DEFAULT 0,
+    pickupRunDrCarNum TEXT NOT NULL DEFAULT '', pickupRunDrCarName TEXT NOT NULL DEFAULT '', pickupRunDrYN TEXT NOT NULL DEFAULT 'N',
+    shuttleName TEXT NOT NULL DEFAULT '', shuttleStartDate TEXT NOT NULL DEFAULT '', shuttleEndDate TEXT NOT NULL DEFAULT '',
+    shuttleCarNum TEXT NOT NULL DEFAULT '', shuttleCarName TEXT NOT NULL DEFAULT '', shuttleRunDrYN TEXT NOT NULL DEFAULT 'N',
+    insuranceP TEXT NOT NULL DEFAULT '', insuranceNumP TEXT NOT NULL DEFAULT '', insuranceStartDateP TEXT NOT NULL DEFAULT '',
+    insuranceEndDateP TEXT NOT NULL DEFAULT '', simgIncUseYN TEXT NOT NULL DEFAULT 'N');
+-- Transfers to drivers' accounts (DriverAccount) and bad-driver registrations (DriverBadReg).
+CREATE TABLE accountTransfer (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, account TEXT NOT NULL, amount INTEGER NOT NULL,
+    memo TEXT NOT NULL, insertId TEXT NOT NULL, regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+CREATE TABLE badDriver (seq INTEGER PRIMARY KEY AUTOINCREMENT, driverId TEXT NOT NULL, memo TEXT NOT NULL, insertBranchId TEXT NOT NULL,
+    insertId TEXT NOT NULL, regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
