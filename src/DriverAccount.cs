@@ -237,6 +237,7 @@ namespace Client.Driver
             bw_driver.WorkerReportsProgress = true;
 
             this.Controls.Add(mIngBar);
+            mIngBar.Visible = false;
         }
 
         private void DriverAccount_FormClosed(object sender, FormClosedEventArgs e)
@@ -529,6 +530,7 @@ namespace Client.Driver
             if (rDiag == DialogResult.OK)
             {
                 mListFile.Clear();
+                flag = false;
                 for (int i = 0; i < this.openFile.FileNames.Length; i++)
                 {
                     fileName = this.openFile.FileNames[i];

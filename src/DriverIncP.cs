@@ -69,9 +69,9 @@ namespace Client.Driver {
             // SelectedValue yields codes; SelectedIndex 0 fails on an empty list.
             insurance.DataSource = clsComn.GetCodeList("106");
             insurance.SelectedIndex = 0;
-            insuranceStartDate.Text = DateTime.Now.Date.ToString();
+            insuranceStartDate.Text = DateTime.Now.Date.ToShortDateString();
             // End date defaults to one month after today, matching monthly cover.
-            insuranceEndDate.Text = DateTime.Now.Date.AddMonths( 1 ).ToString();
+            insuranceEndDate.Text = DateTime.Now.Date.AddMonths( 1 ).ToShortDateString();
         }
         public void GetInsurance() {
             // Throws if SetInsurance has not bound the list first, since SelectedValue is then
@@ -98,7 +98,7 @@ namespace Client.Driver {
         private void insuranceTypeB_CheckedChanged(object sender, EventArgs e) {
             // Per-case cover forces the insurer to the code value 10610. Monthly cover instead
             // returns to the first list entry, so switching type always resets the insurer choice.
-            insurance.SelectedValue = 10610;
+            insurance.SelectedValue = "10610";
         }
 
         protected override void Dispose(bool disposing) {
