@@ -109,6 +109,7 @@ namespace Client.Driver
                     shuttleEndDate.Enabled = true;
                     shuttleRunDrYN.Enabled = true;
                     chkShuttleYN.Enabled = true;
+                    infoShuttle.Text = "셔틀기능이 사용중인 상태입니다";
                 }
                 shuttleName.Text = drow["shuttleName"].ToString();
                 shuttleStartDate.Text = drow["shuttleStartDate"].ToString();
