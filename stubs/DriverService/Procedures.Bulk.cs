@@ -122,14 +122,6 @@ public partial class Procedures
         return "";
     }
 
-    /// <summary>Status values a driver may be changed to: every state but driverOpenType.</summary>
-    public DataSet sp_drv_getDriverStatus()
-        => Set(Query("SELECT codeName AS NM, code AS CD FROM code WHERE codeGroup = '114' AND code <> @driverOpenType ORDER BY sortNo"));
-
-    /// <summary>Where a credit is taken from (table 0: area/head/branch of the user's branch, enableMode).</summary>
-    public DataSet sp_drv_getDriverCash()
-        => Set(Query("SELECT areaCode AS area, headId AS head, branchId AS branch, 'Y' AS enableMode FROM branch WHERE branchId = @userBranchId"));
-
     /// <summary>One driver's dispatch, pickup and shuttle settings, with the branch's flags.</summary>
     public DataSet sp_drv_getDriverAlloc()
         => Set(Query("SELECT driverName, driverNum, IFNULL(codeName, driverOpenType) AS driverOpenType, IIF(d.useYN = 'Y', '사용', '미사용') AS driverState,"
