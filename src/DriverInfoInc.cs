@@ -16,7 +16,7 @@ namespace Client.Driver
 
         public string mArea = "";
         public string mCity = "";
-        public string mDriverId = "";
+        private string mDriverId = "";
         private string mBank = "";
 
         private System.Windows.Forms.GroupBox groupBox1;
@@ -45,18 +45,13 @@ namespace Client.Driver
             mUserInfo = pUserInfo;
         }
 
-        private void DriverInfoInc_Load(object sender, EventArgs e)
-        {
-            SetDriverInfo(mDriverId);
-        }
-
         private void DriverInfoInc_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.Dispose();
         }
 
         /// <summary>
-        /// 기사정보(sp_drv_getDriver)의 보험, 가상계좌를 다시 읽는다
+        /// 기사정보(sp_drv_getDriver)의 보험, 가상계좌를 읽는다 (열기 전에, 가상계좌를 바꾼 뒤에)
         /// </summary>
         public void SetDriverInfo(string pDriverId)
         {
@@ -224,7 +219,6 @@ namespace Client.Driver
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "기사보험정보";
-            this.Load += new System.EventHandler(this.DriverInfoInc_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverInfoInc_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
