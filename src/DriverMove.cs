@@ -327,9 +327,10 @@ namespace Client.Driver
 				}
 				else
 				{
-					// The dialog is closed before the reload. The reload only happens when the
-					// dialog was opened through SaveDriverData.
-					Dispose();
+					// The dialog is closed (FormClosed disposes; Mono leaves the owner disabled when a
+					// modal dialog is disposed directly) before the reload. The reload only happens
+					// when the dialog was opened through SaveDriverData.
+					Close();
 					if (mDriverData != null) mDriverData.SelectDriverReload();
 				}
 			}

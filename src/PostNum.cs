@@ -185,8 +185,9 @@ namespace Client.Driver
                 // joined to the detail address with a space. "12345|A B C" with detail "7" gives
                 // SetAddr("12345", "A B C 7").
                 this.mDriverInfo.SetAddr(this.dong.SelectedValue.ToString().Split('|')[0], this.dong.SelectedValue.ToString().Split('|')[1] + ' ' + this.addr.Text);
-                // Disposing closes the dialog once the address is applied.
-                this.Dispose();
+                // Closing (FormClosed disposes) ends the dialog once the address is applied; Mono leaves
+                // the owner disabled when a modal dialog is disposed directly.
+                this.Close();
             }
         }
 

@@ -213,7 +213,8 @@ namespace Client.Driver
 			    {
 			        this.mDriverInfo.SetDriverInfo();
 			    }
-			    base.Dispose();
+			    // Close (FormClosed disposes): Mono leaves the owner disabled when a modal dialog is disposed directly.
+			    base.Close();
 			}
 		}
 		
@@ -273,7 +274,7 @@ namespace Client.Driver
 				    {
 				        this.mDriverInfo.SetDriverInfo();
 				    }
-				    base.Dispose();
+				    base.Close();
 				}
 			}
 		}
