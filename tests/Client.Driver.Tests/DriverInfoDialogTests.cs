@@ -195,6 +195,8 @@ namespace Client.Driver.Tests
                 Assert.Empty(Answered(change, "btnReg"));
                 Ui.WaitFor(() => ((ListView)F(his, "list")).Items.Count > 0 && ((Button)F(his, "btnDown")).Enabled);
                 Assert.Equal(new[] { "엑셀다운이 완료되었습니다" }, Download(his, xls));
+                Committed(change, "changeType", "11401");
+                Assert.Equal(new[] { "다른 곳에서 기사정보가 변경되었습니다. 다시 조회 후 변경하세요" }, Answered(change, "btnReg"));
             });
             Assert.Equal("일시정지", Cell(xls, 1, 4));
             Assert.Equal("휴무", Cell(xls, 1, 5));
@@ -202,6 +204,7 @@ namespace Client.Driver.Tests
             Dialog<DriverChange>(Open("D0002"), "btnChange", change =>
             {
                 Committed(change, "changeType", "11404");
+                Assert.Equal(new[] { "일시정지로 변경하실 경우 일시정지 사유를 선택해주세요" }, Answered(change, "btnReg"));
                 ((ComboBox)F(change, "changeWhy")).SelectedValue = "11505";
                 Assert.Empty(Answered(change, "btnReg"));
             });
@@ -237,6 +240,8 @@ namespace Client.Driver.Tests
 
                 Committed(cash, "payType", "12702");
                 ((ComboBox)F(cash, "payWhy")).SelectedValue = "13009";
+                Set(cash, "payCash", "99999999");
+                Assert.Equal(new[] { "합산후결과가 0보다 작습니다 " }, Answered(cash, "btnReg"));
                 Set(cash, "payCash", "7000");
                 Assert.Single(Answered(cash, "btnReg", DialogResult.Yes));
                 Assert.Equal(before, Text(cash, "nowInfo"));
@@ -259,6 +264,9 @@ namespace Client.Driver.Tests
                 Set(rec, "txtmemo", "주간 교육");
                 Click(rec, "btnMod");
                 Select(rec, list, "주간 교육");
+                Answered(rec, "btnDel", DialogResult.Cancel);
+                Click(rec, "btnMod");
+                Assert.Equal(count + 1, list.Items.Count);
                 Assert.Equal(new[] { "해당 이력을 삭제하시겠습니까?" }, Answered(rec, "btnDel"));
                 Assert.Equal(count, list.Items.Count);
             });
@@ -317,6 +325,27 @@ namespace Client.Driver.Tests
             Assert.Equal(new[] { "엑셀다운이 완료되었습니다" }, Download(calls, xls));
             Assert.Equal("20001", Cell(xls, 1, 3));
             Assert.Equal("25,000", Cell(xls, 1, 7));
+        }
+
+        [Fact]
+        public void ServerRefusesAMismatchedLicenceATakenCardAndATakenNumber()
+        {
+            DriverInfo info = Open("D0002");
+            Set(info, "driverName", "이운진");
+            Answered(info, "btnLicense");
+            Assert.Equal(27907, F(info, "mLicenseStatusCode"));
+
+            Dialog<RFIDInfo>(info, "btnRFConfig", card =>
+            {
+                Set(card, "rfInfo", "1000200030004000");
+                Assert.Equal(new[] { "다른 기사에게 등록된 카드입니다" }, Answered(card, "btnReg"));
+            });
+            Dialog<DriverMove>(info, "btnMove", move =>
+            {
+                ((ComboBox)F(move, "branchId")).SelectedValue = "B011";
+                Set(move, "driverNum", "1001");
+                Assert.Equal(new[] { "이관할 지사에 같은 사번의 기사가 있습니다" }, Answered(move, "btnConfirm"));
+            });
         }
 
         [Fact]
