@@ -167,6 +167,28 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void InsuranceScreenShowsTheServicesAndReloadsAfterAnAccountIsAdded()
+        {
+            mMain = Ui.SignIn("admin");
+            var inc = new DriverInfoInc();
+            inc.SaveDriverData(mMain.mUserInfo);
+            inc.mArea = "02";
+            inc.mCity = "0201";
+            inc.SetDriverInfo("D0001");
+            inc.Show();
+            Assert.Equal("Q-1001", Text(F(inc, "uDriverInfoIncQ"), "insuranceNum"));
+            string added = "";
+            Dialog<VirtualBank>(inc, "btnVirtualBank", vb =>
+            {
+                Click(vb, "btnReg");
+                added = Text(vb, "account");
+                Answered(vb, "btnAdd");
+            });
+            Assert.Contains(added, Text(inc, "virtualAccount"));
+            inc.Close();
+        }
+
+        [Fact]
         public void PostcodeSearchedAndApplied()
         {
             DriverInfo info = Open("D0001");
