@@ -79,3 +79,5 @@ INSERT INTO driverWarning (driverId, warningType, warningReason, memo, warningDa
     ('D0001','등록','고객불만','배차 후 연락두절','2025-01-20','B011','admin','2025-01-10 10:00:00'),
     ('D0001','해제','고객불만','','','B011','admin','2025-01-20 09:00:00');
 INSERT INTO driverRecord (driverId, memo, insertId, insertDate) VALUES ('D0001','입사 교육 이수','admin','2024-01-03 09:00:00');
+-- Issue 6: 박대리 has a terminal too, so per-trip insurance passes two drivers.
+UPDATE drivers SET pcsNum = '01012340003' WHERE driverId = 'D0003';
