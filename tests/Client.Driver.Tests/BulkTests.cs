@@ -68,6 +68,20 @@ namespace Client.Driver.Tests
             return table;
         }
 
+        /// <summary>The list T of DriverMain, hosted as the host does with its tab shown: the opener a dialog reloads.</summary>
+        static T List<T>(DriverMain main) where T : Control
+        {
+            var host = new Form();
+            main.Dock = DockStyle.Fill;
+            host.Controls.Add(main);
+            host.Show();
+            main.InitMng();
+            main.BindSearch();
+            TabControl tab = Get<TabControl>(main, "tabMain");
+            tab.SelectedTab = tab.TabPages.Cast<TabPage>().First(p => p.Controls[0] is T);
+            return (T)tab.SelectedTab.Controls[0];
+        }
+
         /// <summary>The driver as DriverInfo loads it.</summary>
         static DataRow Driver(string driverId)
             => new CS_Driver_Biz().Driver_NTx_DataSet("sp_drv_getDriver", "", "driverId,string," + driverId + "|", 82, "B011", "admin").Tables[0].Rows[0];
@@ -163,8 +177,9 @@ namespace Client.Driver.Tests
         public void AllocStateSavesTheDispatchSettings()
         {
             DriverMain main = Ui.SignIn("admin");
+            var list = List<DriverData3>(main);
             var form = new DriverInfoAllocState { mArea = "02", mDriverId = "D0001" };
-            form.SaveDriverData(main.mUserInfo, new DriverData3());
+            form.SaveDriverData(main.mUserInfo, list);
             form.Show();
             Assert.Equal("김기사", Get<Label>(form, "driverName").Text);
 
@@ -174,28 +189,31 @@ namespace Client.Driver.Tests
             Assert.True(form.IsDisposed);
             Assert.Equal("3", Alloc("D0001")["maxAlloc"].ToString());
             Assert.Equal("500", Alloc("D0001")["homeRadius"].ToString());
+            list.FindForm().Close();
         }
 
         [Fact]
         public void BadRegFindsADriverAndRegistersIt()
         {
             DriverMain main = Ui.SignIn("admin");
+            var list = List<DriverData11>(main);
             var form = new DriverBadReg();
-            form.SaveDriverData(main.mUserInfo, new DriverData11());
+            form.SaveDriverData(main.mUserInfo, list);
             form.Show();
             Pick(form, "searchType", "3");
             Set(form, "searchValue", "이운전");
             Run(form, "btnSearch");
-            ListView list = Get<ListView>(form, "listDriver");
-            Assert.Equal("D0002", list.Items.Cast<ListViewItem>().Single().Text);
+            ListView rows = Get<ListView>(form, "listDriver");
+            Assert.Equal("D0002", rows.Items.Cast<ListViewItem>().Single().Text);
 
-            list.Items[0].Selected = true;
+            rows.Items[0].Selected = true;
             Set(form, "memo", "운행 중 민원 다수");
             Assert.Empty(Ui.Answer(() => Click(form, "btnConfirm")));
             Assert.True(form.IsDisposed);
             DataTable his = new CS_Driver_Biz().Driver_NTx_DataSet("sp_drv_selectDriverHis", "", "mode,string,WARNJA|driverId,string,D0002|usrBranchId,string,B011|",
                 129, "B011", "admin").Tables[0];
             Assert.Contains(his.Rows.Cast<DataRow>(), r => r["warningReason"].ToString() == "불량기사" && r["memo"].ToString() == "운행 중 민원 다수");
+            list.FindForm().Close();
         }
 
         [Fact]
@@ -257,7 +275,7 @@ namespace Client.Driver.Tests
             change.Close();
 
             var bad = new DriverBadReg();
-            bad.SaveDriverData(main.mUserInfo, new DriverData11());
+            bad.SaveDriverData(main.mUserInfo, null);
             bad.Show();
             Set(bad, "searchValue", "1001");
             Pick(bad, "searchType", "2");
