@@ -1,22 +1,9 @@
-using System;
-using System.Data;
-using System.Windows.Forms;
-using Client.Driver.Common;
-
 namespace Client.Driver
 {
-    // SHELL: members the first commit calls; its issue fills it.
-    public class DriverInfoInsurance6 : UserControl
+    /// <summary>
+    /// 서비스 10006 보험, 입금유형 (DriverInfoInsuranceE 와 같은 화면)
+    /// </summary>
+    public class DriverInfoInsurance6 : DriverInfoInsuranceE
     {
-        public string mCallFeePolicy = "";
-        public string mCallFeeValue = "";
-        public string mInsurance = "";
-        public string mInsuranceEndDate = "";
-        public string mInsuranceNum = "";
-        public string mInsuranceStartDate = "";
-        public string GetPolicy(string pCode) { return ""; }
-        public void SetInfo(string p1, string p2, string p3, string p4, string p5, string p6, string p7) { }
-        public void SetInfoClear() { }
-        public void SetItem(DataTable pPolicy, DataTable pValue) { }
     }
 }
