@@ -829,9 +829,7 @@ namespace Client.Driver
                 pData.AppendFormat("serviceTypes,string,{0}|", mTypeList);
                 pData.AppendFormat("driverId,string,{0}|", mDriverId);
                 pData.AppendFormat("driverSeq,int,{0}|", driverSeq.Text);
-                // mBranchId is sent even for a new driver. The pBranchId computed above is not
-                // what goes into this field.
-                pData.AppendFormat("branchId,string,{0}|", mBranchId);
+                pData.AppendFormat("branchId,string,{0}|", pBranchId);
                 pData.AppendFormat("driverName,string,{0}|", driverName.Text);
                 pData.AppendFormat("driverNameS,string,{0}|", driverNameS.Text);
                 pData.AppendFormat("driverNameE,string,{0}|", driverNameE.Text);

@@ -87,7 +87,7 @@ public partial class Procedures
         string driverId = P("driverId");
         if (P("mode") == "DELETE")
         {
-            Exec("UPDATE drivers SET useYN = 'N', insertId = @insertId, updateDate = datetime('now','localtime') WHERE driverId = @driverId");
+            Exec("UPDATE drivers SET useYN = 'N', insertId = @insertId, updateDate = strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime') WHERE driverId = @driverId");
             return "";
         }
         if (P("mode") == "INSERT")
@@ -118,7 +118,7 @@ public partial class Procedures
             + " simgConIncUseYN = @simgConIncUseYN, simgConJoinYN = @SimgConJoinYN, simgConStatusType = @SimgConStatusType,"
             + " simgConIncStatus = IFNULL(NULLIF(@SimgConIncStatus, ''), '0'), conInsurance = @ConInsurance, conInsuranceNum = @ConInsuranceNum,"
             + " conInsuranceStartDate = @conStartDay, conInsuranceEndDate = @conEndDay, conInsuranceFee = IFNULL(@ConInsuranceFee, 0),"
-            + " orderPenaltyUseYN = @OrderPenaltyUseYN, insertId = @insertId, updateDate = datetime('now','localtime') WHERE driverId = @id",
+            + " orderPenaltyUseYN = @OrderPenaltyUseYN, insertId = @insertId, updateDate = strftime('%Y-%m-%d %H:%M:%f', 'now', 'localtime') WHERE driverId = @id",
             new { id = driverId, chargeDay = Day(P("chargeDate")), joinDay = Day(P("joinDate")), shuttleStartDay = Day(P("shuttleStartDate")),
                   shuttleEndDay = Day(P("shuttleEndDate")), conStartDay = Day(P("conInsuranceStartDate")), conEndDay = Day(P("conInsuranceEndDate")) });
 
