@@ -14,6 +14,7 @@ namespace Client.Driver
         private System.Windows.Forms.TextBox carNum;
         private System.Windows.Forms.ComboBox carTon;
         private System.Windows.Forms.ComboBox carMaker;
+        private System.Windows.Forms.Panel pnCar;
 
         public string mDriverCarType, mCarNum, mCarTon, mCarMaker;
 
@@ -23,7 +24,11 @@ namespace Client.Driver
             this.carNum = new System.Windows.Forms.TextBox();
             this.carTon = new System.Windows.Forms.ComboBox();
             this.carMaker = new System.Windows.Forms.ComboBox();
+            this.pnCar = new System.Windows.Forms.Panel();
             this.SuspendLayout();
+            this.pnCar.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnCar.Size = new System.Drawing.Size(691, 24);
+            this.Controls.Add(this.pnCar);
 
             AddRow("차량종류", 3, this.driverCarType, 100);
             AddRow("차량번호", 180, this.carNum, 85);
@@ -36,24 +41,24 @@ namespace Client.Driver
         }
 
         /// <summary>
-        /// 셋째 줄에 제목 라벨과 입력 컨트롤을 놓는다
+        /// 아래 줄(pnCar)에 제목 라벨과 입력 컨트롤을 놓는다
         /// </summary>
         private void AddRow(string pTitle, int x, Control pInput, int pWidth)
         {
             Label label = new Label();
             label.BackColor = System.Drawing.Color.Azure;
             label.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            label.Location = new System.Drawing.Point(x, 53);
+            label.Location = new System.Drawing.Point(x, 1);
             label.Size = new System.Drawing.Size(pTitle.Length > 2 ? 70 : 60, 21);
             label.Text = pTitle;
             label.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
             if (pInput is ComboBox) ((ComboBox)pInput).DropDownStyle = ComboBoxStyle.DropDownList;
-            pInput.Location = new System.Drawing.Point(x + label.Width + 2, 53);
+            pInput.Location = new System.Drawing.Point(x + label.Width + 2, 1);
             pInput.Size = new System.Drawing.Size(pWidth, 21);
 
-            this.Controls.Add(label);
-            this.Controls.Add(pInput);
+            this.pnCar.Controls.Add(label);
+            this.pnCar.Controls.Add(pInput);
         }
 
         public void SetInfo(string pInsurance, string pInsuranceNum, string pInsuranceStartDate, string pInsuranceEndDate
