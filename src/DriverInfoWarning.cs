@@ -1,11 +1,11 @@
 using System;
-using System.Data;
 using System.Windows.Forms;
-using Client.Driver.Common;
 
 namespace Client.Driver
 {
-    // SHELL: members the first commit calls; its issue fills it.
+    /// <summary>
+    /// 배차제한 화면. DriverSales 가 필드로만 선언한다 (열지 않음)
+    /// </summary>
     public class DriverInfoWarning : Form
     {
     }

@@ -14,6 +14,8 @@ namespace Client.Driver
         public clsInfo.ShareInfo mShareInfo;
 
         private TabControl tabMain;
+        private MobileRegistration mMobileRegistration;
+        private DriverSales mDriverSales;
 
         public DriverMain()
         {
@@ -41,6 +43,22 @@ namespace Client.Driver
         public void InitMng()
         {
             tabMain.TabPages.Clear();
+
+            mMobileRegistration = new MobileRegistration();
+            mMobileRegistration.SaveDriverMain(mUserInfo, this, FindForm());
+            mMobileRegistration.DisplayLoad(mShareInfo);
+            TabPage pageMobile = new TabPage("기사신청내역");
+            pageMobile.Controls.Add(mMobileRegistration);
+            pageMobile.Resize += delegate { mMobileRegistration.GetSize(pageMobile.ClientSize.Width, pageMobile.ClientSize.Height); };
+            tabMain.TabPages.Add(pageMobile);
+
+            mDriverSales = new DriverSales();
+            mDriverSales.SaveDriverMain(mUserInfo, this, FindForm());
+            mDriverSales.DisplayLoad(mShareInfo);
+            TabPage pageSales = new TabPage("영업내역");
+            pageSales.Controls.Add(mDriverSales);
+            pageSales.Resize += delegate { mDriverSales.GetSize(pageSales.ClientSize.Width, pageSales.ClientSize.Height); };
+            tabMain.TabPages.Add(pageSales);
         }
 
         /// <summary>
@@ -49,6 +67,8 @@ namespace Client.Driver
         public void BindSearch()
         {
             if (mShareInfo == null) return;
+            mMobileRegistration.BindSearch(mShareInfo);
+            mDriverSales.BindSearch(mShareInfo);
         }
 
         /// <summary>

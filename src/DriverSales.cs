@@ -123,8 +123,8 @@ namespace Client.Driver
 
             // The date range defaults to the last month, from one month before today up to today.
             // It only takes part in a search when searchChk1 is checked.
-            searchStartDay1.Text = DateTime.Now.Date.AddMonths(-1).ToString();
-            searchEndDay1.Text = DateTime.Now.Date.ToString();
+            searchStartDay1.Text = DateTime.Now.Date.AddMonths(-1).ToShortDateString();
+            searchEndDay1.Text = DateTime.Now.Date.ToShortDateString();
 
             driverOpenType.DataSource = clsDefine.GetOpenType();
             driverOpenType.DisplayMember = "LName";

@@ -5,28 +5,82 @@ using Client.Driver.Common;
 
 namespace Client.Driver
 {
-    // SHELL: members the first commit calls; its issue fills it.
-    public class MobileDriverInfo : Form
+    /// <summary>
+    /// 기사신청 상세 (기사신청내역에서 더블클릭). 신청자 정보와 사진, 면허사진을 보인다
+    /// </summary>
+    public partial class MobileDriverInfo : Form
     {
-        public string mBranchId = "";
-        public string mBranchName = "";
-        public string mDriverName = "";
-        public string mDriverPart = "";
-        public string mInsuranseType = "";
-        public string mLicenseFile = "";
-        public string mLicenseFileServer = "";
-        public string mLicenseNum = "";
-        public string mLicenseType = "";
-        public string mPcsNum = "";
-        public string mPhotoFile = "";
-        public string mPhotoFileServer = "";
-        public string mSearchArea = "";
-        public string mSignUpConStatus = "";
-        public string mSignUpSeq = "";
-        public string mSignUpStatus = "";
-        public string mSocialNum = "";
-        public DataTable mDataTable;
         public clsInfo.UserInfo mUserInfo;
-        public void SaveDriverData(clsInfo.UserInfo pUserInfo, MobileRegistration pClass) { }
+        private MobileRegistration mMobileRegistration;
+        public DataTable mDataTable;
+
+        public string mPhotoFile = "", mPhotoFileServer = "", mLicenseFile = "", mLicenseFileServer = "";
+        public string mDriverPart = "", mPcsNum = "", mBranchId = "", mBranchName = "", mDriverName = "", mSocialNum = "";
+        public string mLicenseNum = "", mLicenseType = "", mSignUpSeq = "", mSignUpStatus = "", mSignUpConStatus = "";
+        public string mInsuranseType = "", mSearchArea = "";
+
+        public void SaveDriverData(clsInfo.UserInfo pUserInfo, MobileRegistration pClass)
+        {
+            mUserInfo = pUserInfo;
+            mMobileRegistration = pClass;
+        }
+
+        public MobileDriverInfo()
+        {
+            this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+            this.SetStyle(ControlStyles.UserPaint, true);
+            this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+
+            InitializeComponent();
+        }
+
+        private void MobileDriverInfo_Load(object sender, EventArgs e)
+        {
+            SetDriverInfo();
+        }
+
+        /// <summary>
+        /// 목록에서 다른 신청자를 더블클릭하면 값만 바꾸고 Activate 하므로, 활성화될 때마다 다시 보인다
+        /// </summary>
+        private void MobileDriverInfo_Activated(object sender, EventArgs e)
+        {
+            SetDriverInfo();
+        }
+
+        private void SetDriverInfo()
+        {
+            Text = "기사신청정보->이름:" + mDriverName + "(" + mSignUpSeq + ")";
+
+            list.BeginUpdate();
+            list.Items.Clear();
+            list.Items.Add(new ListViewItem(new string[] { "이름", mDriverName }));
+            list.Items.Add(new ListViewItem(new string[] { "주민번호", mSocialNum }));
+            list.Items.Add(new ListViewItem(new string[] { "단말번호", mPcsNum }));
+            list.Items.Add(new ListViewItem(new string[] { "면허종류", mLicenseType }));
+            list.Items.Add(new ListViewItem(new string[] { "면허번호", mLicenseNum }));
+            list.Items.Add(new ListViewItem(new string[] { "기사구분", mDriverPart }));
+            list.Items.Add(new ListViewItem(new string[] { "신청지사", mBranchName }));
+            list.Items.Add(new ListViewItem(new string[] { "신청보험", mInsuranseType }));
+            list.Items.Add(new ListViewItem(new string[] { "대리_신청상태", mSignUpStatus }));
+            list.Items.Add(new ListViewItem(new string[] { "탁송_신청상태", mSignUpConStatus }));
+            list.EndUpdate();
+
+            SetPhoto(photo, mPhotoFile);
+            SetPhoto(licensePhoto, mLicenseFile);
+        }
+
+        /// <summary>
+        /// 사진서버(/driver/photo/파일명)의 사진. 파일명이 없으면 비운다
+        /// </summary>
+        private void SetPhoto(PictureBox pBox, string pFile)
+        {
+            string sUrl = (pFile == "") ? null : Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + pFile;
+            if (pBox.ImageLocation != sUrl) pBox.ImageLocation = sUrl;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
     }
 }

@@ -64,8 +64,8 @@ namespace Client.Driver
             bw_driver.WorkerReportsProgress = true;
 
             //날짜
-            searchStartDay1.Text = DateTime.Now.Date.AddMonths((System.Convert.ToInt32(-1))).ToString();
-            searchEndDay1.Text = DateTime.Now.Date.ToString();
+            searchStartDay1.Text = DateTime.Now.Date.AddMonths((System.Convert.ToInt32(-1))).ToShortDateString();
+            searchEndDay1.Text = DateTime.Now.Date.ToShortDateString();
             searchFlag1.DataSource = Client.Driver.Common.clsDefine.GetDay("신청일", "W");
             searchFlag1.DisplayMember = "LName";
             searchFlag1.ValueMember = "SName";

@@ -24,3 +24,13 @@ CREATE TABLE drivers (driverId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCod
     licenseType TEXT NOT NULL DEFAULT '', licenseNum TEXT NOT NULL DEFAULT '', joinDate TEXT NOT NULL DEFAULT '',
     driverCash INTEGER NOT NULL DEFAULT 0, outCash INTEGER NOT NULL DEFAULT 0, point INTEGER NOT NULL DEFAULT 0, memo TEXT NOT NULL DEFAULT '',
     regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')), updateDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+-- Driver applications made from the mobile app (MobileRegistration): insurance type (code list 290) and the sign-up
+-- status of the 대리 and 탁송 insurance (code list 289); driverId is set when the applicant is registered as a driver.
+CREATE TABLE mobileReg (signUpSeq INTEGER PRIMARY KEY AUTOINCREMENT, branchId TEXT NOT NULL, driverName TEXT NOT NULL,
+    socialNo TEXT NOT NULL, pcsNum TEXT NOT NULL, licenseType TEXT NOT NULL, licenseNum TEXT NOT NULL, driverAbility TEXT NOT NULL DEFAULT '',
+    driverPart TEXT NOT NULL DEFAULT '', insuranseType TEXT NOT NULL, signUpStatus TEXT NOT NULL DEFAULT '', signUpConStatus TEXT NOT NULL DEFAULT '',
+    photoFileServerID TEXT NOT NULL DEFAULT '', photoFileName TEXT NOT NULL DEFAULT '', licenseFileServerID TEXT NOT NULL DEFAULT '',
+    licenseFileName TEXT NOT NULL DEFAULT '', driverId TEXT NOT NULL DEFAULT '', insertDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
+-- App customers a driver brought in (DriverSales) and their use of the app.
+CREATE TABLE custUsage (cid TEXT PRIMARY KEY, custName TEXT NOT NULL, custType TEXT NOT NULL, driverId TEXT NOT NULL,
+    regDate TEXT NOT NULL, useCnt INTEGER NOT NULL DEFAULT 0, firstDate TEXT NOT NULL DEFAULT '', lastDate TEXT NOT NULL DEFAULT '');
