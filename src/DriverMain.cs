@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Client.Driver.Common;
 
@@ -14,6 +15,8 @@ namespace Client.Driver
         public clsInfo.ShareInfo mShareInfo;
 
         private TabControl tabMain;
+        private DriverInfo mDriverInfo;
+        private DriverDataBase[] mDriverData;
         private MobileRegistration mMobileRegistration;
         private DriverSales mDriverSales;
 
@@ -44,6 +47,18 @@ namespace Client.Driver
         {
             tabMain.TabPages.Clear();
 
+            // 기사목록 탭
+            mDriverData = new DriverDataBase[] { new DriverData1(), new DriverData2(), new DriverData3(), new DriverData4(), new DriverData6(), new DriverData10(), new DriverData11() };
+            foreach (DriverDataBase uData in mDriverData)
+            {
+                uData.Dock = DockStyle.Fill;
+                uData.SaveDriverMain(mUserInfo, this);
+                uData.DisplayLoad(mShareInfo);
+                tabMain.TabPages.Add(new TabPage(uData.Text));
+                tabMain.TabPages[tabMain.TabPages.Count - 1].Controls.Add(uData);
+            }
+
+            // 기사신청내역, 영업내역 탭
             mMobileRegistration = new MobileRegistration();
             mMobileRegistration.SaveDriverMain(mUserInfo, this, FindForm());
             mMobileRegistration.DisplayLoad(mShareInfo);
@@ -67,6 +82,7 @@ namespace Client.Driver
         public void BindSearch()
         {
             if (mShareInfo == null) return;
+            foreach (DriverDataBase uData in mDriverData) uData.BindSearch(mShareInfo);
             mMobileRegistration.BindSearch(mShareInfo);
             mDriverSales.BindSearch(mShareInfo);
         }
@@ -76,6 +92,18 @@ namespace Client.Driver
         /// </summary>
         public void InitMngDriver(string pArea, string pHeadId, string pBranchId, string pDriverId, string pDriverName, string pDriverNum)
         {
+            if (mDriverInfo != null && !mDriverInfo.IsDisposed) mDriverInfo.Dispose();
+
+            mDriverInfo = new DriverInfo();
+            mDriverInfo.SaveDriverData(mUserInfo, mDriverData?.OfType<DriverData1>().FirstOrDefault(), null);
+            mDriverInfo.mArea = pArea;
+            mDriverInfo.mCity = mUserInfo.mCity;
+            mDriverInfo.mHeadId = pHeadId;
+            mDriverInfo.mBranchId = pBranchId;
+            mDriverInfo.mDriverId = pDriverId;
+            mDriverInfo.mDriverName = pDriverName;
+            mDriverInfo.mDriverNum = pDriverNum;
+            mDriverInfo.Show();
         }
 
         /// <summary>
@@ -83,6 +111,7 @@ namespace Client.Driver
         /// </summary>
         public void initClose()
         {
+            if (mDriverInfo != null && !mDriverInfo.IsDisposed) mDriverInfo.Dispose();
             tabMain.TabPages.Clear();
         }
 

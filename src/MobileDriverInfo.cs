@@ -65,16 +65,17 @@ namespace Client.Driver
             list.Items.Add(new ListViewItem(new string[] { "탁송_신청상태", mSignUpConStatus }));
             list.EndUpdate();
 
-            SetPhoto(photo, mPhotoFile);
-            SetPhoto(licensePhoto, mLicenseFile);
+            // 모바일 신청자 사진은 NewDrPhoto, 면허사진은 NewDrLicense 폴더 (기사정보의 사진확인과 같다)
+            SetPhoto(photo, mPhotoFile.Replace("DrPhotos", "NewDrPhoto"), mPhotoFileServer);
+            SetPhoto(licensePhoto, (mLicenseFile == "") ? "" : "NewDrLicense/" + mLicenseFile, mLicenseFileServer);
         }
 
         /// <summary>
-        /// 사진서버(/driver/photo/파일명)의 사진. 파일명이 없으면 비운다
+        /// 사진서버(/driver/photo/폴더/파일명)의 사진. 파일명이 없으면 비운다
         /// </summary>
-        private void SetPhoto(PictureBox pBox, string pFile)
+        private void SetPhoto(PictureBox pBox, string pImg, string pServer)
         {
-            string sUrl = (pFile == "") ? null : Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + pFile;
+            string sUrl = (pImg == "") ? null : Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + pImg + "?server=" + pServer;
             if (pBox.ImageLocation != sUrl) pBox.ImageLocation = sUrl;
         }
 

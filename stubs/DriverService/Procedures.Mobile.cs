@@ -1,14 +1,11 @@
 // Procedures of the mobile sign-ups (MobileRegistration) and of the sales list (DriverSales).
 using System.Data;
-using System.Globalization;
 
 public partial class Procedures
 {
+    // The names the app's applicants chose, at the position of the code the drivers table keeps (clsDefine.GetLicense, GetDriverPart).
     private static readonly string[] MobileLicenses = { "", "1종대형", "1종보통", "1종특수", "2종보통", "2종소형", "2종원동기" };
-
-    /// <summary>A day the client sends as its date box shows it (any short format), as yyyy-MM-dd; "" stays "".</summary>
-    private static string MobileDay(string text)
-        => DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day) ? day.ToString("yyyy-MM-dd") : "";
+    private static readonly string[] MobileParts = { "", "전업", "부업", "아르바이트" };
 
     /// <summary>The applications not yet registered in the region, with the names of their insurance type and statuses.</summary>
     public DataSet sp_drv_selectMobileReg()
@@ -24,7 +21,7 @@ public partial class Procedures
             + " AND (@searchName = '' OR m.driverName LIKE '%' || @searchName || '%') AND (@searchPcsNum = '' OR m.pcsNum LIKE '%' || @searchPcsNum || '%')"
             + " AND (@dayS = '' OR substr(m.insertDate, 1, 10) BETWEEN @dayS AND @dayE) AND (@insuranseType = '' OR m.insuranseType = @insuranseType)"
             + " AND (@signUpStatus = '' OR m.signUpStatus = @signUpStatus) AND (@signUpConStatus = '' OR m.signUpConStatus = @signUpConStatus)"
-            + " ORDER BY m.signUpSeq DESC", new { dayS = MobileDay(P("searchDateS1")), dayE = MobileDay(P("searchDateE1")) }));
+            + " ORDER BY m.signUpSeq DESC", new { dayS = Day(P("searchDateS1")), dayE = Day(P("searchDateE1")) }));
 
     /// <summary>Registers the applications in data ("type^name^socialNo^pcsNum^part^licenseType^licenseNum^photoSvr^photo^licenseSvr^
     /// licensePhoto^branchId^signUpSeq^@"...) as drivers. An application that is not insured for its type, or is registered
@@ -51,11 +48,14 @@ public partial class Procedures
         {
             string driverId = (string)Scalar("SELECT 'D' || printf('%04d', IFNULL(MAX(CAST(substr(driverId, 2) AS INTEGER)), 0) + 1) FROM drivers WHERE driverId LIKE 'D%'");
             Exec("INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, driverSeq, driverName, socialNo1, socialNo2, handPhone, pcsNum,"
-                + " licenseType, licenseNum, joinDate, memo) SELECT @driverId, areaCode, cityCode, headId, branchId,"
-                + " (SELECT IFNULL(MAX(CAST(driverNum AS INTEGER)), 0) + 1 FROM drivers), (SELECT IFNULL(MAX(driverSeq), 0) + 1 FROM drivers), @name, @social1, @social2,"
-                + " @pcsNum, @pcsNum, @license, @licenseNum, date('now','localtime'), @memo FROM branch WHERE branchId = @branchId",
-                new { driverId, name = f[1], social1 = f[2].Split('-')[0], social2 = f[2].Split('-').Last(), pcsNum = f[3], license = Math.Max(0, Array.IndexOf(MobileLicenses, f[5])).ToString(),
-                    licenseNum = f[6], memo = "모바일신청(" + f[0] + ")", branchId = f[11] });
+                + " driverPart, licenseType, licenseNum, joinDate, simgIncUseYN, simgConIncUseYN, photoFile, photoServer, licensePhoto, licensePhotoServerId,"
+                + " signUpFromMobile, insertId) SELECT @driverId, areaCode, cityCode, headId, branchId, (SELECT IFNULL(MAX(CAST(driverNum AS INTEGER)), 0) + 1 FROM drivers),"
+                + " (SELECT IFNULL(MAX(driverSeq), 0) + 1 FROM drivers), @name, @social1, @social2, @pcsNum, @pcsNum, @part, @license, @licenseNum, date('now','localtime'),"
+                + " CASE WHEN @type IN ('모두신청', '건별대리') THEN 'Y' ELSE 'D' END, CASE WHEN @type IN ('모두신청', '건별탁송') THEN 'Y' ELSE 'N' END,"
+                + " @photo, @photoSvr, @licensePhoto, @licenseSvr, 'Y', @userId FROM branch WHERE branchId = @branchId",
+                new { driverId, name = f[1], social1 = f[2].Split('-')[0], social2 = f[2].Split('-').Last(), pcsNum = f[3], part = Math.Max(0, Array.IndexOf(MobileParts, f[4])).ToString(),
+                    license = Math.Max(0, Array.IndexOf(MobileLicenses, f[5])).ToString(), licenseNum = f[6], type = f[0], photoSvr = f[7], photo = f[8],
+                    licenseSvr = f[9], licensePhoto = f[10], branchId = f[11] });
             Exec("UPDATE mobileReg SET driverId = @driverId WHERE signUpSeq = @seq", new { driverId, seq = f[12] });
         }
         return Set(refused);
@@ -64,12 +64,12 @@ public partial class Procedures
     /// <summary>Per driver of the region, the app customers the driver brought in and their use of the app.</summary>
     public DataSet sp_drv_selectCustBizDriver()
         => Set(Query("SELECT ROW_NUMBER() OVER (ORDER BY h.headName, b.branchName, d.driverName, u.cid) AS rowNum, h.headName, b.branchName, d.driverName,"
-            + " d.driverId, u.custName, u.cid, u.custType, u.useCnt AS AppUseCnt, u.firstDate AS AppFirstDate, u.lastDate AS AppLastDate"
+            + " u.driverId, u.custName, u.cid, u.custType, u.useCnt AS AppUseCnt, u.firstDate AS AppFirstDate, u.lastDate AS AppLastDate"
             + " FROM custUsage u JOIN drivers d ON d.driverId = u.driverId JOIN branch b ON b.branchId = d.branchId JOIN head h ON h.headId = b.headId"
             + " WHERE b.areaCode = @areaCode AND (@cityCode = '' OR b.cityCode = @cityCode) AND (@headId = '' OR b.headId = @headId)"
             + " AND (@branchId = '' OR b.branchId = @branchId) AND (@driverOpenType = '' OR '@' || @driverOpenType || '@' LIKE '%@' || d.driverOpenType || '@%')"
             + " AND (@useYN = '' OR d.useYN = @useYN) AND (@searchVal1 = '' OR d.driverName LIKE '%' || @searchVal1 || '%' OR d.driverNum = @searchVal1"
             + " OR d.driverId = upper(@searchVal1)) AND (@pcsSearch = '' OR d.pcsNum LIKE '%' || @pcsSearch || '%')"
             + " AND (@dayS = '' OR u.regDate BETWEEN @dayS AND @dayE) ORDER BY rowNum",
-            new { dayS = MobileDay(P("searchDateS1")), dayE = MobileDay(P("searchDateE1")) }));
+            new { dayS = Day(P("searchDateS1")), dayE = Day(P("searchDateE1")) }));
 }
