@@ -267,6 +267,11 @@ namespace Client.Driver.Tests
                 Set(cash, "payCash", "7000");
                 Assert.Single(Answered(cash, "btnReg", DialogResult.Yes));
                 Assert.Equal(before, Text(cash, "nowInfo"));
+
+                ListView his = (ListView)F(F(cash, "uDriverCash"), "list");
+                Ui.WaitFor(() => his.Items.Count > 0 && his.Items[0].SubItems[4].Text == "기타출금");
+                Assert.Equal(new[] { "차감", "기타출금", "7,000", before }, his.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(3).Take(4).Select(i => i.Text));
+                Assert.Equal("기타충전", his.Items[1].SubItems[4].Text);
             });
         }
 
