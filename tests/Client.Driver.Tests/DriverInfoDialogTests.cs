@@ -212,6 +212,7 @@ namespace Client.Driver.Tests
             Dialog<DriverChange>(Open("D0002"), "btnChange", change =>
             {
                 object his = F(change, "uDriverOpenType");
+                Ui.WaitFor(() => ((Button)F(his, "btnDown")).Enabled);
                 Committed(change, "changeType", "11403");
                 Set(change, "memo", "휴무 신청");
                 Assert.Empty(Answered(change, "btnReg"));
@@ -249,7 +250,7 @@ namespace Client.Driver.Tests
         [Fact]
         public void CashToppedUpAndDeductedWithBalanceAndHistory()
         {
-            Dialog<DriverCashInfo>(Open("D0001"), "btnCash", cash =>
+            Dialog<DriverCashInfo>(Open("D0002"), "btnCash", cash =>
             {
                 string before = Text(cash, "nowInfo");
                 Committed(cash, "payType", "12701");
