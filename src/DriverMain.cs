@@ -16,6 +16,7 @@ namespace Client.Driver
 
         private TabControl tabMain;
         private DriverInfo mDriverInfo;
+        private DriverDataBase[] mDriverData;
 
         public DriverMain()
         {
@@ -43,6 +44,17 @@ namespace Client.Driver
         public void InitMng()
         {
             tabMain.TabPages.Clear();
+
+            // 기사목록 탭
+            mDriverData = new DriverDataBase[] { new DriverData1(), new DriverData2(), new DriverData3(), new DriverData4(), new DriverData6(), new DriverData10(), new DriverData11() };
+            foreach (DriverDataBase uData in mDriverData)
+            {
+                uData.Dock = DockStyle.Fill;
+                uData.SaveDriverMain(mUserInfo, this);
+                uData.DisplayLoad(mShareInfo);
+                tabMain.TabPages.Add(new TabPage(uData.Text));
+                tabMain.TabPages[tabMain.TabPages.Count - 1].Controls.Add(uData);
+            }
         }
 
         /// <summary>
@@ -51,6 +63,7 @@ namespace Client.Driver
         public void BindSearch()
         {
             if (mShareInfo == null) return;
+            foreach (DriverDataBase uData in mDriverData) uData.BindSearch(mShareInfo);
         }
 
         /// <summary>
@@ -61,7 +74,7 @@ namespace Client.Driver
             if (mDriverInfo != null && !mDriverInfo.IsDisposed) mDriverInfo.Dispose();
 
             mDriverInfo = new DriverInfo();
-            mDriverInfo.SaveDriverData(mUserInfo, tabMain.TabPages.Cast<TabPage>().SelectMany(p => p.Controls.OfType<DriverData1>()).FirstOrDefault(), null);
+            mDriverInfo.SaveDriverData(mUserInfo, mDriverData?.OfType<DriverData1>().FirstOrDefault(), null);
             mDriverInfo.mArea = pArea;
             mDriverInfo.mCity = mUserInfo.mCity;
             mDriverInfo.mHeadId = pHeadId;

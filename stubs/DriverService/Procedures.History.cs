@@ -7,13 +7,14 @@ public partial class Procedures
     public DataSet sp_drv_selectDriverHis()
     {
         var days = new { from = Day(P("findSDate")), to = Day(P("findEDate")) };
-        return Set(P("mode") switch
+        return P("mode") switch
         {
-            "CASH" => HisCash(days),
-            "PENALTY" => HisPenalty(days),
-            "OUTCASH" => HisOutCash(days),
+            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode")),
+            "CASH" => Set(HisCash(days)),
+            "PENALTY" => Set(HisPenalty(days)),
+            "OUTCASH" => Set(HisOutCash(days)),
             _ => throw new ArgumentException("mode " + P("mode")),
-        });
+        };
     }
 
     private DataTable HisCash(object days)
