@@ -9,16 +9,17 @@ namespace Client.Driver.Tests
 {
     /// <summary>
     /// DriverInfo as the host opens it (DriverMain.InitMngDriver): view, register and save-and-next, update, delete,
-    /// a refused save, the designated -> consignment insurance copy.
+    /// a refused save, the designated -> consignment insurance copy. Drivers are registered in area 031 (수원지사),
+    /// away from the drivers the lists' tests count.
     /// </summary>
     public class DriverInfoTests
     {
         static T Field<T>(object o, string name, Type type = null)
             => (T)(type ?? o.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
 
-        static DriverInfo Open(DriverMain main, string driverId, string branchId = "B011")
+        static DriverInfo Open(DriverMain main, string driverId, string branchId = "B011", string area = "02", string headId = "H01")
         {
-            main.InitMngDriver("02", "H01", branchId, driverId, "", "");
+            main.InitMngDriver(area, headId, branchId, driverId, "", "");
             DriverInfo form = Field<DriverInfo>(main, "mDriverInfo");
             Ui.WaitFor(() => form.Visible);
             return form;
@@ -46,7 +47,7 @@ namespace Client.Driver.Tests
 
         static string Register(DriverMain main, string name, string num, string socialNo)
         {
-            DriverInfo form = Open(main, "");
+            DriverInfo form = Open(main, "", "B031", "031", "H03");
             Fill(form, name, num, socialNo);
             Assert.Equal(new[] { "저장하시겠습니까?" }, Click(form, "btnReg"));
             Assert.True(form.IsDisposed);
@@ -90,9 +91,10 @@ namespace Client.Driver.Tests
         {
             DriverMain main = Ui.SignIn("admin");
             main.InitMng();
-            DriverInfo form = Open(main, "");
+            // No branch handed in: the form keeps the user's (B011) and the user picks one of area 031.
+            DriverInfo form = Open(main, "", "", "031", "H03");
             ComboBox branch = Field<ComboBox>(form, "branchId");
-            branch.SelectedValue = "B012";
+            branch.SelectedValue = "B031";
             typeof(DriverInfo).GetMethod("branchId_SelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { branch, EventArgs.Empty });
 
             Fill(form, "계속일", "5001", "8202021234563");
@@ -106,8 +108,8 @@ namespace Client.Driver.Tests
 
             foreach (string socialNo in new[] { "8202021234563", "8303031234560" })
             {
-                form = Open(main, IdOf(socialNo), "B012");
-                Assert.Equal("강남2지사", Field<Label>(form, "branchName").Text);
+                form = Open(main, IdOf(socialNo), "B031", "031", "H03");
+                Assert.Equal("수원지사", Field<Label>(form, "branchName").Text);
                 Assert.Equal("1종보통", Field<ComboBox>(form, "licenseType").Text);
             }
             Assert.Equal("계속이", Field<TextBox>(form, "driverName").Text);
@@ -121,18 +123,18 @@ namespace Client.Driver.Tests
             main.InitMng();
             string id = Register(main, "수정전", "5003", "8404041234566");
 
-            DriverInfo form = Open(main, id);
+            DriverInfo form = Open(main, id, "B031", "031", "H03");
             Field<TextBox>(form, "driverName").Text = "수정후";
             Field<TextBox>(form, "memo").Text = "야간,주간";
             Assert.Equal(new[] { "저장하시겠습니까?" }, Click(form, "btnReg"));
 
-            form = Open(main, id);
+            form = Open(main, id, "B031", "031", "H03");
             Assert.Equal("수정후", Field<TextBox>(form, "driverName").Text);
             Assert.Equal("야간주간", Field<TextBox>(form, "memo").Text);
             Assert.Equal(new[] { "기사님을 삭제하시겠습니까?", "저장하시겠습니까?" }, Click(form, "btnDel"));
             Assert.True(form.IsDisposed);
 
-            form = Open(main, id);
+            form = Open(main, id, "B031", "031", "H03");
             Assert.Equal("삭제", Field<Label>(form, "driverState").Text);
             Assert.Equal("기사삭제", Field<DriverInfoInsuranceP>(form, "uDriverInfoInsuranceP").simgIncStatus.Text);
             main.initClose();
