@@ -126,11 +126,14 @@ namespace Client.Driver.Tests
             DriverInfo form = Open(main, id, "B031", "031", "H03");
             Field<TextBox>(form, "driverName").Text = "수정후";
             Field<TextBox>(form, "memo").Text = "야간,주간";
+            Field<CheckBox>(Field<DriverInfoAlloc>(form, "uDriverInfoAlloc"), "chkShuttleYN").Checked = true;
             Assert.Equal(new[] { "저장하시겠습니까?" }, Click(form, "btnReg"));
 
             form = Open(main, id, "B031", "031", "H03");
             Assert.Equal("수정후", Field<TextBox>(form, "driverName").Text);
             Assert.Equal("야간주간", Field<TextBox>(form, "memo").Text);
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            Assert.Equal(today + "~" + today, Field<Label>(Field<DriverInfoAlloc>(form, "uDriverInfoAlloc"), "kshuttleInfo").Text);
             Assert.Equal(new[] { "기사님을 삭제하시겠습니까?", "저장하시겠습니까?" }, Click(form, "btnDel"));
             Assert.True(form.IsDisposed);
 
