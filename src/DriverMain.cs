@@ -17,6 +17,8 @@ namespace Client.Driver
         private TabControl tabMain;
         private DriverInfo mDriverInfo;
         private DriverDataBase[] mDriverData;
+        private MobileRegistration mMobileRegistration;
+        private DriverSales mDriverSales;
 
         public DriverMain()
         {
@@ -55,6 +57,23 @@ namespace Client.Driver
                 tabMain.TabPages.Add(new TabPage(uData.Text));
                 tabMain.TabPages[tabMain.TabPages.Count - 1].Controls.Add(uData);
             }
+
+            // 기사신청내역, 영업내역 탭
+            mMobileRegistration = new MobileRegistration();
+            mMobileRegistration.SaveDriverMain(mUserInfo, this, FindForm());
+            mMobileRegistration.DisplayLoad(mShareInfo);
+            TabPage pageMobile = new TabPage("기사신청내역");
+            pageMobile.Controls.Add(mMobileRegistration);
+            pageMobile.Resize += delegate { mMobileRegistration.GetSize(pageMobile.ClientSize.Width, pageMobile.ClientSize.Height); };
+            tabMain.TabPages.Add(pageMobile);
+
+            mDriverSales = new DriverSales();
+            mDriverSales.SaveDriverMain(mUserInfo, this, FindForm());
+            mDriverSales.DisplayLoad(mShareInfo);
+            TabPage pageSales = new TabPage("영업내역");
+            pageSales.Controls.Add(mDriverSales);
+            pageSales.Resize += delegate { mDriverSales.GetSize(pageSales.ClientSize.Width, pageSales.ClientSize.Height); };
+            tabMain.TabPages.Add(pageSales);
         }
 
         /// <summary>
@@ -64,6 +83,8 @@ namespace Client.Driver
         {
             if (mShareInfo == null) return;
             foreach (DriverDataBase uData in mDriverData) uData.BindSearch(mShareInfo);
+            mMobileRegistration.BindSearch(mShareInfo);
+            mDriverSales.BindSearch(mShareInfo);
         }
 
         /// <summary>

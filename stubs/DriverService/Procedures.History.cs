@@ -1,5 +1,5 @@
 // sp_drv_selectDriverHis: one driver's history between findSDate and findEDate, in the mode of the list that shows it.
-// Each mode is one private method; other lists add theirs to the switch.
+// Each mode is one private method.
 using System.Data;
 
 public partial class Procedures
@@ -9,10 +9,10 @@ public partial class Procedures
         var days = new { from = Day(P("findSDate")), to = Day(P("findEDate")) };
         return P("mode") switch
         {
-            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode")),
             "CASH" => Set(HisCash(days)),
             "PENALTY" => Set(HisPenalty(days)),
             "OUTCASH" => Set(HisOutCash(days)),
+            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode")),
             _ => throw new ArgumentException("mode " + P("mode")),
         };
     }

@@ -79,3 +79,17 @@ INSERT INTO driverWarning (driverId, warningType, warningReason, memo, warningDa
     ('D0001','등록','고객불만','배차 후 연락두절','2025-01-20','B011','admin','2025-01-10 10:00:00'),
     ('D0001','해제','고객불만','','','B011','admin','2025-01-20 09:00:00');
 INSERT INTO driverRecord (driverId, memo, insertId, insertDate) VALUES ('D0001','입사 교육 이수','admin','2024-01-03 09:00:00');
+-- Issue 6: 박대리 has a terminal too, so per-trip insurance passes two drivers.
+UPDATE drivers SET pcsNum = '01012340003' WHERE driverId = 'D0003';
+-- Mobile sign-ups: insurance types (290) and sign-up statuses (289); the first row of each is the "all" filter.
+INSERT INTO code VALUES ('290','','전체',0), ('290','29001','모두신청',1), ('290','29002','건별대리',2), ('290','29003','건별탁송',3),
+    ('289','','전체',0), ('289','28901','가입대기',1), ('289','28902','가입성공',2), ('289','28903','가입실패',3);
+INSERT INTO mobileReg (branchId, driverName, socialNo, pcsNum, licenseType, licenseNum, driverAbility, driverPart, insuranseType, signUpStatus,
+    signUpConStatus, photoFileServerID, photoFileName, licenseFileServerID, licenseFileName, insertDate) VALUES
+    ('B011','정신청','880808-1234561','01055550001','1종보통','11-05-111111-01','Y','전업','29001','28902','28902','246','DrPhotos/m1.jpg','246','l1.jpg',datetime('now','localtime')),
+    ('B011','한대리','870707-1234562','01055550002','2종보통','11-06-222222-02','N','부업','29002','28902','','','','','',datetime('now','localtime','-1 day')),
+    ('B012','오탁송','860606-2234563','01055550003','1종보통','11-07-333333-03','Y','전업','29003','','28901','','','','',datetime('now','localtime','-5 days')),
+    ('B011','유모두','850505-1234564','01055550004','1종대형','11-08-444444-04','Y','아르바이트','29001','28903','28902','','','','',datetime('now','localtime','-20 days')),
+    ('B021','마신청','840404-1234565','01055550005','1종보통','11-09-555555-05','N','전업','29002','28902','','','','','',datetime('now','localtime','-40 days'));
+INSERT INTO custUsage VALUES ('C0001','고객일','개인','D0001','2025-11-02',12,'2025-11-03','2026-07-20'), ('C0002','고객이','법인','D0001','2026-02-10',3,'2026-02-11','2026-06-30'),
+    ('C0003','고객삼','개인','D0003','2026-04-01',0,'',''), ('C0004','고객사','개인','D0004','2026-03-05',5,'2026-03-06','2026-05-01');
