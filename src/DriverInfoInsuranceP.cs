@@ -742,7 +742,7 @@ namespace Client.Driver
                         insurance.Enabled = false;
                         // A per-case plan forces this insurer and locks the combo. mInsurance is
                         // read back from the combo so it matches what is shown.
-                        insurance.SelectedValue = 10610;
+                        insurance.SelectedValue = "10610";
                         mInsurance = insurance.SelectedValue.ToString();                        
                     }
                     else if (pSimgIncUseYN != pSimgJoinYN || pSimgIncStatus != "신청")
@@ -952,7 +952,7 @@ namespace Client.Driver
 						SimgConIncStatus.Enabled = false;
 
 						conInsurance.Enabled = false;
-						conInsurance.SelectedValue = 10610;
+						conInsurance.SelectedValue = "10610";
 						mConInsurance = conInsurance.SelectedValue.ToString();                        
 					}
 					else if (pSimgConIncUseYN != pSimgConJoinYN || pSimgConIncStatus != "신청")

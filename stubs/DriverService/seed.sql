@@ -93,3 +93,22 @@ INSERT INTO mobileReg (branchId, driverName, socialNo, pcsNum, licenseType, lice
     ('B021','마신청','840404-1234565','01055550005','1종보통','11-09-555555-05','N','전업','29002','28902','','','','','',datetime('now','localtime','-40 days'));
 INSERT INTO custUsage VALUES ('C0001','고객일','개인','D0001','2025-11-02',12,'2025-11-03','2026-07-20'), ('C0002','고객이','법인','D0001','2026-02-10',3,'2026-02-11','2026-06-30'),
     ('C0003','고객삼','개인','D0003','2026-04-01',0,'',''), ('C0004','고객사','개인','D0004','2026-03-05',5,'2026-03-06','2026-05-01');
+-- Issue 3: a driver of its own for DriverInfo's tests (수원지사, away from the drivers other lists and dialogs change), with quick service.
+INSERT INTO branchService VALUES ('B031','10002');
+INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, driverSeq, driverName, socialNo1, socialNo2, handPhone, pcsNum,
+    driverOpenType, licenseType, licenseNum, joinDate, driverCash, outCash, point, driverGrade, driverGroup, driverPart, licenseStick, memo, insuranceFee) VALUES
+    ('D0031','031','03101','H03','B031','3101',31,'정보기','870707','1234565','01012343101','01012343101','11401','1','11-31-123456-31','2024-01-02',
+     50000,3000,100,'A','1','1','1','야간 선호',30000);
+INSERT INTO driverService (driverId, serviceCode, insurance, insuranceNum, insuranceStartDate, insuranceEndDate, callFeePolicy, callFeeValue, driverCarType) VALUES
+    ('D0031','10001','10620','P-3101','2025-01-01','2025-12-31','11301','0','0'), ('D0031','10002','10630','Q-3101','2025-01-01','2025-12-31','11302','15','2');
+INSERT INTO driverCashHis (driverId, branchId, payType, payWhy, payCash, afterCash, memo, insertId, insertDate) VALUES
+    ('D0031','B031','12701','12901',60000,60000,'입금','admin',datetime('now','localtime','-3 days')),
+    ('D0031','B031','12702','13008',10000,50000,'보험료','admin',datetime('now','localtime','-1 days'));
+INSERT INTO driverPenalty (driverId, branchId, orderNum, penaltyWhy, penaltyMinute, insertId, insertDate) VALUES
+    ('D0031','B031','O31001','배차취소',30,'admin',datetime('now','localtime','-2 days'));
+INSERT INTO driverOutCash (driverId, branchId, orderNum, outCash, insertDate) VALUES ('D0031','B031','O31002',3000,datetime('now','localtime','-2 days'));
+INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, driverSeq, driverName, socialNo1, socialNo2, handPhone, pcsNum,
+    driverOpenType, licenseType, licenseNum, joinDate, driverPart, simgIncUseYN, simgIncStatus, simgJoinYN, simgStatusType) VALUES
+    ('D0032','031','03101','H03','B031','3102',32,'건별기','880808','1234561','01012343102','01012343102','11401','1','11-32-123456-32','2024-01-02','1','Y','28503','Y','A');
+INSERT INTO driverService (driverId, serviceCode, insurance, insuranceNum, insuranceStartDate, insuranceEndDate, callFeePolicy, callFeeValue) VALUES
+    ('D0032','10001','10610','','','','11301','0');

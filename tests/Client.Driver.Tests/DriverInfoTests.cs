@@ -9,8 +9,8 @@ namespace Client.Driver.Tests
 {
     /// <summary>
     /// DriverInfo as the host opens it (DriverMain.InitMngDriver): view, register and save-and-next, update, delete,
-    /// a refused save, the designated -> consignment insurance copy. Drivers are registered in area 031 (수원지사),
-    /// away from the drivers the lists' tests count.
+    /// a refused save, the designated -> consignment insurance copy. Drivers are seeded (D0031) and registered in area
+    /// 031 (수원지사), away from the drivers the lists count and other dialogs change.
     /// </summary>
     public class DriverInfoTests
     {
@@ -19,7 +19,7 @@ namespace Client.Driver.Tests
 
         static DriverInfo Open(DriverMain main, string driverId, string branchId = "B011", string area = "02", string headId = "H01")
         {
-            main.InitMngDriver(area, headId, branchId, driverId, "", "");
+            Assert.Empty(Ui.Answer(() => main.InitMngDriver(area, headId, branchId, driverId, "", "")));
             DriverInfo form = Field<DriverInfo>(main, "mDriverInfo");
             Ui.WaitFor(() => form.Visible);
             return form;
@@ -59,17 +59,17 @@ namespace Client.Driver.Tests
         {
             DriverMain main = Ui.SignIn("admin");
             main.InitMng();
-            DriverInfo form = Open(main, "D0001");
+            DriverInfo form = Open(main, "D0031", "B031", "031", "H03");
 
-            Assert.Equal("김기사", Field<TextBox>(form, "driverName").Text);
+            Assert.Equal("정보기", Field<TextBox>(form, "driverName").Text);
             Assert.Equal("우수", Field<ComboBox>(form, "driverGrade").Text);
             Assert.Equal("1종대형", Field<ComboBox>(form, "licenseType").Text);
             Assert.Equal("47,000원(50,000원/3,000원)", Field<Label>(form, "cashInfo").Text);
             Assert.True(Field<CheckBox>(form, "serviceQ").Checked);
             DriverInfoInsuranceP p = Field<DriverInfoInsuranceP>(form, "uDriverInfoInsuranceP");
-            Assert.Equal("P-1001", p.insuranceNum.Text);
+            Assert.Equal("P-3101", p.insuranceNum.Text);
             Assert.Equal("현대해상", p.insurance.Text);
-            Assert.Equal("Q-1001", Field<TextBox>(Field<object>(form, "uDriverInfoInsuranceQ"), "insuranceNum").Text);
+            Assert.Equal("Q-3101", Field<TextBox>(Field<object>(form, "uDriverInfoInsuranceQ"), "insuranceNum").Text);
             Assert.Equal("다마스", Field<ComboBox>(Field<object>(form, "uDriverInfoInsuranceQ"), "driverCarType").Text);
 
             // 캐쉬, 패널티, 미납캐쉬 탭: the last two search when their tab is first shown.
@@ -148,15 +148,18 @@ namespace Client.Driver.Tests
         {
             DriverMain main = Ui.SignIn("admin");
             main.InitMng();
-            DriverInfo form = Open(main, "D0001");
+            DriverInfo form = Open(main, "");
             DriverInfoInsuranceP p = Field<DriverInfoInsuranceP>(form, "uDriverInfoInsuranceP");
+            p.insurance.SelectedValue = "10620";
+            p.insuranceNum.Text = "P-7777";
+            p.insuranceEndDate.Text = "2027-03-31";
             Assert.False(p.SimgConIncN.Checked);
 
             Assert.Empty(Click(form, "syncButton"));
             Assert.True(p.SimgConIncN.Checked);
             Assert.Equal("현대해상", p.conInsurance.Text);
-            Assert.Equal("P-1001", p.conInsuranceNum.Text);
-            Assert.Equal("2025-12-31", p.conInsuranceEndDate.Text);
+            Assert.Equal("P-7777", p.conInsuranceNum.Text);
+            Assert.Equal("2027-03-31", p.conInsuranceEndDate.Text);
             main.initClose();
         }
 
@@ -167,20 +170,20 @@ namespace Client.Driver.Tests
         {
             DriverMain main = Ui.SignIn("admin");
             main.InitMng();
-            DriverInfo form = Open(main, "");
+            DriverInfo form = Open(main, "", "B031", "031", "H03");
             Assert.Equal(new[] { "기사명를 입력하십시오" }, Click(form, "btnReg"));
             Assert.False(form.IsDisposed);
 
             // 사번 already used in the branch: the server refuses, the form stays.
-            Fill(form, "중복사번", "1001", "8606062234561");
+            Fill(form, "중복사번", "3101", "8606062234561");
             Assert.Equal(new[] { "저장하시겠습니까?", "지사에 같은 사번의 기사가 있습니다" }, Click(form, "btnReg"));
             Assert.False(form.IsDisposed);
 
             // A record changed since it was opened is not overwritten.
-            DriverInfo first = Open(main, "D0001");
+            DriverInfo first = Open(main, "D0031", "B031", "031", "H03");
             DriverInfo second = new DriverInfo();
             second.SaveDriverData(main.mUserInfo, null, null);
-            second.mArea = "02"; second.mCity = "0201"; second.mBranchId = "B011"; second.mDriverId = "D0001";
+            second.mArea = "031"; second.mCity = "03101"; second.mBranchId = "B031"; second.mDriverId = "D0031";
             second.Show();
             Assert.Equal(new[] { "저장하시겠습니까?" }, Click(first, "btnReg"));
             Assert.Equal(new[] { "저장하시겠습니까?", "다른 곳에서 기사정보가 변경되었습니다. 다시 조회하십시오" }, Click(second, "btnReg"));
@@ -189,11 +192,25 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void PerCaseInsuranceOpensWithItsInsurerLocked()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            main.InitMng();
+            DriverInfoInsuranceP p = Field<DriverInfoInsuranceP>(Open(main, "D0032", "B031", "031", "H03"), "uDriverInfoInsuranceP");
+            Assert.True(p.SimgIncY.Checked);
+            Assert.Equal("통과", p.simgIncStatus.Text);
+            Assert.Equal("삼성화재", p.insurance.Text);
+            Assert.False(p.insurance.Enabled);
+            main.initClose();
+        }
+
+        [Fact]
         public void CopyIsRefusedWhereTheBranchHasNoConsignment()
         {
             DriverMain main = Ui.SignIn("admin");
             main.InitMng();
-            DriverInfo form = Open(main, "D0003", "B012");
+            DriverInfo form = Open(main, "", "B031", "031", "H03");
+            Field<DriverInfoInsuranceP>(form, "uDriverInfoInsuranceP").insuranceNum.Text = "P-7777";
             Assert.Equal(new[] { "탁송 사용지사가 아닙니다" }, Click(form, "syncButton"));
             Assert.Equal("", Field<DriverInfoInsuranceP>(form, "uDriverInfoInsuranceP").conInsuranceNum.Text);
             main.initClose();
