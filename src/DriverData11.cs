@@ -13,7 +13,7 @@ namespace Client.Driver
             this.Text = "불량기사";
             mListType = "11";
             mMenuId = "438";
-            mColumn = "driverId|0|Left,기사정보|0|Left,번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,상태|60|Center,핸드폰|95|Center,등록내용|200|Left,등록일|120|Center";
+            mColumn = "driverId|0|Left,기사정보|0|Left,번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,상태|60|Center,핸드폰|95|Center,등록지사|90|Left,등록일자|80|Center";
 
             AddButton("불량기사등록", btnBad_Click);
         }

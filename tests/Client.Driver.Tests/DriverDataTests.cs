@@ -78,19 +78,21 @@ namespace Client.Driver.Tests
         }
 
         [Theory]
-        [InlineData(0, "", 2)]
-        [InlineData(1, "", 2)]
-        [InlineData(2, "", 2)]
-        [InlineData(3, "", 2)]
-        [InlineData(5, "", 2)]
-        [InlineData(0, "박대리", 0)]
-        public void ListSearchShowsTheDriversOfTheRegion(int tab, string word, int count)
+        [InlineData(0, "김기사", 1, "지사명", "강남1지사")]
+        [InlineData(1, "김기사", 1, "보험사", "현대해상")]
+        [InlineData(2, "김기사", 1, "콜수제한", "999")]
+        [InlineData(3, "김기사", 1, "핸드폰", "01012340001")]
+        [InlineData(4, "김기사", 1, "배차제한", "해제")]
+        [InlineData(5, "김기사", 1, "포인트", "100")]
+        [InlineData(6, "최탁송", 1, "등록지사", "강남1지사")]
+        [InlineData(0, "박대리", 0, "", "")]
+        public void ListSearchShowsTheDriversOfTheRegion(int tab, string word, int count, string column, string value)
         {
             List(tab);
             Search(word);
 
             Assert.Equal(count, Rows.Items.Count);
-            if (count > 0) Assert.Equal("김기사", Rows.Items[0].SubItems[Rows.Columns["기사명"].Index].Text);
+            if (count > 0) Assert.Equal(new[] { word, value }, new[] { "기사명", column }.Select(c => Rows.Items[0].SubItems[Rows.Columns[c].Index].Text));
             else Assert.Equal("총 0명, 검색 결과 없음", Info);
         }
 
@@ -101,26 +103,28 @@ namespace Client.Driver.Tests
         [InlineData(0, "지사이관", "DriverMove", "mHeadId", "H01")]
         [InlineData(0, "이력사항", "DriverRecordData", "mDriverId", "D0001")]
         [InlineData(0, "캐쉬충전", "DriverCashInfo", "mDrBranchId", "B011")]
-        [InlineData(0, "일괄캐쉬", "DriverCashBulk", "mDataTable", "2")]
-        [InlineData(0, "일괄상태변경", "DriverChangeBulk", "mDataTable", "2")]
-        [InlineData(0, "일괄보험", "DriverInc", "mDataTable", "2")]
+        [InlineData(0, "일괄캐쉬", "DriverCashBulk", "mDataTable", "n")]
+        [InlineData(0, "일괄상태변경", "DriverChangeBulk", "mDataTable", "n")]
+        [InlineData(0, "일괄보험", "DriverInc", "mDataTable", "n")]
         [InlineData(0, "계좌이체", "DriverAccount", "mArea", "02")]
         [InlineData(0, "컬럼설정", "Config", "", "")]
         [InlineData(0, "검색설정", "DriverConfig", "", "")]
-        [InlineData(1, "보험정보", "DriverInfoInc", "", "")]
-        [InlineData(1, "건별보험", "DriverSimgInc", "mDataTable", "2")]
-        [InlineData(1, "일괄보험", "DriverInc", "mDataTable", "2")]
+        [InlineData(1, "보험정보", "DriverInfoInc", "mDriverId", "D0001")]
+        [InlineData(1, "건별보험", "DriverSimgInc", "mDataTable", "n")]
+        [InlineData(1, "일괄보험", "DriverInc", "mDataTable", "n")]
         [InlineData(1, "컬럼설정", "Config", "", "")]
         [InlineData(2, "배차/상태정보", "DriverInfoAllocState", "mDriverId", "D0001")]
-        [InlineData(2, "상태변경", "DriverChange", "mDriverOpenType", "11401")]
-        [InlineData(2, "일괄상태변경", "DriverChangeBulk", "mDataTable", "2")]
+        [InlineData(2, "상태변경", "DriverChange", "mDriverName", "김기사")]
+        [InlineData(2, "일괄상태변경", "DriverChangeBulk", "mDataTable", "n")]
         [InlineData(2, "캐쉬충전", "DriverCashInfo", "mDriverId", "D0001")]
-        [InlineData(2, "일괄캐쉬", "DriverCashBulk", "mDataTable", "2")]
+        [InlineData(2, "일괄캐쉬", "DriverCashBulk", "mDataTable", "n")]
         [InlineData(2, "컬럼설정", "Config", "", "")]
         [InlineData(3, "기사정보", "DriverInfo", "mDriverId", "D0001")]
+        [InlineData(4, "배차제한이력", "DriverInfoWarningHis", "mDriverId", "D0001")]
         [InlineData(5, "기사정보", "DriverInfo", "mDriverNum", "1001")]
         [InlineData(5, "캐쉬충전", "DriverCashInfo", "mDrArea", "02")]
-        [InlineData(5, "일괄캐쉬", "DriverCashBulk", "mDataTable", "2")]
+        [InlineData(5, "일괄캐쉬", "DriverCashBulk", "mDataTable", "n")]
+        [InlineData(6, "불량기사등록", "DriverBadReg", "mArea", "02")]
         public void ListOpensItsDialogWithTheSelectedDrivers(int tab, string button, string dialog, string field, string expected)
         {
             List(tab);
@@ -143,7 +147,7 @@ namespace Client.Driver.Tests
             Settings.Default.UOpenWin = open;
             Settings.Default.UCashWin = cash;
             Settings.Default.Save();
-            Assert.Equal("True:" + expected, seen);
+            Assert.Equal("True:" + (expected == "n" ? Rows.Items.Count.ToString() : expected), seen);
         }
 
         [Fact]
