@@ -291,7 +291,7 @@ namespace Client.Driver.Common
 
         // DriverData2 : 보험목록
         private const string DATA2_COLUMN = FIX_COLUMN
-            + ",번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,주민번호|110|Center,면허번호|100|Center"
+            + ",번호|40|Right,지사명|90|Left,사번|60|Center,기사명|70|Left,주민번호|120|Center,면허번호|100|Center"
             + ",핸드폰|95|Center,단말번호|95|Center,상태|60|Center,보험형태|60|Center,보험사|90|Left,보험번호|90|Center"
             + ",보험시작일|80|Center,보험종료일|80|Center,캐쉬|70|Right";
 

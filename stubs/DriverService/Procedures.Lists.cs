@@ -6,7 +6,8 @@ public partial class Procedures
 {
     /// <summary>Drivers of the region (area, city, head, branch: "" = all), of the states given ('@'-joined, "" = all),
     /// whose name contains the search word, whose id is it, or whose employee number contains it (searchOption Y)
-    /// or equals it (N). The first 8 columns are in the order the bulk dialogs read by position. The region is the
+    /// or equals it (N). The first 8 columns are in the order the bulk dialogs read by position (the licence without dashes,
+    /// as the licence check takes it). The region is the
     /// driver's branch (r), for the bad-driver list (11) the branch that registered the driver as bad.</summary>
     public DataSet sp_drv_selectDriverList()
     {
@@ -25,7 +26,7 @@ public partial class Procedures
             _ => ("", " JOIN branch r ON r.branchId = d.branchId"),
         };
         return Set(Query("SELECT d.driverId, b.branchName AS 지사명, d.driverNum AS 사번, d.driverName AS 기사명,"
-            + " d.socialNo1 || '-' || d.socialNo2 AS 주민번호, d.licenseNum AS 면허번호, d.handPhone AS 핸드폰, d.pcsNum AS 단말번호,"
+            + " d.socialNo1 || '-' || d.socialNo2 AS 주민번호, replace(d.licenseNum, '-', '') AS 면허번호, d.handPhone AS 핸드폰, d.pcsNum AS 단말번호,"
             + " ROW_NUMBER() OVER (ORDER BY d.branchId, d.driverSeq, d.driverId) AS 번호, d.areaCode || '|' || d.headId || '|' || d.branchId AS 기사정보,"
             + " IFNULL(c.codeName, d.driverOpenType) AS 상태, d.driverCash AS 캐쉬, d.outCash AS 미수금, d.point AS 포인트, d.joinDate AS 입사일,"
             + " d.regDate AS 등록일, d.memo AS 메모, d.updateDate AS 상태변경일" + columns + ","
