@@ -57,8 +57,20 @@ public partial class Procedures
     {
         using var cmd = Command(sql, args);
         using var reader = cmd.ExecuteReader();
-        var table = new DataTable("Table");
+        // A procedure's result carries no keys: rows are loaded as they come, joins may repeat a driver.
+        var set = new DataSet { EnforceConstraints = false };
+        DataTable table = set.Tables.Add("Table");
         table.Load(reader);
+        table.PrimaryKey = null;
+        table.Constraints.Clear();
+        foreach (DataColumn column in table.Columns)
+        {
+            column.Unique = false;
+            column.AllowDBNull = true;
+            column.ReadOnly = false;
+            column.AutoIncrement = false;
+        }
+        set.Tables.Remove(table);
         return table;
     }
 
