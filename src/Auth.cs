@@ -34,6 +34,13 @@ namespace Client.Driver
         private void Auth_Load(object sender, EventArgs e)
         {
             info.Text = mValidMobileNum + " 번호로 보낸 인증번호를 입력해주세요.";
+
+            // 작업번호 "X" = 다운로드 거부 (두번째 값이 메시지)
+            if (mWorkSeq == "X")
+            {
+                info.Text = mValidMobileNum;
+                btnOk.Enabled = false;
+            }
         }
 
         private void btnOk_Click(object sender, EventArgs e)
