@@ -8,7 +8,7 @@ public partial class Procedures
     /// whose name contains the search word, whose id is it, or whose employee number contains it (searchOption Y)
     /// or equals it (N). The first 8 columns are in the order the bulk dialogs read by position (the licence without dashes,
     /// as the licence check takes it). The region is the
-    /// driver's branch (r), for the bad-driver list (11) the branch that registered the driver as bad.</summary>
+    /// driver's branch (r), for the bad-driver list (11) the branches that registered the driver as bad (one row a driver).</summary>
     public DataSet sp_drv_selectDriverList()
     {
         var (columns, from) = P("listType") switch
@@ -22,7 +22,8 @@ public partial class Procedures
             "6" => (", w.warningType AS 배차제한, w.insertDate AS 제한일",
                 " JOIN driverWarning w ON w.warningSeq = (SELECT MAX(warningSeq) FROM driverWarning WHERE driverId = d.driverId)"
                 + " JOIN branch r ON r.branchId = d.branchId"),
-            "11" => (", r.branchName AS 등록지사, x.warningDate AS 등록일자", " JOIN badDriver x ON x.driverId = d.driverId JOIN branch r ON r.branchId = x.branchId"),
+            "11" => (", group_concat(r.branchName) AS 등록지사, max(x.warningDate) AS 등록일자",
+                " JOIN badDriver x ON x.driverId = d.driverId JOIN branch r ON r.branchId = x.branchId"),
             _ => ("", " JOIN branch r ON r.branchId = d.branchId"),
         };
         return Set(Query("SELECT d.driverId, b.branchName AS 지사명, d.driverNum AS 사번, d.driverName AS 기사명,"
@@ -38,6 +39,6 @@ public partial class Procedures
             + " AND (@driverOpenType = '' OR instr('@' || @driverOpenType || '@', '@' || d.driverOpenType || '@') > 0)"
             + " AND (@searchWord = '' OR d.driverName LIKE '%' || @searchWord || '%' OR d.driverId = upper(@searchWord) OR d.driverNum = @searchWord"
             + " OR (@searchOption <> 'N' AND d.driverNum LIKE '%' || @searchWord || '%'))"
-            + " ORDER BY 번호"));
+            + " GROUP BY d.driverId ORDER BY 번호"));
     }
 }

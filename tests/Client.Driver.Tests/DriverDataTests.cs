@@ -59,16 +59,18 @@ namespace Client.Driver.Tests
 
         void WaitSearched() => Ui.WaitFor(() => ((Button)Field(mList, "btnSearch")).Enabled);
 
-        /// <summary>Runs click; while the dialog of type pDialog is shown, probe reads it, then it is closed. Returns the probe's answer.</summary>
+        /// <summary>Runs click; when the dialog of type pDialog it opens is shown, probe reads it (or the error), then it is closed.</summary>
         static string Opened(string pDialog, Action click, Func<Form, string> probe)
         {
             string seen = null;
+            var before = Application.OpenForms.Cast<Form>().ToList();
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == pDialog && f.Visible);
-                if (dlg == null || seen != null) return;
-                seen = probe(dlg);
+                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == pDialog && !before.Contains(f) && f.Visible);
+                if (dlg == null) return;
+                try { seen = seen ?? probe(dlg); }
+                catch (Exception ex) { seen = ex.Message; }
                 if (!dlg.IsDisposed) dlg.Close();
             };
             timer.Start();
