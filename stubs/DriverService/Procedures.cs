@@ -57,8 +57,20 @@ public partial class Procedures
     {
         using var cmd = Command(sql, args);
         using var reader = cmd.ExecuteReader();
-        var table = new DataTable("Table");
+        // A procedure's result carries no keys: rows are loaded as they come, joins may repeat a driver.
+        var set = new DataSet { EnforceConstraints = false };
+        DataTable table = set.Tables.Add("Table");
         table.Load(reader);
+        table.PrimaryKey = null;
+        table.Constraints.Clear();
+        foreach (DataColumn column in table.Columns)
+        {
+            column.Unique = false;
+            column.AllowDBNull = true;
+            column.ReadOnly = false;
+            column.AutoIncrement = false;
+        }
+        set.Tables.Remove(table);
         return table;
     }
 
@@ -74,12 +86,13 @@ public partial class Procedures
         return cmd.ExecuteScalar();
     }
 
-    /// <summary>A date as the client sends it (yyyyMMdd, or its short date text) stored as yyyy-MM-dd; "" stays "".</summary>
+    /// <summary>A date as the client sends it (yyyyMMdd, its short date text, or a Korean DateTime text) stored as yyyy-MM-dd; "" stays "".</summary>
     private static string Day(string text)
     {
         text = (text ?? "").Trim();
         return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day)
-            || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day) ? day.ToString("yyyy-MM-dd") : text;
+            || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day)
+            || DateTime.TryParse(text, CultureInfo.GetCultureInfo("ko-KR"), DateTimeStyles.None, out day) ? day.ToString("yyyy-MM-dd") : text;
     }
 
     private static DataSet Set(params DataTable[] tables)
