@@ -1,7 +1,6 @@
 // Procedures behind DriverInfo's dialogs: licence check, photo, virtual account, post code, status change and
 // branch transfer, cash, history records, driver check, card info, and their history lists.
 using System.Data;
-using System.Globalization;
 
 public partial class Procedures
 {
