@@ -79,7 +79,7 @@ namespace Client.Driver
 					photo.Text = dr["photoFile"].ToString();
 					photoFile.Text = dr["photoFileName"].ToString();
 					photoServer.Text = dr["photoFileServer"].ToString();
-					if( dr["photoFile"].ToString() == "" ) btnPhotoView.Enabled = false;
+					btnPhotoView.Enabled = dr["photoFile"].ToString() != "";
 				
 					openTypeInfo.Text = dr["openTypeInfo"].ToString();
 					changeWhy.Text = dr["changeWhy"].ToString();

@@ -128,7 +128,7 @@ namespace Client.Driver.Tests
 
             Saved((FileDialog)F(info, "openFile"), jpg, () => Click(info, "btnPhotoReg"));
             Assert.StartsWith("D0001_", Text(info, "photoFile"));
-            Dialog<PhotoView>(Open("D0001"), "btnPhotoView", view => Assert.Equal(new Size(90, 120), ((PictureBox)F(view, "photo")).Image.Size));
+            Dialog<PhotoView>(info, "btnPhotoView", view => Assert.Equal(new Size(90, 120), ((PictureBox)F(view, "photo")).Image.Size));
         }
 
         [Fact]
