@@ -20,62 +20,31 @@ namespace Client.Driver.Tests
         /// <summary>Signs in, hosts DriverMain as the host does and returns the list on tab pTab (0 = DriverData1 .. 6 = DriverData11).</summary>
         DriverDataBase List(int pTab, string pUser = "admin")
         {
-            DriverMain main = Ui.SignIn(pUser);
-            mForm = new Form { Size = new System.Drawing.Size(1100, 700) };
-            main.Dock = DockStyle.Fill;
-            mForm.Controls.Add(main);
-            mForm.Show();
-            main.InitMng();
-            main.BindSearch();
-            TabControl tab = (TabControl)Field(main, "tabMain");
-            tab.SelectedIndex = pTab;
-            return mList = (DriverDataBase)tab.TabPages[pTab].Controls[0];
+            mList = Ui.Tab<DriverDataBase>(Ui.SignIn(pUser), pTab);
+            mForm = mList.FindForm();
+            return mList;
         }
 
         public void Dispose() { mForm?.Dispose(); }
 
-        static object Field(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        static void Raise(Control c, string on, EventArgs e) => typeof(Control).GetMethod(on, All).Invoke(c, new object[] { e });
-        ListView Rows => (ListView)Field(mList, "listDriver");
-        TextBox Word => (TextBox)Field(mList, "searchWord");
-        string Info => ((Label)Field(mList, "info")).Text;
-        Button Button(string text) => ((Control)Field(mList, "pnButton")).Controls.Cast<Button>().First(b => b.Text == text);
+        ListView Rows => Ui.Field<ListView>(mList, "listDriver");
+        TextBox Word => Ui.Field<TextBox>(mList, "searchWord");
+        string Info => Ui.Text(mList, "info");
+        Button Button(string text) => Ui.Field<Control>(mList, "pnButton").Controls.Cast<Button>().First(b => b.Text == text);
 
         void Search(string word = "")
         {
             Word.Text = word;
-            ((Button)Field(mList, "btnSearch")).PerformClick();
-            WaitSearched();
+            Ui.Run(mList, "btnSearch");
         }
 
-        void WaitSearched() => Ui.WaitFor(() => ((Button)Field(mList, "btnSearch")).Enabled);
+        void WaitSearched() => Ui.WaitFor(() => Ui.Field<Button>(mList, "btnSearch").Enabled);
 
-        /// <summary>Runs click; when the dialog of type pDialog it opens is shown, probe reads it (or the error), then it is closed.</summary>
+        /// <summary>Runs click; when the dialog of type pDialog it opens is shown, probe reads it, then it is closed.</summary>
         static string Opened(string pDialog, Action click, Func<Form, string> probe)
         {
             string seen = null;
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form dlg = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == pDialog && !before.Contains(f) && f.Visible);
-                if (dlg == null) return;
-                try { seen = seen ?? probe(dlg); }
-                catch (Exception ex) { seen = ex.Message; }
-                if (!dlg.IsDisposed) dlg.Close();
-            };
-            timer.Start();
-            try { Ui.Answer(click); }
-            finally { timer.Stop(); timer.Dispose(); }
+            Ui.Answer(() => Ui.Dialog<Form>(click, dlg => seen = probe(dlg), pDialog));
             return seen;
         }
 
@@ -136,13 +105,13 @@ namespace Client.Driver.Tests
 
             string seen = Opened(dialog, () =>
             {
-                if (button == "") Raise(Rows, "OnDoubleClick", EventArgs.Empty);
+                if (button == "") Ui.Raise(Rows, "OnDoubleClick");
                 else Button(button).PerformClick();
             }, dlg =>
             {
                 bool held = dialog == "DriverConfig" || dialog == "DriverInfoInc"
                     || dlg.GetType().GetFields(All).Any(f => ReferenceEquals(f.GetValue(dlg), mList));
-                object value = field == "" ? "" : Field(dlg, field);
+                object value = field == "" ? "" : Ui.Field(dlg, field);
                 return held + ":" + (value is DataTable dt ? dt.Rows.Count.ToString() : value);
             });
 
@@ -162,18 +131,18 @@ namespace Client.Driver.Tests
                 Search();
                 Opened("Config", () => Button("컬럼설정").PerformClick(), dlg =>
                 {
-                    ListBox view = (ListBox)Field(dlg, "viewList"), hide = (ListBox)Field(dlg, "hideList");
+                    ListBox view = Ui.Field<ListBox>(dlg, "viewList"), hide = Ui.Field<ListBox>(dlg, "hideList");
                     Action<ListBox, string, string> move = (lb, name, arrow) =>
                     {
                         lb.ClearSelected();
                         lb.SelectedIndex = lb.FindStringExact(name);
-                        Raise((Control)Field(dlg, arrow), "OnClick", EventArgs.Empty);
+                        Ui.Raise(Ui.Field<Control>(dlg, arrow), "OnClick");
                     };
                     move(view, "포인트", "btnRight");
                     move(view, "메모", "btnRight");
                     move(hide, "메모", "btnLeft");
                     move(view, "메모", "btnUp");
-                    ((Button)Field(dlg, "btnReg")).PerformClick();
+                    Ui.Click(dlg, "btnReg");
                     return "";
                 });
                 WaitSearched();
@@ -200,16 +169,16 @@ namespace Client.Driver.Tests
                 List(0);
                 Opened("DriverConfig", () => Button("검색설정").PerformClick(), dlg =>
                 {
-                    ((RadioButton)Field(dlg, "chk1N")).Checked = true;
-                    ((RadioButton)Field(dlg, "chk2Y")).Checked = true;
-                    ((Button)Field(dlg, "btnReg")).PerformClick();
+                    Ui.Field<RadioButton>(dlg, "chk1N").Checked = true;
+                    Ui.Field<RadioButton>(dlg, "chk2Y").Checked = true;
+                    Ui.Click(dlg, "btnReg");
                     return "";
                 });
                 Assert.Equal("NY", Settings.Default.DriverConfig);
 
                 Word.Text = "100";
-                Assert.True(((Button)Field(mList, "btnSearch")).Enabled);
-                Raise(Word, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.True(Ui.Field<Button>(mList, "btnSearch").Enabled);
+                Ui.Raise(Word, "OnKeyPress", new KeyPressEventArgs('\r'));
                 WaitSearched();
                 Assert.Equal("총 0명, 검색 결과 없음", Info);
 
@@ -236,7 +205,7 @@ namespace Client.Driver.Tests
 
             Dispose();
             List(6, "clerk");
-            Assert.Equal(new[] { "해당 메뉴에 대한 권한이 없습니다." }, Ui.Answer(() => ((Button)Field(mList, "btnSearch")).PerformClick()));
+            Assert.Equal(new[] { "해당 메뉴에 대한 권한이 없습니다." }, Ui.Answer(mList, "btnSearch"));
         }
     }
 }
