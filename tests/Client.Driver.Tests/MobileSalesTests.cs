@@ -5,7 +5,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -18,23 +17,16 @@ namespace Client.Driver.Tests
     /// </summary>
     public class MobileSalesTests : IDisposable
     {
-        const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         Form mForm;
         Control mTab;
 
         /// <summary>Signs in, hosts DriverMain as the host does and shows the tab holding a T.</summary>
         T Tab<T>(string pUser = "admin") where T : Control
         {
-            DriverMain main = Ui.SignIn(pUser);
-            mForm = new Form { Size = new System.Drawing.Size(1100, 700) };
-            main.Dock = DockStyle.Fill;
-            mForm.Controls.Add(main);
-            mForm.Show();
-            main.InitMng();
-            main.BindSearch();
-            TabControl tab = (TabControl)F(main, "tabMain");
-            tab.SelectedTab = tab.TabPages.Cast<TabPage>().First(p => p.Controls[0] is T);
-            return (T)(mTab = tab.SelectedTab.Controls[0]);
+            T tab = Ui.Tab<T>(Ui.SignIn(pUser));
+            mTab = tab;
+            mForm = tab.FindForm();
+            return tab;
         }
 
         public void Dispose()
@@ -43,49 +35,33 @@ namespace Client.Driver.Tests
             mForm?.Dispose();
         }
 
-        static object F(object o, string name)
-        {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, All | BindingFlags.DeclaredOnly);
-                if (f != null) return f.GetValue(o);
-            }
-            throw new MissingFieldException(o.GetType().Name, name);
-        }
-
-        T C<T>(string name) => (T)F(mTab, name);
-        static void Raise(Control c, string on, EventArgs e) => c.GetType().GetMethod(on, All).Invoke(c, new object[] { e });
+        T C<T>(string name) => Ui.Field<T>(mTab, name);
         ListView Rows => C<ListView>("listDriver");
         string Info => C<Label>("info").Text;
         List<string> Names => Rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[5].Text).ToList();
 
-        List<string> Search(DialogResult answer = DialogResult.OK)
-        {
-            List<string> texts = Ui.Answer(() => C<Button>("btnSearch").PerformClick(), answer);
-            Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
-            return texts;
-        }
+        List<string> Search(DialogResult answer = DialogResult.OK) => Ui.Run(mTab, "btnSearch", answer);
 
         /// <summary>Picks the region combo row named pName as the user does (the combos below it follow).</summary>
         void Pick(string combo, string pName)
         {
             ComboBox c = C<ComboBox>(combo);
             c.SelectedIndex = c.FindStringExact(pName);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", All).Invoke(c, new object[] { EventArgs.Empty });
+            Ui.Raise(c, "OnSelectionChangeCommitted");
         }
 
         /// <summary>Selects the applicants named and left-clicks the list (which checks their insurance).</summary>
         void Select(params string[] names)
         {
             foreach (ListViewItem i in Rows.Items) i.Selected = names.Contains(i.SubItems[5].Text);
-            Raise(Rows, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Ui.Raise(Rows, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
         }
 
         /// <summary>Right-clicks the list and clicks menu item pText; returns the message boxes' texts.</summary>
         List<string> Menu(string pText) => Ui.Answer(() =>
         {
-            Raise(Rows, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
-            ((Hashtable)F(mTab, "mHash")).Keys.Cast<ToolStripMenuItem>().First(i => i.Text == pText).PerformClick();
+            Ui.Raise(Rows, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0));
+            Ui.Field<Hashtable>(mTab, "mHash").Keys.Cast<ToolStripMenuItem>().First(i => i.Text == pText).PerformClick();
         });
 
         static ToolStripItem Shown(string pText)
@@ -98,11 +74,7 @@ namespace Client.Driver.Tests
         static List<string> Drive(Action click, DialogResult answer, params Func<bool>[] steps)
         {
             int next = 0;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) => { if (next < steps.Length && steps[next]()) next++; };
-            timer.Start();
-            try { return Ui.Answer(click, answer); }
-            finally { timer.Stop(); timer.Dispose(); }
+            return Ui.Answer(() => Ui.Ticking(click, () => { if (next < steps.Length && steps[next]()) next++; }), answer);
         }
 
         /// <summary>A step: once an Auth is up, types pCode (null = the code sent) and confirms.</summary>
@@ -110,8 +82,8 @@ namespace Client.Driver.Tests
         {
             Auth auth = Application.OpenForms.OfType<Auth>().FirstOrDefault(a => a.Visible);
             if (auth == null) return false;
-            ((TextBox)F(auth, "validNum")).Text = pCode ?? auth.mValidNum;
-            auth.BeginInvoke((Action)(() => ((Button)F(auth, "btnOk")).PerformClick()));
+            Ui.Field<TextBox>(auth, "validNum").Text = pCode ?? auth.mValidNum;
+            auth.BeginInvoke((Action)(() => Ui.Click(auth, "btnOk")));
             return true;
         };
 
@@ -141,7 +113,7 @@ namespace Client.Driver.Tests
         {
             Tab<MobileRegistration>();
             Pick("searchCity", "전체");
-            Raise(C<Label>("lbDate1"), "OnClick", EventArgs.Empty);
+            Ui.Raise(C<Label>("lbDate1"), "OnClick");
             Shown("오늘").PerformClick();
             Assert.True(C<CheckBox>("searchChk1").Checked);
             Assert.Equal(DateTime.Today, C<DateTimePicker>("searchStartDay1").Value.Date);
@@ -158,18 +130,18 @@ namespace Client.Driver.Tests
             Pick("searchCity", "전체");
             Search();
             Select("정신청");
-            Raise(Rows, "OnDoubleClick", EventArgs.Empty);
+            Ui.Raise(Rows, "OnDoubleClick");
 
             MobileDriverInfo popup = Application.OpenForms.OfType<MobileDriverInfo>().Single();
-            ListView info = (ListView)F(popup, "list");
-            PictureBox photo = (PictureBox)F(popup, "photo");
+            ListView info = Ui.Field<ListView>(popup, "list");
+            PictureBox photo = Ui.Field<PictureBox>(popup, "photo");
             Assert.Equal("정신청", info.Items[0].SubItems[1].Text);
             Assert.EndsWith("/driver/photo/NewDrPhoto/m1.jpg?server=246", photo.ImageLocation);
             Ui.WaitFor(() => photo.Image != null && photo.Image != photo.ErrorImage && photo.Image != photo.InitialImage);
 
             Select("마신청");
-            Raise(Rows, "OnDoubleClick", EventArgs.Empty);
-            Raise(popup, "OnActivated", EventArgs.Empty);   // what the window manager does on Activate()
+            Ui.Raise(Rows, "OnDoubleClick");
+            Ui.Raise(popup, "OnActivated");   // what the window manager does on Activate()
             Assert.Same(popup, Application.OpenForms.OfType<MobileDriverInfo>().Single());
             Assert.Equal("마신청", info.Items[0].SubItems[1].Text);
             Assert.Equal("마포지사", info.Items[6].SubItems[1].Text);
@@ -185,7 +157,7 @@ namespace Client.Driver.Tests
             Select("유모두");
             Assert.True(C<Button>("btnDriver").Enabled);
 
-            List<string> texts = Ui.Answer(() => C<Button>("btnDriver").PerformClick(), DialogResult.Yes);
+            List<string> texts = Ui.Answer(mTab, "btnDriver", DialogResult.Yes);
             Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
 
             Assert.Equal(new[] { "등록 하시겠습니까?", "기사등록 되었습니다." }, texts);
@@ -220,7 +192,7 @@ namespace Client.Driver.Tests
             DataSet first = new CS_Driver_Biz().Driver_Tx_DataSet("sp_drv_saveMobileDriver", "INT_Main", "areaCode,string,02|data,string," + record + "|userId,string,admin|", 89, "B011", "admin");
             Assert.Empty(first.Tables[0].Rows);
 
-            List<string> texts = Ui.Answer(() => C<Button>("btnDriver").PerformClick(), DialogResult.Yes);
+            List<string> texts = Ui.Answer(mTab, "btnDriver", DialogResult.Yes);
 
             Assert.Equal(new[] { "등록 하시겠습니까?", "한대리: 이미 기사로 등록된 신청자입니다." }, texts);
             Assert.Single(Drivers("한대리").Rows);
@@ -233,7 +205,7 @@ namespace Client.Driver.Tests
             Search();
             Select("정신청");
 
-            Assert.Equal(new[] { "해당 메뉴에 대한 권한이 없습니다." }, Ui.Answer(() => C<Button>("btnDriver").PerformClick(), DialogResult.Yes));
+            Assert.Equal(new[] { "해당 메뉴에 대한 권한이 없습니다." }, Ui.Answer(mTab, "btnDriver", DialogResult.Yes));
         }
 
         [Fact]
@@ -245,7 +217,7 @@ namespace Client.Driver.Tests
             Assert.Equal(new[] { "복사된 열정보가 없습니다" }, Menu("열복사(클릭후붙여넣기)"));
 
             System.Drawing.Rectangle cell = Rows.SelectedItems[0].SubItems[7].Bounds;
-            Raise(Rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 3, cell.Y + 3, 0));
+            Ui.Raise(Rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, cell.X + 3, cell.Y + 3, 0));
             Assert.Empty(Menu("열복사(클릭후붙여넣기)"));
             Assert.Equal("01055550001", Clipboard.GetText());
         }
@@ -266,22 +238,15 @@ namespace Client.Driver.Tests
         public void SalesCsvDownloadsAfterTheSmsCode()
         {
             DriverSales sales = Tab<DriverSales>();
-            Assert.Equal(new[] { "엑셀다운을 할 데이터가 없습니다" }, Ui.Answer(() => C<Button>("btnDown").PerformClick()));
+            Assert.Equal(new[] { "엑셀다운을 할 데이터가 없습니다" }, Ui.Answer(mTab, "btnDown"));
             Search();
 
             string path = Path.Combine(Path.GetTempPath(), "sales" + Guid.NewGuid().ToString("N") + ".csv");
             SaveFileDialog save = C<SaveFileDialog>("saveFile");
-            List<string> texts = Drive(() => { C<Button>("btnDown").PerformClick(); Ui.WaitFor(() => File.Exists(path) && C<Button>("btnSearch").Enabled); }, DialogResult.Yes, TypeCode(null), () =>
-            {
-                Form dialog = (Form)F(save, "form");
-                if (!dialog.Visible) return false;
-                ((ComboBox)F(save, "fileNameComboBox")).Text = path;
-                dialog.BeginInvoke((Action)(() => ((Button)F(save, "openSaveButton")).PerformClick()));
-                return true;
-            });
+            List<string> texts = Drive(() => { C<Button>("btnDown").PerformClick(); Ui.WaitFor(() => File.Exists(path) && C<Button>("btnSearch").Enabled); }, DialogResult.Yes, TypeCode(null), () => Ui.FileAs(save, path));
 
             Assert.Equal(new[] { "SMS 인증이 필요합니다. 다운받으시겠습니까?", "엑셀다운이 완료되었습니다" }, texts);
-            string[] lines = File.ReadAllLines(path, Encoding.GetEncoding("euc-kr"));
+            string[] lines = Ui.ReadCsv(path);
             File.Delete(path);
             Assert.Equal("소속본사,소속지사,기사명,기사ID,고객명,고객번호,고객구분,이용횟수,최초이용일(App기준),최근이용일(App기준),", lines[0]);
             Assert.Equal("강남본부,강남1지사,김기사,D0001,고객일,C0001,개인,12,2025-11-03,2026-07-20,", lines[1]);
@@ -318,7 +283,7 @@ namespace Client.Driver.Tests
             {
                 Auth auth = Application.OpenForms.OfType<Auth>().FirstOrDefault(a => a.Visible);
                 if (auth == null) return false;
-                info = ((Label)F(auth, "info")).Text + (((Button)F(auth, "btnOk")).Enabled ? " (enabled)" : "");
+                info = Ui.Text(auth, "info") + (Ui.Field<Button>(auth, "btnOk").Enabled ? " (enabled)" : "");
                 auth.Close();
                 return true;
             });
