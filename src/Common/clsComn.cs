@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -16,21 +17,6 @@ namespace Client.Driver.Common
     /// </summary>
     public class clsComn
     {
-        #region "내부 상수"
-
-        // WriteExcel 이 실패했을 때 threadMode 에 넣는 값. clsDefine.FnInfo 의 어느 값(0,1,2)과도
-        // 다르므로 호출한 화면의 완료 처리에서 "엑셀다운이 완료되었습니다"가 나오지 않는다.
-        private const int FN_NONE = -1;
-
-        // .xls(BIFF8) 한 시트의 최대 행 수
-        private const int XLS_MAX_ROWS = 65536;
-
-        // 기사명 길이 (글자 수)
-        private const int DRV_NAME_MIN = 2;
-        private const int DRV_NAME_MAX = 20;
-
-        #endregion
-
         #region "목록 항목 클래스"
 
         /// <summary>
@@ -101,12 +87,11 @@ namespace Client.Driver.Common
         #region "DB명"
 
         /// <summary>
-        /// 지역(area)의 업무 DB명. 지역이 없으면 공통 DB(INT_Main)
+        /// 지역(area)의 업무 DB명
         /// </summary>
         public static string GetDbName(string pArea)
         {
-            if (pArea == null || pArea.Trim() == "") return "INT_Main";
-            return "INT_" + pArea.Trim();
+            return "INT_" + pArea;
         }
 
         /// <summary>
@@ -114,8 +99,7 @@ namespace Client.Driver.Common
         /// </summary>
         public static string GetDbAllocName(string pArea)
         {
-            if (pArea == null || pArea.Trim() == "") return "ALLOC_Main";
-            return "ALLOC_" + pArea.Trim();
+            return "ALLOC_" + pArea;
         }
 
         #endregion
@@ -133,7 +117,7 @@ namespace Client.Driver.Common
             CS_Driver_Biz biz = new CS_Driver_Biz();
             DataSet ds = biz.Driver_NTx_DataSet("sp_cmm_selectCodeList", "INT_Main", sPara.ToString(), 0, "", "");
 
-            return FirstTable(ds);
+            return ds.Tables[0];
         }
 
         /// <summary>
@@ -148,44 +132,17 @@ namespace Client.Driver.Common
             CS_Driver_Biz biz = new CS_Driver_Biz();
             DataSet ds = biz.Driver_NTx_DataSet("sp_cmm_selectBankList", "INT_Main", sPara.ToString(), 0, "", "");
 
-            return FirstTable(ds);
+            return ds.Tables[0];
         }
 
         /// <summary>
-        /// 은행 콤보(GetBankList 로 바인딩된)에서 은행코드 pCode 를 선택한다.
-        /// 목록에 없으면 pKind/pCity 목록으로 다시 바인딩한 뒤 찾는다 (기사의 지역이 화면 지역과 다를 때).
-        /// 코드가 없거나 끝내 못 찾으면 값이 ""인 행(선택), 없으면 첫 행을 선택한다.
+        /// 은행 콤보를 pKind/pCity 의 은행목록(기사의 지역)으로 바인딩하고 은행코드 pCode 를 선택한다. 없으면 첫 행
         /// </summary>
         public static void GetBank(ComboBox pCombo, string pCode, string pKind, string pCity)
         {
-            if (pCombo == null) return;
-            string sCode = (pCode == null) ? "" : pCode.Trim();
-
-            int idx = FindValueIndex(pCombo, sCode);
-            if (idx < 0 && sCode != "")
-            {
-                // 기사 지역의 은행목록으로 다시 바인딩
-                try
-                {
-                    DataTable dt = GetBankList(pKind, pCity);
-                    if (dt.Rows.Count > 0)
-                    {
-                        if (pCombo.DisplayMember == "") pCombo.DisplayMember = "name";
-                        if (pCombo.ValueMember == "") pCombo.ValueMember = "value";
-                        pCombo.DataSource = dt;
-                        idx = FindValueIndex(pCombo, sCode);
-                    }
-                }
-                catch (Exception)
-                {
-                    idx = -1;
-                }
-            }
-
-            if (idx < 0) idx = FindValueIndex(pCombo, "");
-            if (idx < 0 && pCombo.Items.Count > 0) idx = 0;
-
-            pCombo.SelectedIndex = idx;
+            pCombo.DataSource = GetBankList(pKind, pCity);
+            pCombo.SelectedValue = pCode;
+            if (pCombo.SelectedIndex == -1 && pCombo.Items.Count > 0) pCombo.SelectedIndex = 0;
         }
 
         #endregion
@@ -194,12 +151,12 @@ namespace Client.Driver.Common
 
         /// <summary>
         /// 검색 설정값(Settings.DriverConfig)의 i번째 글자. 0 = 사번 유사검색(Y)/일치검색(N), 1 = 엔터 시에만 검색(Y/N).
-        /// 설정값이 짧으면 ""
+        /// 설정값이 아직 없으면("") ""
         /// </summary>
         public static string GetConfig(int pIndex)
         {
             string sConfig = Properties.Settings.Default.DriverConfig;
-            if (sConfig == null || pIndex < 0 || pIndex >= sConfig.Length) return "";
+            if (pIndex >= sConfig.Length) return "";
             return sConfig.Substring(pIndex, 1);
         }
 
@@ -246,7 +203,7 @@ namespace Client.Driver.Common
         /// </summary>
         public static string CheckSocialNum(string pSocialNum)
         {
-            string s = (pSocialNum == null) ? "" : pSocialNum.Trim();
+            string s = pSocialNum.Trim();
 
             if (s.Length != 13 || !Regex.IsMatch(s, "^[0-9]{13}$"))
                 return "주민등록번호는 숫자 13자리를 입력하셔야 합니다";
@@ -294,14 +251,14 @@ namespace Client.Driver.Common
         /// </summary>
         public static string CheckDrvNameLength(string pName)
         {
-            string s = (pName == null) ? "" : pName.Trim();
+            string s = pName.Trim();
 
             if (s.Length == 0)
                 return "기사명을 입력하십시오";
-            if (s.Length < DRV_NAME_MIN)
-                return "기사명은 " + DRV_NAME_MIN + "자 이상 입력하셔야 합니다";
-            if (s.Length > DRV_NAME_MAX)
-                return "기사명은 " + DRV_NAME_MAX + "자 이하로 입력하셔야 합니다 (현재 " + s.Length + "자)";
+            if (s.Length < 2)
+                return "기사명은 2자 이상 입력하셔야 합니다";
+            if (s.Length > 20)
+                return "기사명은 20자 이하로 입력하셔야 합니다 (현재 " + s.Length + "자)";
 
             return "";
         }
@@ -312,10 +269,9 @@ namespace Client.Driver.Common
         /// </summary>
         public static string CheckDrvNameChar(string pName)
         {
-            string s = (pName == null) ? "" : pName;
             StringBuilder sbBad = new StringBuilder("");
 
-            foreach (char c in s)
+            foreach (char c in pName)
             {
                 bool ok = (c >= '\uAC00' && c <= '\uD7A3')      // 한글 완성형
                        || (c >= 'A' && c <= 'Z')
@@ -335,7 +291,6 @@ namespace Client.Driver.Common
         /// </summary>
         public static bool chkPhoneNum(string pPhoneNum)
         {
-            if (pPhoneNum == null) return false;
             string s = pPhoneNum.Replace("-", "").Replace(" ", "").Trim();
             return Regex.IsMatch(s, "^01[016789][0-9]{3,4}[0-9]{4}$");
         }
@@ -343,30 +298,18 @@ namespace Client.Driver.Common
         /// <summary>
         /// 도로교통공단 운전면허 유효성 조회 (서버 경유).
         /// 결과코드(27902 정상, 27903 면허번호 이상, 27904 유효하지않은 번호, 27905 분실, 27906 재교부,
-        /// 27907 인적정보이상, 27910 끝번호불일치 ...) 또는 5자를 넘는 오류문구를 돌려준다
+        /// 27907 인적정보이상, 27910 끝번호불일치 ...)를 돌려준다
         /// </summary>
         public static string CheckLicenseNum(string pDriverName, string pSocialNo1, string pSocialNo2, string pLicenseNum)
         {
-            try
-            {
-                StringBuilder sPara = new StringBuilder("");
-                sPara.AppendFormat("driverName,string,{0}|", pDriverName);
-                sPara.AppendFormat("socialNo1,string,{0}|", pSocialNo1);
-                sPara.AppendFormat("socialNo2,string,{0}|", pSocialNo2);
-                sPara.AppendFormat("licenseNum,string,{0}|", pLicenseNum);
+            StringBuilder sPara = new StringBuilder("");
+            sPara.AppendFormat("driverName,string,{0}|", pDriverName);
+            sPara.AppendFormat("socialNo1,string,{0}|", pSocialNo1);
+            sPara.AppendFormat("socialNo2,string,{0}|", pSocialNo2);
+            sPara.AppendFormat("licenseNum,string,{0}|", pLicenseNum);
 
-                CS_Driver_Biz biz = new CS_Driver_Biz();
-                string sResult = biz.Driver_Tx_String("sp_cmm_checkLicenseNum", "INT_Main", sPara.ToString(), 0, "", "");
-
-                if (sResult == null || sResult.Trim() == "")
-                    return "면허 유효성 조회 결과가 없습니다";
-
-                return sResult.Trim();
-            }
-            catch (Exception ex)
-            {
-                return "면허 유효성 조회 중 오류가 발생하였습니다\n" + ex.Message;
-            }
+            CS_Driver_Biz biz = new CS_Driver_Biz();
+            return biz.Driver_Tx_String("sp_cmm_checkLicenseNum", "INT_Main", sPara.ToString(), 0, "", "");
         }
 
         #endregion
@@ -378,232 +321,58 @@ namespace Client.Driver.Common
         /// </summary>
         public static void SaveExcel(ref SaveFileDialog pSaveFile, string pPrefix)
         {
-            if (pSaveFile == null) pSaveFile = new SaveFileDialog();
-
-            string sDir = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-            if (sDir == null || sDir == "" || !Directory.Exists(sDir)) sDir = Environment.CurrentDirectory;
-
             pSaveFile.Filter = "MS Excel(*.xls)|*.xls|All Files(*.*)|*.*";
-            pSaveFile.FilterIndex = 1;
             pSaveFile.DefaultExt = "xls";
-            pSaveFile.AddExtension = true;
-            pSaveFile.OverwritePrompt = true;
-            pSaveFile.InitialDirectory = sDir;
             pSaveFile.FileName = pPrefix + DateTime.Now.ToString("yyyyMMdd", CultureInfo.InvariantCulture) + ".xls";
             pSaveFile.Title = "파일 이름을 선택해주세요.";
         }
 
         /// <summary>
-        /// 리스트뷰의 보이는 컬럼(폭 > 0)과 행들을 .xls 로 저장한다 (BackgroundWorker 에서 호출).
+        /// 리스트뷰의 컬럼과 행들을 .xls 로 저장한다 (BackgroundWorker 에서 호출).
         /// 실패하면 메시지를 보이고 pThreadMode 를 -1 로 바꿔 완료 메시지가 나오지 않게 한다.
         /// </summary>
         public static void WriteExcel(ListView pList, List<ListViewItem> pRows, ref int pThreadMode, string pFile)
         {
             try
             {
-                List<ExcelColumn> cols = GetExcelColumns(pList);
+                List<string> head = new List<string>();
+                foreach (ColumnHeader ch in pList.Columns) head.Add(ch.Text);
 
-                HSSFWorkbook wb = new HSSFWorkbook();
-                ICellStyle headStyle = HeadStyle(wb);
-                ICellStyle numStyle = wb.CreateCellStyle();
-                numStyle.DataFormat = wb.CreateDataFormat().GetFormat("#,##0");
-
-                int sheetNo = 0;
-                ISheet sheet = null;
-                int r = 0;
-                int count = (pRows == null) ? 0 : pRows.Count;
-
-                for (int i = 0; i <= count; i++)
+                List<IList<string>> rows = new List<IList<string>>();
+                foreach (ListViewItem item in pRows)
                 {
-                    if (sheet == null || r >= XLS_MAX_ROWS)
-                    {
-                        // 시트마다 제목행
-                        sheetNo++;
-                        sheet = wb.CreateSheet(sheetNo == 1 ? "Sheet1" : "Sheet" + sheetNo);
-                        IRow head = sheet.CreateRow(0);
-                        for (int c = 0; c < cols.Count; c++)
-                        {
-                            ICell cell = head.CreateCell(c);
-                            cell.SetCellValue(cols[c].Text);
-                            cell.CellStyle = headStyle;
-                            sheet.SetColumnWidth(c, ColumnWidth(cols[c].Width / 7, cols[c].Text));
-                        }
-                        r = 1;
-                    }
-                    if (i == count) break;
-
-                    ListViewItem item = pRows[i];
-                    if (item == null) continue;
-
-                    IRow row = sheet.CreateRow(r++);
-                    for (int c = 0; c < cols.Count; c++)
-                    {
-                        int sub = cols[c].Index;
-                        string text = (sub < item.SubItems.Count && item.SubItems[sub].Text != null) ? item.SubItems[sub].Text : "";
-                        ICell cell = row.CreateCell(c);
-
-                        double num;
-                        if (cols[c].Right && IsNumberText(text, out num))
-                        {
-                            cell.SetCellValue(num);
-                            cell.CellStyle = numStyle;
-                        }
-                        else
-                        {
-                            cell.SetCellValue(text);
-                        }
-                    }
+                    List<string> values = new List<string>();
+                    foreach (ListViewItem.ListViewSubItem sub in item.SubItems) values.Add(sub.Text);
+                    rows.Add(values);
                 }
 
-                SaveWorkbook(wb, pFile);
+                SaveXls(pFile, "Sheet1", head, rows);
             }
             catch (Exception ex)
             {
-                pThreadMode = FN_NONE;
+                pThreadMode = -1;
                 MessageBox.Show("엑셀다운이 실패되었습니다\n" + ex.Message, "파일다운");
             }
         }
 
-        #endregion
-
-        #region "내부 함수"
-
         /// <summary>
-        /// 서버 결과의 첫 테이블. 결과가 없으면 name/value 컬럼만 있는 빈 테이블
+        /// 시트 하나의 .xls 파일 : 1행 제목(pHead), 이후 pRows (모두 문자 셀)
         /// </summary>
-        private static DataTable FirstTable(DataSet pDs)
+        internal static void SaveXls(string pFile, string pSheet, IList<string> pHead, IEnumerable<IList<string>> pRows)
         {
-            if (pDs != null && pDs.Tables.Count > 0 && pDs.Tables[0] != null)
-                return pDs.Tables[0];
-
-            DataTable dt = new DataTable();
-            dt.Columns.Add("name", typeof(string));
-            dt.Columns.Add("value", typeof(string));
-            return dt;
-        }
-
-        /// <summary>
-        /// 콤보 항목 중 값이 pValue 인 항목의 위치 (없으면 -1)
-        /// </summary>
-        private static int FindValueIndex(ComboBox pCombo, string pValue)
-        {
-            for (int i = 0; i < pCombo.Items.Count; i++)
+            HSSFWorkbook wb = new HSSFWorkbook();
+            ISheet sheet = wb.CreateSheet(pSheet);
+            int r = 0;
+            foreach (IList<string> values in new IList<string>[] { pHead }.Concat(pRows))
             {
-                string v = "";
-                object item = pCombo.Items[i];
-
-                if (item is DataRowView)
-                {
-                    DataRowView drv = (DataRowView)item;
-                    string col = (pCombo.ValueMember != "" && drv.Row.Table.Columns.Contains(pCombo.ValueMember)) ? pCombo.ValueMember : "value";
-                    if (drv.Row.Table.Columns.Contains(col)) v = drv[col].ToString();
-                }
-                else if (item != null)
-                {
-                    v = item.ToString();
-                }
-
-                if (v.Trim() == pValue) return i;
+                IRow row = sheet.CreateRow(r++);
+                for (int c = 0; c < values.Count; c++)
+                    row.CreateCell(c).SetCellValue(values[c]);
             }
-            return -1;
-        }
-
-        /// <summary>
-        /// 엑셀로 내보낼 컬럼 정보
-        /// </summary>
-        private class ExcelColumn
-        {
-            public int Index;       // SubItems 위치
-            public string Text;     // 제목
-            public int Width;       // 폭(px)
-            public bool Right;      // 오른쪽 정렬(숫자) 컬럼
-        }
-
-        /// <summary>
-        /// 리스트뷰의 보이는 컬럼을 화면 순서(DisplayIndex)대로. UI 스레드에서 읽는다
-        /// </summary>
-        private static List<ExcelColumn> GetExcelColumns(ListView pList)
-        {
-            Func<List<ExcelColumn>> read = delegate
-            {
-                List<ExcelColumn> list = new List<ExcelColumn>();
-                foreach (ColumnHeader ch in pList.Columns)
-                {
-                    if (ch.Width == 0) continue;     // 숨김 컬럼
-
-                    ExcelColumn col = new ExcelColumn();
-                    col.Index = ch.Index;
-                    col.Text = (ch.Text ?? "").Replace(" △", "").Replace(" ▽", "");
-                    col.Width = ch.Width;
-                    col.Right = (ch.TextAlign == System.Windows.Forms.HorizontalAlignment.Right);
-                    col.Text = col.Text.Trim();
-                    list.Add(col);
-                }
-
-                // 화면에 보이는 순서
-                Dictionary<int, int> order = new Dictionary<int, int>();
-                foreach (ColumnHeader ch in pList.Columns) order[ch.Index] = ch.DisplayIndex;
-                list.Sort(delegate (ExcelColumn a, ExcelColumn b) { return order[a.Index].CompareTo(order[b.Index]); });
-                return list;
-            };
-
-            if (pList.InvokeRequired)
-                return (List<ExcelColumn>)pList.Invoke(read);
-            return read();
-        }
-
-        /// <summary>
-        /// 오른쪽 정렬 컬럼의 값이 숫자(천단위 ',' 허용)이면 숫자 셀로 쓴다. 앞자리 0이 있는 값은 문자로 둔다
-        /// </summary>
-        private static bool IsNumberText(string pText, out double pNum)
-        {
-            pNum = 0;
-            string s = pText.Replace(",", "").Trim();
-            if (s == "") return false;
-            if (s.Length > 1 && s[0] == '0' && s[1] != '.') return false;
-            if (s.Length > 15) return false;
-            return double.TryParse(s, NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out pNum);
-        }
-
-        /// <summary>
-        /// 제목행 스타일 (굵게, 회색 바탕, 가운데)
-        /// </summary>
-        private static ICellStyle HeadStyle(IWorkbook pWb)
-        {
-            IFont font = pWb.CreateFont();
-            font.IsBold = true;
-
-            ICellStyle style = pWb.CreateCellStyle();
-            style.SetFont(font);
-            style.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
-            style.FillForegroundColor = NPOI.HSSF.Util.HSSFColor.Grey25Percent.Index;
-            style.FillPattern = FillPattern.SolidForeground;
-            return style;
-        }
-
-        /// <summary>
-        /// 엑셀 컬럼폭 (1/256 글자 단위). 한글은 2글자로 센다
-        /// </summary>
-        private static int ColumnWidth(int pChars, string pText)
-        {
-            int len = 0;
-            foreach (char c in (pText ?? "")) len += (c > 0x7F) ? 2 : 1;
-
-            int w = Math.Max(Math.Max(pChars, len + 2), 8);
-            if (w > 255) w = 255;
-            return w * 256;
-        }
-
-        /// <summary>
-        /// 통합문서를 파일로 저장한다
-        /// </summary>
-        private static void SaveWorkbook(HSSFWorkbook pWb, string pFile)
-        {
             using (FileStream fs = new FileStream(pFile, FileMode.Create, FileAccess.Write))
             {
-                pWb.Write(fs, true);
+                wb.Write(fs);
             }
-            pWb.Close();
         }
 
         #endregion

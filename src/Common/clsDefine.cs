@@ -1,8 +1,6 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
-using System.IO;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 
 namespace Client.Driver.Common
 {
@@ -302,17 +300,14 @@ namespace Client.Driver.Common
 
         /// <summary>
         /// 목록화면 컬럼 설정 "name|width|align,..."
-        /// pPage : DriverData1/2/3 (또는 1/2/3), pMode : "D" 기본 전체 컬럼, "U" 사용자 설정(Settings.DriverDataN, 없으면 기본)
+        /// pPage : DriverData1/2/3, pMode : "D" 기본 전체 컬럼, "U" 사용자 설정(Settings.DriverDataN, 없으면 기본)
         /// pCashAuth : "Y" 가 아니면 캐쉬 컬럼을 뺀다
         /// </summary>
         public static string GetUserConfig(string pPage, string pMode, string pCashAuth)
         {
-            string sPage = (pPage == null) ? "" : pPage.Trim();
-            char cPage = (sPage.Length > 0) ? sPage[sPage.Length - 1] : '1';
-
             string sDefault;
             string sUser;
-            switch (cPage)
+            switch (pPage[pPage.Length - 1])
             {
                 case '2':
                     sDefault = DATA2_COLUMN;
@@ -329,8 +324,8 @@ namespace Client.Driver.Common
             }
 
             string sData = sDefault;
-            if (pMode == "U" && sUser != null && sUser.Trim() != "")
-                sData = sUser.Trim();
+            if (pMode == "U" && sUser != "")
+                sData = sUser;
 
             // 캐쉬권한이 없으면 캐쉬 컬럼 제외
             if (pCashAuth != "Y")
@@ -358,52 +353,26 @@ namespace Client.Driver.Common
         public static DataTable GetColumn(string[] pColumns)
         {
             DataTable dt = new DataTable();
-            if (pColumns == null) return dt;
-
             foreach (string sCol in pColumns)
-            {
-                if (!dt.Columns.Contains(sCol))
-                    dt.Columns.Add(sCol, typeof(string));
-            }
+                dt.Columns.Add(sCol, typeof(string));
             return dt;
         }
 
         /// <summary>
         /// 샘플 엑셀파일(.xls) 저장. pData 는 "제목,예시값" 목록 : 1행 제목, 2행 예시
-        /// pMode "E" = 엑셀 (시트명 Sheet1)
         /// </summary>
         public static bool Export2Excel(string pFileName, string[] pData, string pMode)
         {
             try
             {
-                HSSFWorkbook wb = new HSSFWorkbook();
-                ISheet sheet = wb.CreateSheet(SheetName(pMode));
-                ICellStyle headStyle = HeadStyle(wb);
-                ICellStyle textStyle = TextStyle(wb);
-
-                IRow head = sheet.CreateRow(0);
-                IRow row = sheet.CreateRow(1);
-
+                string[] sTitle = new string[pData.Length];
+                string[] sValue = new string[pData.Length];
                 for (int c = 0; c < pData.Length; c++)
                 {
-                    string sItem = pData[c] ?? "";
-                    int pos = sItem.IndexOf(',');
-                    string sTitle = (pos < 0) ? sItem : sItem.Substring(0, pos);
-                    string sValue = (pos < 0) ? "" : sItem.Substring(pos + 1);
-
-                    ICell hCell = head.CreateCell(c);
-                    hCell.SetCellValue(sTitle);
-                    hCell.CellStyle = headStyle;
-
-                    // 계좌번호 등 앞자리 0 을 지키기 위해 모두 문자로
-                    ICell dCell = row.CreateCell(c);
-                    dCell.SetCellValue(sValue);
-                    dCell.CellStyle = textStyle;
-
-                    sheet.SetColumnWidth(c, ColumnWidth(sTitle, sValue));
+                    sTitle[c] = pData[c].Split(',')[0];
+                    sValue[c] = pData[c].Split(',')[1];
                 }
-
-                SaveWorkbook(wb, pFileName);
+                clsComn.SaveXls(pFileName, "Sheet1", sTitle, new IList<string>[] { sValue });
                 return true;
             }
             catch (Exception)
@@ -413,63 +382,16 @@ namespace Client.Driver.Common
         }
 
         /// <summary>
-        /// 실패목록 엑셀파일(.xls) 저장. 1행 = pColumns, 이후 pTable 의 행
-        /// (같은 이름의 컬럼, 없으면 같은 위치의 컬럼 값). pMode "F" = 시트명 실패목록, "E" = Sheet1
+        /// 실패목록 엑셀파일(.xls) 저장. 1행 = pColumns (pTable 의 컬럼), 이후 pTable 의 행
         /// </summary>
         public static bool Export2Fail(DataTable pTable, string pFileName, string[] pColumns, string pMode)
         {
             try
             {
-                HSSFWorkbook wb = new HSSFWorkbook();
-                ISheet sheet = wb.CreateSheet(SheetName(pMode));
-                ICellStyle headStyle = HeadStyle(wb);
-                ICellStyle textStyle = TextStyle(wb);
-
-                string[] cols = pColumns;
-                if (cols == null || cols.Length == 0)
-                {
-                    cols = new string[(pTable == null) ? 0 : pTable.Columns.Count];
-                    for (int c = 0; c < cols.Length; c++) cols[c] = pTable.Columns[c].ColumnName;
-                }
-
-                int[] width = new int[cols.Length];
-                IRow head = sheet.CreateRow(0);
-                for (int c = 0; c < cols.Length; c++)
-                {
-                    ICell cell = head.CreateCell(c);
-                    cell.SetCellValue(cols[c]);
-                    cell.CellStyle = headStyle;
-                    width[c] = ColumnWidth(cols[c], "");
-                }
-
-                if (pTable != null)
-                {
-                    int r = 1;
-                    foreach (DataRow dr in pTable.Rows)
-                    {
-                        if (dr.RowState == DataRowState.Deleted) continue;
-
-                        IRow row = sheet.CreateRow(r++);
-                        for (int c = 0; c < cols.Length; c++)
-                        {
-                            string sValue = "";
-                            if (pTable.Columns.Contains(cols[c]))
-                                sValue = dr[cols[c]].ToString();
-                            else if (c < pTable.Columns.Count)
-                                sValue = dr[c].ToString();
-
-                            ICell cell = row.CreateCell(c);
-                            cell.SetCellValue(sValue);
-                            cell.CellStyle = textStyle;
-
-                            width[c] = Math.Max(width[c], ColumnWidth(cols[c], sValue));
-                        }
-                    }
-                }
-
-                for (int c = 0; c < cols.Length; c++) sheet.SetColumnWidth(c, width[c]);
-
-                SaveWorkbook(wb, pFileName);
+                List<IList<string>> rows = new List<IList<string>>();
+                foreach (DataRow dr in pTable.Rows)
+                    rows.Add(Array.ConvertAll(dr.ItemArray, v => v.ToString()));
+                clsComn.SaveXls(pFileName, "Sheet1", pColumns, rows);
                 return true;
             }
             catch (Exception)
@@ -495,60 +417,6 @@ namespace Client.Driver.Common
                 dt.Rows.Add(pRows[i, 0], pRows[i, 1]);
 
             return dt;
-        }
-
-        private static string SheetName(string pMode)
-        {
-            return (pMode == "F") ? "실패목록" : "Sheet1";
-        }
-
-        private static ICellStyle HeadStyle(IWorkbook pWb)
-        {
-            IFont font = pWb.CreateFont();
-            font.IsBold = true;
-
-            ICellStyle style = pWb.CreateCellStyle();
-            style.SetFont(font);
-            style.Alignment = HorizontalAlignment.Center;
-            style.FillForegroundColor = NPOI.HSSF.Util.HSSFColor.Grey25Percent.Index;
-            style.FillPattern = FillPattern.SolidForeground;
-            return style;
-        }
-
-        /// <summary>
-        /// 문자(@) 서식 셀 스타일
-        /// </summary>
-        private static ICellStyle TextStyle(IWorkbook pWb)
-        {
-            ICellStyle style = pWb.CreateCellStyle();
-            style.DataFormat = pWb.CreateDataFormat().GetFormat("@");
-            return style;
-        }
-
-        /// <summary>
-        /// 컬럼폭 (1/256 글자 단위). 한글은 2글자로 센다
-        /// </summary>
-        private static int ColumnWidth(string pTitle, string pValue)
-        {
-            int w = Math.Max(Math.Max(TextLength(pTitle), TextLength(pValue)) + 2, 8);
-            if (w > 255) w = 255;
-            return w * 256;
-        }
-
-        private static int TextLength(string pText)
-        {
-            int len = 0;
-            foreach (char c in (pText ?? "")) len += (c > 0x7F) ? 2 : 1;
-            return len;
-        }
-
-        private static void SaveWorkbook(HSSFWorkbook pWb, string pFile)
-        {
-            using (FileStream fs = new FileStream(pFile, FileMode.Create, FileAccess.Write))
-            {
-                pWb.Write(fs, true);
-            }
-            pWb.Close();
         }
 
         #endregion
