@@ -12,15 +12,11 @@ namespace Client.MngComn
         #region "서버주소"
 
         /// <summary>
-        /// 서버 기본주소 (http://host:port, 끝의 "/" 없음). 사진 업로드 페이지 등에 쓴다
+        /// 서버 기본주소 (설정 ServerAddress, http://host:port). 사진 업로드 페이지 등에 쓴다
         /// </summary>
         public static string mServerAddress
         {
-            get
-            {
-                string sAddr = Client.Driver.Properties.Settings.Default.ServerAddress;
-                return (sAddr == null) ? "" : sAddr.Trim().TrimEnd('/');
-            }
+            get { return Client.Driver.Properties.Settings.Default.ServerAddress; }
         }
 
         #endregion
@@ -42,15 +38,7 @@ namespace Client.MngComn
             sPara.AppendFormat("headId,string,{0}|", pHeadId);
 
             Client.Driver.CS_Driver_Biz biz = new Client.Driver.CS_Driver_Biz();
-            DataSet ds = biz.Driver_NTx_DataSet("sp_cmm_selectBranchList", "INT_Main", sPara.ToString(), 0, pUserBranchId, pUserId);
-
-            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null)
-                return ds.Tables[0];
-
-            DataTable dt = new DataTable();
-            dt.Columns.Add("name", typeof(string));
-            dt.Columns.Add("value", typeof(string));
-            return dt;
+            return biz.Driver_NTx_DataSet("sp_cmm_selectBranchList", "INT_Main", sPara.ToString(), 0, pUserBranchId, pUserId).Tables[0];
         }
 
         #endregion
@@ -70,23 +58,13 @@ namespace Client.MngComn
         /// </summary>
         public static string CheckAuthMenu(string pMenuId, string pFuncId, string pLogYN, string pBranchId, string pUserId)
         {
-            try
-            {
-                StringBuilder sPara = new StringBuilder("");
-                sPara.AppendFormat("menuId,string,{0}|", pMenuId);
-                sPara.AppendFormat("funcId,string,{0}|", pFuncId);
-                sPara.AppendFormat("logYN,string,{0}|", pLogYN);
+            StringBuilder sPara = new StringBuilder("");
+            sPara.AppendFormat("menuId,string,{0}|", pMenuId);
+            sPara.AppendFormat("funcId,string,{0}|", pFuncId);
+            sPara.AppendFormat("logYN,string,{0}|", pLogYN);
 
-                Client.Driver.CS_Driver_Biz biz = new Client.Driver.CS_Driver_Biz();
-                string sResult = biz.Driver_Tx_String("sp_cmm_checkAuthMenu", "INT_Main", sPara.ToString(), 0, pBranchId, pUserId);
-
-                return (sResult == null) ? "" : sResult;
-            }
-            catch (Exception ex)
-            {
-                // 확인하지 못하면 허용하지 않는다
-                return "권한 확인 중 오류가 발생하였습니다\n" + ex.Message;
-            }
+            Client.Driver.CS_Driver_Biz biz = new Client.Driver.CS_Driver_Biz();
+            return biz.Driver_Tx_String("sp_cmm_checkAuthMenu", "INT_Main", sPara.ToString(), 0, pBranchId, pUserId);
         }
 
         /// <summary>
@@ -95,25 +73,15 @@ namespace Client.MngComn
         /// </summary>
         public static string SaveMenuAuth(string pWorkSeq, int pMenuId, string pFuncId, string pMode, string pSqlText, string pBranchId, string pUserId)
         {
-            try
-            {
-                StringBuilder sPara = new StringBuilder("");
-                sPara.AppendFormat("workSeq,string,{0}|", pWorkSeq);
-                sPara.AppendFormat("menuId,int,{0}|", pMenuId);
-                sPara.AppendFormat("funcId,string,{0}|", pFuncId);
-                sPara.AppendFormat("mode,string,{0}|", pMode);
-                sPara.AppendFormat("sqlText,string,{0}|", pSqlText);
+            StringBuilder sPara = new StringBuilder("");
+            sPara.AppendFormat("workSeq,string,{0}|", pWorkSeq);
+            sPara.AppendFormat("menuId,int,{0}|", pMenuId);
+            sPara.AppendFormat("funcId,string,{0}|", pFuncId);
+            sPara.AppendFormat("mode,string,{0}|", pMode);
+            sPara.AppendFormat("sqlText,string,{0}|", pSqlText);
 
-                Client.Driver.CS_Driver_Biz biz = new Client.Driver.CS_Driver_Biz();
-                string sResult = biz.Driver_Tx_String("sp_cmm_saveMenuAuth", "INT_Main", sPara.ToString(), pMenuId, pBranchId, pUserId);
-
-                return (sResult == null) ? "" : sResult;
-            }
-            catch (Exception ex)
-            {
-                // 거부 형식으로 돌려준다
-                return "X^인증 요청 중 오류가 발생하였습니다 " + ex.Message.Replace("^", " ") + "^";
-            }
+            Client.Driver.CS_Driver_Biz biz = new Client.Driver.CS_Driver_Biz();
+            return biz.Driver_Tx_String("sp_cmm_saveMenuAuth", "INT_Main", sPara.ToString(), pMenuId, pBranchId, pUserId);
         }
 
         #endregion
