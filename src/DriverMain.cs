@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using Client.Driver.Common;
 
@@ -52,7 +51,7 @@ namespace Client.Driver
             foreach (DriverDataBase uData in mDriverData)
             {
                 uData.Dock = DockStyle.Fill;
-                uData.SaveDriverMain(mUserInfo, this);
+                uData.SaveDriverMain(mUserInfo);
                 uData.DisplayLoad(mShareInfo);
                 tabMain.TabPages.Add(new TabPage(uData.Text));
                 tabMain.TabPages[tabMain.TabPages.Count - 1].Controls.Add(uData);
@@ -81,7 +80,6 @@ namespace Client.Driver
         /// </summary>
         public void BindSearch()
         {
-            if (mShareInfo == null) return;
             foreach (DriverDataBase uData in mDriverData) uData.BindSearch(mShareInfo);
             mMobileRegistration.BindSearch(mShareInfo);
             mDriverSales.BindSearch(mShareInfo);
@@ -95,7 +93,7 @@ namespace Client.Driver
             if (mDriverInfo != null && !mDriverInfo.IsDisposed) mDriverInfo.Dispose();
 
             mDriverInfo = new DriverInfo();
-            mDriverInfo.SaveDriverData(mUserInfo, mDriverData?.OfType<DriverData1>().FirstOrDefault(), null);
+            mDriverInfo.SaveDriverData(mUserInfo, (DriverData1)mDriverData[0], null);
             mDriverInfo.mArea = pArea;
             mDriverInfo.mCity = mUserInfo.mCity;
             mDriverInfo.mHeadId = pHeadId;
