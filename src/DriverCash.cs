@@ -199,7 +199,7 @@ namespace Client.Driver
 
         #region bw
 
-        public void bw_SA_DoWork(object sender, DoWorkEventArgs e)
+        private void bw_SA_DoWork(object sender, DoWorkEventArgs e)
         {
             StringBuilder sPara = new StringBuilder("");
             sPara.AppendFormat("findSDate,string,{0}|", mSearchDay1);
@@ -220,7 +220,7 @@ namespace Client.Driver
             }
         }
 
-        public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
                 info.Text = "Error:" + e.Error.Message;

@@ -75,7 +75,7 @@ namespace Client.Driver
                 uDriverInfoIncF.SetInsurance(dr["insuranceF"].ToString(), dr["insuranceNumF"].ToString(), dr["insuranceStartDateF"].ToString(), dr["insuranceEndDateF"].ToString());
             }
 
-            if (ds.Tables.Count > 1 && ds.Tables[1].Rows.Count > 0)
+            if (ds.Tables[1].Rows.Count > 0)
                 virtualAccount.Text = ds.Tables[1].Rows[0][0].ToString().Replace("\n", "\r\n");
         }
 

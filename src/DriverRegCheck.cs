@@ -55,7 +55,7 @@ namespace Client.Driver
             this.Dispose();
         }
 
-        public void SetDriverInfo()
+        private void SetDriverInfo()
         {
             StringBuilder sPara = new StringBuilder("");
             sPara.AppendFormat("driverId,string,{0}|", mDriverId);

@@ -41,7 +41,7 @@ namespace Client.Driver {
             insurance.SelectedIndex = 0;
         }
         public void GetInsurance() {
-            mInsurance = insurance.SelectedValue == null ? "" : insurance.SelectedValue.ToString();
+            mInsurance = insurance.SelectedValue.ToString();
         }
 
         protected override void Dispose(bool disposing) {

@@ -11,7 +11,6 @@ namespace Client.Driver
     public partial class MobileDriverInfo : Form
     {
         public clsInfo.UserInfo mUserInfo;
-        private MobileRegistration mMobileRegistration;
         public DataTable mDataTable;
 
         public string mPhotoFile = "", mPhotoFileServer = "", mLicenseFile = "", mLicenseFileServer = "";
@@ -22,7 +21,6 @@ namespace Client.Driver
         public void SaveDriverData(clsInfo.UserInfo pUserInfo, MobileRegistration pClass)
         {
             mUserInfo = pUserInfo;
-            mMobileRegistration = pClass;
         }
 
         public MobileDriverInfo()
