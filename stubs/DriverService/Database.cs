@@ -1,4 +1,4 @@
-// The stand-in server's database: SQLite, made from schema.sql and seed.sql when the file is missing.
+// Stand-in for the server's database: SQLite, made from schema.sql and seed.sql when the file is missing.
 // Its path is the setting "Db" (e.g. --Db=path), default App_Data/driver.db; photos go beside it.
 using Microsoft.Data.Sqlite;
 

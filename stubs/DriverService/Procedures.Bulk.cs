@@ -1,6 +1,6 @@
-// Procedures of the bulk and settings dialogs: DriverAccount, DriverCashBulk, DriverChangeBulk, DriverSimgInc,
-// DriverInc, DriverInfoAllocState, DriverBadReg. A bulk update answers the rows it refused in Tables[0]
-// (read by position by the client), the rest is done.
+// Stand-in for the server's stored procedures of the bulk and settings dialogs: DriverAccount, DriverCashBulk,
+// DriverChangeBulk, DriverSimgInc, DriverInc, DriverInfoAllocState, DriverBadReg. A bulk update answers the rows it
+// refused in Tables[0] (read by position by the client), the rest is done.
 using System.Data;
 
 public partial class Procedures

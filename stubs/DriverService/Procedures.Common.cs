@@ -1,4 +1,5 @@
-// Procedures behind the client's common helpers (MngComn, clsComn) and the host's sign-in.
+// Stand-in for the server's stored procedures behind the client's common helpers (MngComn, clsComn) and the host's
+// sign-in.
 using System.Data;
 
 public partial class Procedures

@@ -1,5 +1,5 @@
-// Procedures behind DriverInfo's dialogs: licence check, photo, virtual account, post code, status change and
-// branch transfer, cash, history records, driver check, card info, and their history lists.
+// Stand-in for the server's stored procedures behind DriverInfo's dialogs: licence check, photo, virtual account, post
+// code, status change and branch transfer, cash, history records, driver check, card info, and their history lists.
 using System.Data;
 
 public partial class Procedures

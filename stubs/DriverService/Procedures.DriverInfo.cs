@@ -1,5 +1,6 @@
-// Procedures of the driver detail screen (DriverInfo): the branch's services, flags and lists, one driver's record,
-// its save (insert, update, delete) and the bad-driver marks copied onto a newly registered driver.
+// Stand-in for the server's stored procedures of the driver detail screen (DriverInfo): the branch's services, flags
+// and lists, one driver's record, its save (insert, update, delete) and the bad-driver marks copied onto a newly
+// registered driver.
 using System.Data;
 using System.Globalization;
 

@@ -1,5 +1,5 @@
-// sp_drv_selectDriverHis: one driver's history between findSDate and findEDate, in the mode of the list that shows it.
-// Each mode is one private method.
+// Stand-in for the server's stored procedure sp_drv_selectDriverHis: one driver's history between findSDate and
+// findEDate, in the mode of the list that shows it. Each mode is one private method.
 using System.Data;
 
 public partial class Procedures

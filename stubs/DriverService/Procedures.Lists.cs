@@ -1,5 +1,6 @@
-// The driver lists DriverData1..11: one search over the drivers, with the columns named as the lists' column headers
-// (clsDefine.GetUserConfig and each list's fixed columns), and each list's own filter and extra columns.
+// Stand-in for the server's stored procedure of the driver lists DriverData1..11: one search over the drivers, with the
+// columns named as the lists' column headers (clsDefine.GetUserConfig and each list's fixed columns), and each list's
+// own filter and extra columns.
 using System.Data;
 
 public partial class Procedures

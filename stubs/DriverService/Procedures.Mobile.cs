@@ -1,4 +1,5 @@
-// Procedures of the mobile sign-ups (MobileRegistration) and of the sales list (DriverSales).
+// Stand-in for the server's stored procedures of the mobile sign-ups (MobileRegistration) and of the sales list
+// (DriverSales).
 using System.Data;
 
 public partial class Procedures

@@ -1,6 +1,6 @@
-// The stand-in server's stored procedures: one public method per procedure name, in the partial files
-// Procedures.*.cs. A method reads its parameters with P(name); in SQL, @name binds the request's
-// parameter of that name (or a value given in args), @_branchId and @_userId the caller's.
+// Stand-in for the server's stored procedures: one public method per procedure name, in the partial files
+// Procedures.*.cs. A method reads its parameters with P(name); in SQL, @name binds the request's parameter of that name
+// (or a value given in args), @_branchId and @_userId the caller's.
 using System.Data;
 using System.Globalization;
 using System.Text.RegularExpressions;

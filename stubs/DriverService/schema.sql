@@ -1,4 +1,4 @@
--- Schema of the stand-in server's database (SQLite). Codes, areas, branches, users and their menu rights.
+-- Stand-in for the server's database: its schema (SQLite). Codes, areas, branches, users and their menu rights.
 CREATE TABLE area (areaCode TEXT PRIMARY KEY, areaName TEXT NOT NULL);
 CREATE TABLE city (cityCode TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityName TEXT NOT NULL);
 CREATE TABLE head (headId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCode TEXT NOT NULL, headName TEXT NOT NULL);

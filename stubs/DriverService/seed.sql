@@ -1,4 +1,4 @@
--- The plainest data that lets every job be tried.
+-- Stand-in for the server's data: the plainest data that lets every job be tried.
 INSERT INTO area VALUES ('02','서울'), ('031','경기');
 INSERT INTO city VALUES ('0201','02','강남구'), ('0202','02','마포구'), ('03101','031','수원시');
 INSERT INTO head VALUES ('H01','02','0201','강남본부'), ('H02','02','0202','마포본부'), ('H03','031','03101','수원본부');
