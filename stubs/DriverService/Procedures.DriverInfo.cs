@@ -63,12 +63,12 @@ public partial class Procedures
             + $" CASE d.simgIncStatus WHEN '0' THEN '신청' ELSE {CodeName("285", "d.simgIncStatus")} END AS simgIncStatus, d.simgJoinYN AS SimgJoinYN,"
             + " d.simgStatusType AS SimgStatusType, d.simgIncStatus AS simgIncStatusCode,"
             + $" {CodeName("carQ", "sQ.driverCarType")} AS driverCarTypeNameQ, {CodeName("carG", "sG.driverCarType")} AS driverCarTypeNameG, d.carNum,"
-            + $" {CodeName("carTon", "d.carTon")} AS carTonName, {CodeName("carMaker", "d.carMaker")} AS carMakerName, '' AS weekType, d.pickupRunDrCarNum,"
+            + $" {CodeName("carTon", "d.carTon")} AS carTonName, {CodeName("carMaker", "d.carMaker")} AS carMakerName, d.weekType, d.pickupRunDrCarNum,"
             + " d.pickupRunDrCarName, d.pickupRunDrYN, d.pickupCarType, d.maxCompleteOrderCnt, d.maxAlloc, d.homeRadius, d.shuttleName, d.shuttleStartDate,"
             + " d.shuttleEndDate, d.shuttleCarNum, d.shuttleCarName, d.shuttleRunDrYN, IFNULL(f.multiOrderYN, 'N') AS multiOrderYN,"
             + $" replace(d.multiInfo, '*', ',') AS multiId, {openType} || char(2) || d.updateDate AS hiddenData, d.shopNaviUseYN AS ShopNaviUseYN,"
             + " d.orderPenaltyUseYN AS OrderPenaltyUseYN, d.spInsuranceType AS SpInsuranceType, d.chiefYN AS ChiefYN, d.rfidInfo AS RFIDInfo,"
-            + " '' AS AnotherDriverInfo, d.pcsNum AS pcsCode, d.signUpFromMobile AS SignUpFromMobile"
+            + " d.anotherDriverInfo AS AnotherDriverInfo, d.pcsNum AS pcsCode, d.signUpFromMobile AS SignUpFromMobile"
             + $" FROM drivers d JOIN branch b ON b.branchId = d.branchId JOIN head h ON h.headId = d.headId LEFT JOIN branchFlag f ON f.branchId = d.branchId{joins}"
             + " WHERE d.driverId = @driverId");
         return Set(driver, Query("SELECT virtualAccount FROM drivers WHERE driverId = @driverId AND virtualAccount <> ''"));

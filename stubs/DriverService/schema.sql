@@ -3,7 +3,7 @@ CREATE TABLE area (areaCode TEXT PRIMARY KEY, areaName TEXT NOT NULL);
 CREATE TABLE city (cityCode TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityName TEXT NOT NULL);
 CREATE TABLE head (headId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCode TEXT NOT NULL, headName TEXT NOT NULL);
 CREATE TABLE branch (branchId TEXT PRIMARY KEY, headId TEXT NOT NULL, areaCode TEXT NOT NULL, cityCode TEXT NOT NULL,
-    branchName TEXT NOT NULL, useYN TEXT NOT NULL DEFAULT 'Y');
+    branchName TEXT NOT NULL, useYN TEXT NOT NULL DEFAULT 'Y', enableMode TEXT NOT NULL DEFAULT 'S');
 CREATE TABLE users (userId TEXT PRIMARY KEY, pwd TEXT NOT NULL DEFAULT '', userName TEXT NOT NULL, sys TEXT NOT NULL DEFAULT 'DRIVER',
     areaCode TEXT NOT NULL, cityCode TEXT NOT NULL, headId TEXT NOT NULL, branchId TEXT NOT NULL, unionId TEXT NOT NULL DEFAULT '',
     selfId TEXT NOT NULL DEFAULT '', cashUI TEXT NOT NULL DEFAULT '', centerId TEXT NOT NULL DEFAULT '', userGroup TEXT NOT NULL DEFAULT '',
@@ -49,7 +49,8 @@ CREATE TABLE drivers (driverId TEXT PRIMARY KEY, areaCode TEXT NOT NULL, cityCod
     licensePhotoServerId TEXT NOT NULL DEFAULT '', mobilePhotoFile TEXT NOT NULL DEFAULT '', signUpFromMobile TEXT NOT NULL DEFAULT 'N',
     pcsSort TEXT NOT NULL DEFAULT '', terminalInfo TEXT NOT NULL DEFAULT '', mapYN TEXT NOT NULL DEFAULT 'N', mapType TEXT NOT NULL DEFAULT '0',
     rfidInfo TEXT NOT NULL DEFAULT '', chiefYN TEXT NOT NULL DEFAULT 'N', spInsuranceType TEXT NOT NULL DEFAULT 'L',
-    duplicationRegYN TEXT NOT NULL DEFAULT 'N', insertId TEXT NOT NULL DEFAULT '',
+    duplicationRegYN TEXT NOT NULL DEFAULT 'N', anotherDriverInfo TEXT NOT NULL DEFAULT '', weekType TEXT NOT NULL DEFAULT '',
+    insertId TEXT NOT NULL DEFAULT '',
     virtualCash INTEGER NOT NULL DEFAULT 0, virtualCashUseYN TEXT NOT NULL DEFAULT 'N',
     regDate TEXT NOT NULL DEFAULT (datetime('now','localtime')), updateDate TEXT NOT NULL DEFAULT (datetime('now','localtime')));
 -- The services a branch offers (code group 100) and its option flags (Y/N; shuttleFlag Y/D/N).
