@@ -32,25 +32,25 @@ public class CS_Driver_Biz : ICS_Driver_Biz
     public CS_Driver_Biz(Database database) { this.database = database; }
 
     public DataSet Driver_NTx_DataSet(string spName, string dbName, string param, int menuNo, string branchId, string userId)
-        => (DataSet)Run(spName, param, menuNo, branchId, userId, false);
+        => (DataSet)Run(spName, param, branchId, userId, false);
 
     public DataSet Driver_Tx_DataSet(string spName, string dbName, string param, int menuNo, string branchId, string userId)
-        => (DataSet)Run(spName, param, menuNo, branchId, userId, true);
+        => (DataSet)Run(spName, param, branchId, userId, true);
 
     public string Driver_Tx_String(string spName, string dbName, string param, int menuNo, string branchId, string userId)
-        => (string)Run(spName, param, menuNo, branchId, userId, true);
+        => (string)Run(spName, param, branchId, userId, true);
 
     public string Driver_MyTx_String(string spName, string dbName, string param)
-        => (string)Run(spName, param, 0, "", "", true);
+        => (string)Run(spName, param, "", "", true);
 
-    private object Run(string spName, string param, int menuNo, string branchId, string userId, bool tx)
+    private object Run(string spName, string param, string branchId, string userId, bool tx)
     {
         MethodInfo method = typeof(Procedures).GetMethod(spName ?? "", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         if (method == null || method.GetParameters().Length != 0)
             throw new FaultException("unknown procedure: " + spName);
         using var conn = database.Open();
         using var transaction = tx ? conn.BeginTransaction() : null;
-        var proc = new Procedures(conn, transaction, Procedures.Parse(param), menuNo, branchId ?? "", userId ?? "");
+        var proc = new Procedures(conn, transaction, Procedures.Parse(param), branchId ?? "", userId ?? "");
         try
         {
             object result = method.Invoke(proc, null);

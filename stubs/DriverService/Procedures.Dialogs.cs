@@ -163,17 +163,15 @@ public partial class Procedures
 
     /// <summary>The history lists of the dialogs: OPENTYPE state changes and CALL orders between findSDate and
     /// findEDate; WARNJA the dispatch limits put by the user's branch, WARNTA those put by other branches.</summary>
-    private DataSet DialogHis(string mode) => Set(mode switch
+    private DataSet DialogHis(string mode, object days) => Set(mode switch
     {
         "OPENTYPE" => Query("SELECT ROW_NUMBER() OVER (ORDER BY h.seq DESC) AS rowNum, h.insertDate, h.oldPcsSort, h.newPcsSort,"
             + " ifnull(o.codeName, h.oldState) AS oldStateType, ifnull(n.codeName, h.newState) AS newStateType, h.memo, ifnull(u.userName, h.insertId) AS insertName"
             + " FROM driverStateHis h LEFT JOIN code o ON o.codeGroup = '114' AND o.code = h.oldState LEFT JOIN code n ON n.codeGroup = '114' AND n.code = h.newState"
-            + " LEFT JOIN users u ON u.userId = h.insertId WHERE h.driverId = @driverId AND date(h.insertDate) BETWEEN @sDate AND @eDate ORDER BY h.seq DESC",
-            new { sDate = Day(P("findSDate")), eDate = Day(P("findEDate")) }),
+            + " LEFT JOIN users u ON u.userId = h.insertId WHERE h.driverId = @driverId AND date(h.insertDate) BETWEEN @from AND @to ORDER BY h.seq DESC", days),
         "CALL" => Query("SELECT ROW_NUMBER() OVER (ORDER BY c.insertDate DESC) AS rowNum, c.insertDate, b.branchName, c.orderNum, c.orderType, c.sAddr, c.eAddr,"
             + " c.editFee, c.callFee, ifnull(u.userName, c.insertId) AS insertName FROM driverCall c JOIN branch b ON b.branchId = c.branchId"
-            + " LEFT JOIN users u ON u.userId = c.insertId WHERE c.driverId = @driverId AND date(c.insertDate) BETWEEN @sDate AND @eDate ORDER BY c.insertDate DESC",
-            new { sDate = Day(P("findSDate")), eDate = Day(P("findEDate")) }),
+            + " LEFT JOIN users u ON u.userId = c.insertId WHERE c.driverId = @driverId AND date(c.insertDate) BETWEEN @from AND @to ORDER BY c.insertDate DESC", days),
         _ => Query("SELECT w.warningSeq, ROW_NUMBER() OVER (ORDER BY w.insertDate DESC) AS rowNum, w.insertDate, w.warningType, w.warningReason, w.memo,"
             + " w.warningDate, b.branchName AS insertBranchName, ifnull(u.userName, w.insertId) AS insertName FROM driverWarning w"
             + " JOIN branch b ON b.branchId = w.insertBranchId LEFT JOIN users u ON u.userId = w.insertId"

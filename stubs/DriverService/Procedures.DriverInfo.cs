@@ -88,7 +88,7 @@ public partial class Procedures
         {
             if (Scalar("SELECT 1 FROM drivers WHERE branchId = @branchId AND driverNum = @driverNum AND useYN = 'Y'") != null)
                 return "지사에 같은 사번의 기사가 있습니다";
-            driverId = (string)Scalar("SELECT printf('D%04d', IFNULL(MAX(CAST(substr(driverId, 2) AS INTEGER)), 0) + 1) FROM drivers");
+            driverId = NewDriverId();
             Exec("INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverName) SELECT @id, areaCode, cityCode, headId, branchId, ''"
                 + " FROM branch WHERE branchId = @branchId", new { id = driverId });
         }
@@ -129,13 +129,15 @@ public partial class Procedures
         return "";
     }
 
+    /// <summary>The next driver id (D0001, D0002, ...).</summary>
+    private string NewDriverId() => (string)Scalar("SELECT printf('D%04d', IFNULL(MAX(CAST(substr(driverId, 2) AS INTEGER)), 0) + 1) FROM drivers");
+
     /// <summary>For the driver last registered with this resident number: the marks other drivers with the same number got,
     /// as badguy, "branch@…@|date@…@" (branches that blocked them) and "custSeq@…@|branch@…@|date@…@" (customers who did).</summary>
     public DataSet sp_drv_chkDriverWarning()
     {
         DataTable result = Query("SELECT driverId AS badguy, '' AS branchMarks, '' AS custMarks FROM drivers WHERE socialNo1 || socialNo2 = @socialNum"
             + " ORDER BY driverId DESC LIMIT 1");
-        foreach (DataColumn column in result.Columns) column.ReadOnly = false;
         foreach (DataRow row in result.Rows)
         {
             string others = " WHERE driverId IN (SELECT driverId FROM drivers WHERE socialNo1 || socialNo2 = @socialNum AND driverId <> @id) ORDER BY rowid";

@@ -12,7 +12,7 @@ public partial class Procedures
             "CASH" => Set(HisCash(days)),
             "PENALTY" => Set(HisPenalty(days)),
             "OUTCASH" => Set(HisOutCash(days)),
-            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode")),
+            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode"), days),
             _ => throw new ArgumentException("mode " + P("mode")),
         };
     }

@@ -47,7 +47,7 @@ public partial class Procedures
             return Set(refused);
         foreach (string[] f in records)
         {
-            string driverId = (string)Scalar("SELECT 'D' || printf('%04d', IFNULL(MAX(CAST(substr(driverId, 2) AS INTEGER)), 0) + 1) FROM drivers WHERE driverId LIKE 'D%'");
+            string driverId = NewDriverId();
             Exec("INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, driverSeq, driverName, socialNo1, socialNo2, handPhone, pcsNum,"
                 + " driverPart, licenseType, licenseNum, joinDate, simgIncUseYN, simgConIncUseYN, photoFile, photoServer, licensePhoto, licensePhotoServerId,"
                 + " signUpFromMobile, insertId) SELECT @driverId, areaCode, cityCode, headId, branchId, (SELECT IFNULL(MAX(CAST(driverNum AS INTEGER)), 0) + 1 FROM drivers),"

@@ -11,12 +11,11 @@ public partial class Procedures
     private readonly SqliteConnection conn;
     private readonly SqliteTransaction tx;
     private readonly Dictionary<string, (string type, string value)> prm;
-    private readonly int menuNo;
     private readonly string branchId, userId;
 
-    public Procedures(SqliteConnection conn, SqliteTransaction tx, Dictionary<string, (string, string)> prm, int menuNo, string branchId, string userId)
+    public Procedures(SqliteConnection conn, SqliteTransaction tx, Dictionary<string, (string, string)> prm, string branchId, string userId)
     {
-        this.conn = conn; this.tx = tx; this.prm = prm; this.menuNo = menuNo; this.branchId = branchId; this.userId = userId;
+        this.conn = conn; this.tx = tx; this.prm = prm; this.branchId = branchId; this.userId = userId;
     }
 
     /// <summary>"name,type,value|name,type,value|": the value is all that follows the second comma.</summary>
