@@ -23,17 +23,15 @@ public partial class Procedures
     }
 
     /// <summary>"" when the caller may use function funcId of menu menuId, else the message to show.</summary>
-    public string sp_cmm_checkAuthMenu()
-    {
-        object found = Scalar("SELECT 1 FROM menuAuth WHERE userId = @_userId AND menuId = @menuId AND funcId IN ('*', @funcId)");
-        return found == null ? "해당 메뉴에 대한 권한이 없습니다." : "";
-    }
+    public string sp_cmm_checkAuthMenu() => HasRight() ? "" : "해당 메뉴에 대한 권한이 없습니다.";
+
+    private bool HasRight() => Scalar("SELECT 1 FROM menuAuth WHERE userId = @_userId AND menuId = @menuId AND funcId IN ('*', @funcId)") != null;
 
     /// <summary>Records a download asked for and answers "workSeq^mobile^code": the SMS code the user must
     /// type (nothing is sent), or "X^message" when the user has no right to it.</summary>
     public string sp_cmm_saveMenuAuth()
     {
-        if (Scalar("SELECT 1 FROM menuAuth WHERE userId = @_userId AND menuId = @menuId AND funcId IN ('*', @funcId)") == null)
+        if (!HasRight())
             return "X^다운로드 권한이 없습니다.^";
         string code = Random.Shared.Next(100000, 1000000).ToString();
         object seq = Scalar("INSERT INTO menuAuthLog (userId, menuId, funcId, mode, sqlText, mobile, validNum)"
