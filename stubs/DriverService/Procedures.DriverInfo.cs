@@ -1,5 +1,6 @@
-// Procedures of the driver detail screen (DriverInfo): the branch's services, flags and lists, one driver's record,
-// its save (insert, update, delete) and the bad-driver marks copied onto a newly registered driver.
+// Stand-in for the server's stored procedures of the driver detail screen (DriverInfo): the branch's services, flags
+// and lists, one driver's record, its save (insert, update, delete) and the bad-driver marks copied onto a newly
+// registered driver.
 using System.Data;
 using System.Globalization;
 
@@ -62,12 +63,12 @@ public partial class Procedures
             + $" CASE d.simgIncStatus WHEN '0' THEN '신청' ELSE {CodeName("285", "d.simgIncStatus")} END AS simgIncStatus, d.simgJoinYN AS SimgJoinYN,"
             + " d.simgStatusType AS SimgStatusType, d.simgIncStatus AS simgIncStatusCode,"
             + $" {CodeName("carQ", "sQ.driverCarType")} AS driverCarTypeNameQ, {CodeName("carG", "sG.driverCarType")} AS driverCarTypeNameG, d.carNum,"
-            + $" {CodeName("carTon", "d.carTon")} AS carTonName, {CodeName("carMaker", "d.carMaker")} AS carMakerName, '' AS weekType, d.pickupRunDrCarNum,"
+            + $" {CodeName("carTon", "d.carTon")} AS carTonName, {CodeName("carMaker", "d.carMaker")} AS carMakerName, d.weekType, d.pickupRunDrCarNum,"
             + " d.pickupRunDrCarName, d.pickupRunDrYN, d.pickupCarType, d.maxCompleteOrderCnt, d.maxAlloc, d.homeRadius, d.shuttleName, d.shuttleStartDate,"
             + " d.shuttleEndDate, d.shuttleCarNum, d.shuttleCarName, d.shuttleRunDrYN, IFNULL(f.multiOrderYN, 'N') AS multiOrderYN,"
             + $" replace(d.multiInfo, '*', ',') AS multiId, {openType} || char(2) || d.updateDate AS hiddenData, d.shopNaviUseYN AS ShopNaviUseYN,"
             + " d.orderPenaltyUseYN AS OrderPenaltyUseYN, d.spInsuranceType AS SpInsuranceType, d.chiefYN AS ChiefYN, d.rfidInfo AS RFIDInfo,"
-            + " '' AS AnotherDriverInfo, d.pcsNum AS pcsCode, d.signUpFromMobile AS SignUpFromMobile"
+            + " d.anotherDriverInfo AS AnotherDriverInfo, d.pcsNum AS pcsCode, d.signUpFromMobile AS SignUpFromMobile"
             + $" FROM drivers d JOIN branch b ON b.branchId = d.branchId JOIN head h ON h.headId = d.headId LEFT JOIN branchFlag f ON f.branchId = d.branchId{joins}"
             + " WHERE d.driverId = @driverId");
         return Set(driver, Query("SELECT virtualAccount FROM drivers WHERE driverId = @driverId AND virtualAccount <> ''"));
@@ -87,7 +88,7 @@ public partial class Procedures
         {
             if (Scalar("SELECT 1 FROM drivers WHERE branchId = @branchId AND driverNum = @driverNum AND useYN = 'Y'") != null)
                 return "지사에 같은 사번의 기사가 있습니다";
-            driverId = (string)Scalar("SELECT printf('D%04d', IFNULL(MAX(CAST(substr(driverId, 2) AS INTEGER)), 0) + 1) FROM drivers");
+            driverId = NewDriverId();
             Exec("INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverName) SELECT @id, areaCode, cityCode, headId, branchId, ''"
                 + " FROM branch WHERE branchId = @branchId", new { id = driverId });
         }
@@ -128,13 +129,15 @@ public partial class Procedures
         return "";
     }
 
+    /// <summary>The next driver id (D0001, D0002, ...).</summary>
+    private string NewDriverId() => (string)Scalar("SELECT printf('D%04d', IFNULL(MAX(CAST(substr(driverId, 2) AS INTEGER)), 0) + 1) FROM drivers");
+
     /// <summary>For the driver last registered with this resident number: the marks other drivers with the same number got,
     /// as badguy, "branch@…@|date@…@" (branches that blocked them) and "custSeq@…@|branch@…@|date@…@" (customers who did).</summary>
     public DataSet sp_drv_chkDriverWarning()
     {
         DataTable result = Query("SELECT driverId AS badguy, '' AS branchMarks, '' AS custMarks FROM drivers WHERE socialNo1 || socialNo2 = @socialNum"
             + " ORDER BY driverId DESC LIMIT 1");
-        foreach (DataColumn column in result.Columns) column.ReadOnly = false;
         foreach (DataRow row in result.Rows)
         {
             string others = " WHERE driverId IN (SELECT driverId FROM drivers WHERE socialNo1 || socialNo2 = @socialNum AND driverId <> @id) ORDER BY rowid";

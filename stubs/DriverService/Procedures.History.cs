@@ -1,5 +1,5 @@
-// sp_drv_selectDriverHis: one driver's history between findSDate and findEDate, in the mode of the list that shows it.
-// Each mode is one private method.
+// Stand-in for the server's stored procedure sp_drv_selectDriverHis: one driver's history between findSDate and
+// findEDate, in the mode of the list that shows it. Each mode is one private method.
 using System.Data;
 
 public partial class Procedures
@@ -12,7 +12,7 @@ public partial class Procedures
             "CASH" => Set(HisCash(days)),
             "PENALTY" => Set(HisPenalty(days)),
             "OUTCASH" => Set(HisOutCash(days)),
-            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode")),
+            "OPENTYPE" or "CALL" or "WARNJA" or "WARNTA" => DialogHis(P("mode"), days),
             _ => throw new ArgumentException("mode " + P("mode")),
         };
     }
