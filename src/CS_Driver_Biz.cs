@@ -45,58 +45,50 @@ namespace Client.Driver
     }
 }
 
-public partial class DownloadFileCompletedEventArgs : AsyncCompletedEventArgs
+/// <summary>The result of an asynchronous call of the service, as the *CompletedEventHandler delegates hand it on.</summary>
+public class CompletedEventArgs<T> : AsyncCompletedEventArgs
 {
     private object[] results;
-    internal DownloadFileCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public byte[] Result { get { RaiseExceptionIfNecessary(); return (byte[])results[0]; } }
+    internal CompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
+    public T Result { get { RaiseExceptionIfNecessary(); return (T)results[0]; } }
 }
 
-public partial class UploadFileCompletedEventArgs : AsyncCompletedEventArgs
+public class DownloadFileCompletedEventArgs : CompletedEventArgs<byte[]>
 {
-    private object[] results;
-    internal UploadFileCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public string Result { get { RaiseExceptionIfNecessary(); return (string)results[0]; } }
+    internal DownloadFileCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-public partial class Driver_MyTx_DataSetCompletedEventArgs : AsyncCompletedEventArgs
+public class UploadFileCompletedEventArgs : CompletedEventArgs<string>
 {
-    private object[] results;
-    internal Driver_MyTx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public DataSet Result { get { RaiseExceptionIfNecessary(); return (DataSet)results[0]; } }
+    internal UploadFileCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-public partial class Driver_NTx_DataSetCompletedEventArgs : AsyncCompletedEventArgs
+public class Driver_MyTx_DataSetCompletedEventArgs : CompletedEventArgs<DataSet>
 {
-    private object[] results;
-    internal Driver_NTx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public DataSet Result { get { RaiseExceptionIfNecessary(); return (DataSet)results[0]; } }
+    internal Driver_MyTx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-public partial class Driver_Tx_DataSetCompletedEventArgs : AsyncCompletedEventArgs
+public class Driver_NTx_DataSetCompletedEventArgs : CompletedEventArgs<DataSet>
 {
-    private object[] results;
-    internal Driver_Tx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public DataSet Result { get { RaiseExceptionIfNecessary(); return (DataSet)results[0]; } }
+    internal Driver_NTx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-public partial class Driver_MyTx_StringCompletedEventArgs : AsyncCompletedEventArgs
+public class Driver_Tx_DataSetCompletedEventArgs : CompletedEventArgs<DataSet>
 {
-    private object[] results;
-    internal Driver_MyTx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public string Result { get { RaiseExceptionIfNecessary(); return (string)results[0]; } }
+    internal Driver_Tx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-public partial class Driver_NTx_StringCompletedEventArgs : AsyncCompletedEventArgs
+public class Driver_MyTx_StringCompletedEventArgs : CompletedEventArgs<string>
 {
-    private object[] results;
-    internal Driver_NTx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public string Result { get { RaiseExceptionIfNecessary(); return (string)results[0]; } }
+    internal Driver_MyTx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
 
-public partial class Driver_Tx_StringCompletedEventArgs : AsyncCompletedEventArgs
+public class Driver_NTx_StringCompletedEventArgs : CompletedEventArgs<string>
 {
-    private object[] results;
-    internal Driver_Tx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public string Result { get { RaiseExceptionIfNecessary(); return (string)results[0]; } }
+    internal Driver_NTx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
+}
+
+public class Driver_Tx_StringCompletedEventArgs : CompletedEventArgs<string>
+{
+    internal Driver_Tx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
 }
