@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data;
 using System.Web.Services;
 using System.Web.Services.Description;
@@ -45,50 +44,12 @@ namespace Client.Driver
     }
 }
 
-/// <summary>The result of an asynchronous call of the service, as the *CompletedEventHandler delegates hand it on.</summary>
-public class CompletedEventArgs<T> : AsyncCompletedEventArgs
-{
-    private object[] results;
-    internal CompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(exception, cancelled, userState) { this.results = results; }
-    public T Result { get { RaiseExceptionIfNecessary(); return (T)results[0]; } }
-}
-
-public class DownloadFileCompletedEventArgs : CompletedEventArgs<byte[]>
-{
-    internal DownloadFileCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class UploadFileCompletedEventArgs : CompletedEventArgs<string>
-{
-    internal UploadFileCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class Driver_MyTx_DataSetCompletedEventArgs : CompletedEventArgs<DataSet>
-{
-    internal Driver_MyTx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class Driver_NTx_DataSetCompletedEventArgs : CompletedEventArgs<DataSet>
-{
-    internal Driver_NTx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class Driver_Tx_DataSetCompletedEventArgs : CompletedEventArgs<DataSet>
-{
-    internal Driver_Tx_DataSetCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class Driver_MyTx_StringCompletedEventArgs : CompletedEventArgs<string>
-{
-    internal Driver_MyTx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class Driver_NTx_StringCompletedEventArgs : CompletedEventArgs<string>
-{
-    internal Driver_NTx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
-
-public class Driver_Tx_StringCompletedEventArgs : CompletedEventArgs<string>
-{
-    internal Driver_Tx_StringCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState) : base(results, exception, cancelled, userState) { }
-}
+/// <summary>The event arguments the *CompletedEventHandler delegates of DriverData.Designer.cs name; nothing raises them.</summary>
+public class DownloadFileCompletedEventArgs : EventArgs { }
+public class UploadFileCompletedEventArgs : EventArgs { }
+public class Driver_MyTx_DataSetCompletedEventArgs : EventArgs { }
+public class Driver_NTx_DataSetCompletedEventArgs : EventArgs { }
+public class Driver_Tx_DataSetCompletedEventArgs : EventArgs { }
+public class Driver_MyTx_StringCompletedEventArgs : EventArgs { }
+public class Driver_NTx_StringCompletedEventArgs : EventArgs { }
+public class Driver_Tx_StringCompletedEventArgs : EventArgs { }

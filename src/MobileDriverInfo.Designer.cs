@@ -22,7 +22,6 @@ namespace Client.Driver
             this.label2 = new System.Windows.Forms.Label();
             this.photo = new System.Windows.Forms.PictureBox();
             this.licensePhoto = new System.Windows.Forms.PictureBox();
-            this.btnClose = new PulseButton.PulseButton();
             ((System.ComponentModel.ISupportInitialize)(this.photo)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.licensePhoto)).BeginInit();
             this.SuspendLayout();
@@ -95,31 +94,12 @@ namespace Client.Driver
             this.licensePhoto.TabIndex = 4;
             this.licensePhoto.TabStop = false;
             // 
-            // btnClose
-            // 
-            this.btnClose.ButtonColorBottom = System.Drawing.Color.LightSkyBlue;
-            this.btnClose.ButtonColorTop = System.Drawing.Color.DodgerBlue;
-            this.btnClose.CornerRadius = 3;
-            this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnClose.ForeColor = System.Drawing.SystemColors.ControlLightLight;
-            this.btnClose.Location = new System.Drawing.Point(503, 242);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.PulseSpeed = 1000F;
-            this.btnClose.PulseWidth = 1;
-            this.btnClose.ShapeType = PulseButton.PulseButton.Shape.Rectangle;
-            this.btnClose.Size = new System.Drawing.Size(75, 23);
-            this.btnClose.TabIndex = 5;
-            this.btnClose.Text = "닫기";
-            this.btnClose.UseVisualStyleBackColor = true;
-            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
-            // 
             // MobileDriverInfo
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.ClientSize = new System.Drawing.Size(584, 271);
-            this.Controls.Add(this.btnClose);
+            this.ClientSize = new System.Drawing.Size(584, 242);
             this.Controls.Add(this.licensePhoto);
             this.Controls.Add(this.photo);
             this.Controls.Add(this.label2);
@@ -148,6 +128,5 @@ namespace Client.Driver
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.PictureBox photo;
         private System.Windows.Forms.PictureBox licensePhoto;
-        private PulseButton.PulseButton btnClose;
     }
 }

@@ -76,10 +76,5 @@ namespace Client.Driver
             string sUrl = (pImg == "") ? null : Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + pImg + "?server=" + pServer;
             if (pBox.ImageLocation != sUrl) pBox.ImageLocation = sUrl;
         }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.IO;
 using System.Net;
@@ -16,7 +15,6 @@ namespace Client.Driver
         public string mServer = "";     // 사진서버 번호
 
         private System.Windows.Forms.PictureBox photo;
-        private System.Windows.Forms.Label info;
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
@@ -38,18 +36,9 @@ namespace Client.Driver
         {
             if (mLicense == "Y") this.Text = "면허사진확인";
 
-            try
-            {
-                WebClient client = new WebClient();
-                byte[] data = client.DownloadData(Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + mImg + "?server=" + mServer);
-
-                photo.Image = Image.FromStream(new MemoryStream(data));
-                info.Text = mImg;
-            }
-            catch (Exception)
-            {
-                info.Text = "사진을 불러올 수 없습니다 (" + mImg + ")";
-            }
+            WebClient client = new WebClient();
+            byte[] data = client.DownloadData(Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + mImg + "?server=" + mServer);
+            photo.Image = Image.FromStream(new MemoryStream(data));
         }
 
         /// <summary>
@@ -74,7 +63,6 @@ namespace Client.Driver
         private void InitializeComponent()
         {
             this.photo = new System.Windows.Forms.PictureBox();
-            this.info = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.photo)).BeginInit();
             this.SuspendLayout();
             // 
@@ -88,21 +76,12 @@ namespace Client.Driver
             this.photo.TabIndex = 0;
             this.photo.TabStop = false;
             // 
-            // info
-            // 
-            this.info.Location = new System.Drawing.Point(6, 311);
-            this.info.Name = "info";
-            this.info.Size = new System.Drawing.Size(320, 15);
-            this.info.TabIndex = 1;
-            this.info.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            // 
             // PhotoView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.ClientSize = new System.Drawing.Size(332, 332);
-            this.Controls.Add(this.info);
+            this.ClientSize = new System.Drawing.Size(332, 312);
             this.Controls.Add(this.photo);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
