@@ -45,12 +45,12 @@ public class CS_Driver_Biz : ICS_Driver_Biz
 
     private object Run(string spName, string param, string branchId, string userId, bool tx)
     {
-        MethodInfo method = typeof(Procedures).GetMethod(spName ?? "", BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+        MethodInfo method = typeof(Procedures).GetMethod(spName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
         if (method == null || method.GetParameters().Length != 0)
             throw new FaultException("unknown procedure: " + spName);
         using var conn = database.Open();
         using var transaction = tx ? conn.BeginTransaction() : null;
-        var proc = new Procedures(conn, transaction, Procedures.Parse(param), branchId ?? "", userId ?? "");
+        var proc = new Procedures(conn, transaction, Procedures.Parse(param), branchId, userId);
         try
         {
             object result = method.Invoke(proc, null);

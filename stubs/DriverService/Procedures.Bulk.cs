@@ -16,7 +16,7 @@ public partial class Procedures
 
     private DataRow Driver(string id) => Query("SELECT d.*, branchName, IFNULL(codeName, driverOpenType) AS openTypeName FROM drivers d"
         + " JOIN branch b ON b.branchId = d.branchId LEFT JOIN code ON codeGroup = '114' AND code = driverOpenType WHERE driverId = @id",
-        new { id }).Rows.Cast<DataRow>().FirstOrDefault();
+        new { id }).Rows[0];
 
     /// <summary>Transfers to drivers' own accounts; data = "branchId^driverNum^account^amount^memo^@…". Each is booked
     /// as DriverCashInfo's transfer is (vacSend, reason 13019). Refused: unknown driver, another account, 500 won or less, too little cash.</summary>
@@ -53,7 +53,6 @@ public partial class Procedures
         foreach (string id in Ids(P("driverIds")))
         {
             DataRow d = Driver(id);
-            if (d == null) continue;
             long cash = Convert.ToInt64(d["driverCash"]);
             long amount = P("chkAll") == "Y" ? cash : long.Parse(P("payCash"));
             string reason = amount <= 0 ? "차감할 캐쉬가 없습니다" : !credit && cash < amount ? "캐쉬부족" : "";
@@ -81,7 +80,6 @@ public partial class Procedures
         foreach (string id in Ids(P("driverIds")))
         {
             DataRow d = Driver(id);
-            if (d == null) continue;
             string now = d["driverOpenType"].ToString();
             string reason = now == P("driverOpenType") ? "현재상태와 같습니다" : now == "11407" ? "해지된 기사는 변경할 수 없습니다" : "";
             if (reason != "")
@@ -106,7 +104,6 @@ public partial class Procedures
         for (int i = 0; i < ids.Length; i++)
         {
             DataRow d = Driver(ids[i]);
-            if (d == null) continue;
             if (d["driverOpenType"].ToString() == "11407")
                 fail.Rows.Add(d["driverId"], d["branchName"], d["driverNum"], d["driverName"], "해지된 기사");
             else
@@ -146,12 +143,12 @@ public partial class Procedures
     /// <summary>Saves DriverInfoAllocState; dates come as yyyyMMdd (or "": no shuttle period) and are kept as yyyy-MM-dd.</summary>
     public string sp_drv_updateDriverAlloc()
     {
-        int n = Exec("UPDATE drivers SET maxCompleteOrderCnt = @maxCompleteOrderCnt, homeRadius = @homeRadius, maxAlloc = @maxAlloc,"
+        Exec("UPDATE drivers SET maxCompleteOrderCnt = @maxCompleteOrderCnt, homeRadius = @homeRadius, maxAlloc = @maxAlloc,"
             + " pickupRunDrCarNum = @pickupRunDrCarNum, pickupRunDrCarName = @pickupRunDrCarName, pickupRunDrYN = @pickupRunDrYN, shuttleName = @shuttleName,"
             + " shuttleCarNum = @shuttleCarNum, shuttleCarName = @shuttleCarName, shuttleRunDrYN = @shuttleRunDrYN,"
             + " shuttleStartDate = @start, shuttleEndDate = @end, updateDate = datetime('now','localtime') WHERE driverId = @driverId",
             new { start = Day(P("shuttleStartDate")), end = Day(P("shuttleEndDate")) });
-        return n == 0 ? "기사정보가 없습니다" : "";
+        return "";
     }
 
     /// <summary>Drivers for DriverBadReg: of a head/branch, whose branch name (1), number (2), name (3) or phone (4) holds searchVal.</summary>

@@ -26,9 +26,8 @@ public partial class Procedures
     /// <summary>Drivers who signed up on the mobile app keep their photos under DrPhotos/ (served from NewDrPhoto/).</summary>
     public string sp_drv_updateDriverPhoto()
     {
-        if (Exec("UPDATE drivers SET photoFile = CASE signUpFromMobile WHEN 'Y' THEN 'DrPhotos/' || @photo ELSE @photo END, updateDate = datetime('now','localtime')"
-            + " WHERE driverId = @driverId") == 0)
-            return "기사정보가 없습니다";
+        Exec("UPDATE drivers SET photoFile = CASE signUpFromMobile WHEN 'Y' THEN 'DrPhotos/' || @photo ELSE @photo END, updateDate = datetime('now','localtime')"
+            + " WHERE driverId = @driverId");
         return "";
     }
 
@@ -42,24 +41,15 @@ public partial class Procedures
     /// with it; both answer "" or "X|message".</summary>
     public string sp_drv_updateDriverVirtualAccount()
     {
-        if (Scalar("SELECT 1 FROM drivers WHERE driverId = @driverId") == null) return "X|기사정보가 없습니다";
-        if (P("bank") == "") return "X|은행을 선택하세요";
-        switch (P("mode"))
-        {
-            case "CHECK":
-                return "O|" + Scalar("SELECT printf('79%s%010d', @bank, ifnull(max(seq), 0) + 1) FROM virtualAccount");
-            case "INSERT":
-            case "UPDATE":
-                if (Scalar("SELECT 1 FROM virtualAccount WHERE accountNo = @account") != null) return "X|이미 사용중인 계좌입니다";
-                if (P("mode") == "UPDATE" && Exec("UPDATE virtualAccount SET useYN = 'N' WHERE driverId = @driverId AND accountNo = @oldAccount AND useYN = 'Y'") == 0)
-                    return "X|변경할 계좌가 없습니다";
-                Exec("INSERT INTO virtualAccount (driverId, bankCode, accountNo) VALUES (@driverId, @bank, @account)");
-                Exec("UPDATE drivers SET virtualBank = @bank, virtualAccount = (SELECT group_concat(bankName || ' ' || accountNo, char(10)) FROM ("
-                    + VirtualAccounts + ")) WHERE driverId = @driverId");
-                return "";
-            default:
-                return "X|mode " + P("mode");
-        }
+        if (P("mode") == "CHECK")
+            return "O|" + Scalar("SELECT printf('79%s%010d', @bank, ifnull(max(seq), 0) + 1) FROM virtualAccount");
+        if (Scalar("SELECT 1 FROM virtualAccount WHERE accountNo = @account") != null) return "X|이미 사용중인 계좌입니다";
+        if (P("mode") == "UPDATE" && Exec("UPDATE virtualAccount SET useYN = 'N' WHERE driverId = @driverId AND accountNo = @oldAccount AND useYN = 'Y'") == 0)
+            return "X|변경할 계좌가 없습니다";
+        Exec("INSERT INTO virtualAccount (driverId, bankCode, accountNo) VALUES (@driverId, @bank, @account)");
+        Exec("UPDATE drivers SET virtualBank = @bank, virtualAccount = (SELECT group_concat(bankName || ' ' || accountNo, char(10)) FROM ("
+            + VirtualAccounts + ")) WHERE driverId = @driverId");
+        return "";
     }
 
     public string sp_drv_updateDriverVirtualAccountInc() => sp_drv_updateDriverVirtualAccount();
@@ -77,10 +67,8 @@ public partial class Procedures
     public string sp_drv_saveDriverChange()
     {
         DataTable d = Query("SELECT driverOpenType, pcsNum, updateDate FROM drivers WHERE driverId = @driverId");
-        if (d.Rows.Count == 0) return "기사정보가 없습니다";
         if (P("mode") == "Move")
         {
-            if (Scalar("SELECT 1 FROM branch WHERE branchId = @branchId") == null) return "지사정보가 없습니다";
             if (Scalar("SELECT 1 FROM drivers WHERE branchId = @branchId AND driverNum = @driverNum AND driverId <> @driverId") != null)
                 return "이관할 지사에 같은 사번의 기사가 있습니다";
             Exec("UPDATE drivers SET (branchId, headId, areaCode, cityCode) = (SELECT branchId, headId, areaCode, cityCode FROM branch WHERE branchId = @branchId),"
@@ -122,7 +110,7 @@ public partial class Procedures
 
     private string MoveCash(string driverId, string branch, string payType, string payWhy, int cash, string memo, string insertId)
     {
-        if (Exec("UPDATE drivers SET driverCash = driverCash + @cash WHERE driverId = @driverId", new { cash, driverId }) == 0) return "기사정보가 없습니다";
+        Exec("UPDATE drivers SET driverCash = driverCash + @cash WHERE driverId = @driverId", new { cash, driverId });
         Exec("INSERT INTO driverCashHis (driverId, branchId, payType, payWhy, payCash, afterCash, memo, insertId)"
             + " SELECT driverId, @branch, @payType, @payWhy, @cash, driverCash, @memo, @insertId FROM drivers WHERE driverId = @driverId",
             new { driverId, branch, payType, payWhy, cash = Math.Abs(cash), memo, insertId });
@@ -158,7 +146,8 @@ public partial class Procedures
     {
         if (P("RFIDInfo") != "" && Scalar("SELECT 1 FROM drivers WHERE rfidInfo = @RFIDInfo AND driverId <> @driverId") != null)
             return "다른 기사에게 등록된 카드입니다";
-        return Exec("UPDATE drivers SET rfidInfo = @RFIDInfo, updateDate = datetime('now','localtime') WHERE driverId = @driverId") == 0 ? "기사정보가 없습니다" : "";
+        Exec("UPDATE drivers SET rfidInfo = @RFIDInfo, updateDate = datetime('now','localtime') WHERE driverId = @driverId");
+        return "";
     }
 
     /// <summary>The history lists of the dialogs: OPENTYPE state changes and CALL orders between findSDate and

@@ -88,7 +88,7 @@ public partial class Procedures
     /// <summary>A date as the client sends it (yyyyMMdd, its short date text, or a Korean DateTime text) stored as yyyy-MM-dd; "" stays "".</summary>
     private static string Day(string text)
     {
-        text = (text ?? "").Trim();
+        text = text.Trim();
         return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime day)
             || DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out day)
             || DateTime.TryParse(text, CultureInfo.GetCultureInfo("ko-KR"), DateTimeStyles.None, out day) ? day.ToString("yyyy-MM-dd") : text;
