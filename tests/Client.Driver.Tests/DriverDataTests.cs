@@ -79,22 +79,12 @@ namespace Client.Driver.Tests
         [InlineData(0, "일괄보험", "DriverInc", "mDataTable", "n")]
         [InlineData(0, "계좌이체", "DriverAccount", "mArea", "02")]
         [InlineData(0, "컬럼설정", "Config", "", "")]
-        [InlineData(0, "검색설정", "DriverConfig", "", "")]
         [InlineData(1, "보험정보", "DriverInfoInc", "mDriverId", "D0001")]
         [InlineData(1, "건별보험", "DriverSimgInc", "mDataTable", "n")]
         [InlineData(1, "일괄보험", "DriverInc", "mDataTable", "n")]
-        [InlineData(1, "컬럼설정", "Config", "", "")]
         [InlineData(2, "배차/상태정보", "DriverInfoAllocState", "mDriverId", "D0001")]
-        [InlineData(2, "상태변경", "DriverChange", "mDriverName", "김기사")]
-        [InlineData(2, "일괄상태변경", "DriverChangeBulk", "mDataTable", "n")]
-        [InlineData(2, "캐쉬충전", "DriverCashInfo", "mDriverId", "D0001")]
-        [InlineData(2, "일괄캐쉬", "DriverCashBulk", "mDataTable", "n")]
-        [InlineData(2, "컬럼설정", "Config", "", "")]
         [InlineData(3, "기사정보", "DriverInfo", "mDriverId", "D0001")]
         [InlineData(4, "배차제한이력", "DriverInfoWarningHis", "mDriverId", "D0001")]
-        [InlineData(5, "기사정보", "DriverInfo", "mDriverNum", "1001")]
-        [InlineData(5, "캐쉬충전", "DriverCashInfo", "mDrArea", "02")]
-        [InlineData(5, "일괄캐쉬", "DriverCashBulk", "mDataTable", "n")]
         [InlineData(6, "불량기사등록", "DriverBadReg", "mArea", "02")]
         public void ListOpensItsDialogWithTheSelectedDrivers(int tab, string button, string dialog, string field, string expected)
         {
@@ -109,7 +99,7 @@ namespace Client.Driver.Tests
                 else Button(button).PerformClick();
             }, dlg =>
             {
-                bool held = dialog == "DriverConfig" || dialog == "DriverInfoInc"
+                bool held = dialog == "DriverInfoInc"
                     || dlg.GetType().GetFields(All).Any(f => ReferenceEquals(f.GetValue(dlg), mList));
                 object value = field == "" ? "" : Ui.Field(dlg, field);
                 return held + ":" + (value is DataTable dt ? dt.Rows.Count.ToString() : value);

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Windows.Forms;
 using Client.Driver;
 using Xunit;
 
@@ -6,17 +8,27 @@ namespace Client.Driver.Tests
     public class DriverMainTests
     {
         [Fact]
-        public void HostStartsDriverMainSignedInWithTheSeededUser()
+        public void DriverMainBuildsItsTabsBindsTheRegionOpensTheHandedDriverAndCloses()
         {
             DriverMain main = Ui.SignIn("admin");
-            main.InitMng();
-            main.BindSearch();
+            DriverDataBase list = Ui.Tab<DriverDataBase>(main, 0);
+            TabControl tabs = Ui.Field<TabControl>(main, "tabMain");
+            Assert.Equal(new[] { "기사관리", "보험관리", "상태/배차관리", "기사조회", "배차제한", "캐쉬관리", "불량기사", "기사신청내역", "영업내역" },
+                tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
 
-            Assert.Equal("관리자", main.mUserInfo.mUserName);
-            Assert.Equal("B011", main.mUserInfo.mBranchID);
-            Assert.Equal("강남1지사", main.mUserInfo.mBranchName);
-            Assert.Equal("H01", main.mShareInfo.mHeadID);
+            main.mShareInfo.mBranchID = "B012";
+            main.BindSearch();
+            Assert.Equal("B012", Ui.Field<ComboBox>(list, "searchBranch").SelectedValue);
+
+            Assert.Empty(Ui.Answer(() => main.InitMngDriver("02", "H01", "B011", "D0001", "김기사", "1001")));
+            DriverInfo info = Ui.Field<DriverInfo>(main, "mDriverInfo");
+            Ui.WaitFor(() => info.Visible);
+            Assert.Equal("김기사", Ui.Text(info, "driverName"));
+
             main.initClose();
+            Assert.True(info.IsDisposed);
+            Assert.Empty(tabs.TabPages);
+            main.FindForm().Dispose();
         }
     }
 }
