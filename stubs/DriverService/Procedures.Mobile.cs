@@ -36,7 +36,6 @@ public partial class Procedures
         foreach (string[] f in records)
         {
             DataTable reg = Query("SELECT driverId, signUpStatus, signUpConStatus FROM mobileReg WHERE signUpSeq = @seq", new { seq = f[12] });
-            if (reg.Rows.Count == 0) { refused.Rows.Add(f.Take(13).Append(f[1] + ": 신청내역이 없습니다.").ToArray()); continue; }
             bool dae = reg.Rows[0]["signUpStatus"].ToString() == "28902", tak = reg.Rows[0]["signUpConStatus"].ToString() == "28902";
             string result = reg.Rows[0]["driverId"].ToString() != "" ? "이미 기사로 등록된 신청자입니다."
                 : (f[0] == "모두신청" ? dae && tak : f[0] == "건별대리" ? dae : f[0] == "건별탁송" && tak) ? "" : "보험승인된 기사만 등록가능 합니다.";

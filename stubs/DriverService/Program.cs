@@ -34,8 +34,6 @@ static async Task<IResult> SavePhoto(HttpRequest req, Database db, string folder
 {
     string name = req.Query["newName"].ToString() + req.Query["ext"];
     IFormCollection form = await req.ReadFormAsync();
-    if (form.Files.Count == 0)
-        return Results.BadRequest("사진 파일이 없습니다");
     Directory.CreateDirectory(Path.Combine(db.PhotoDir, folder));
     using (FileStream file = File.Create(Path.Combine(db.PhotoDir, folder, name)))
         await form.Files[0].CopyToAsync(file);
