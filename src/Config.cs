@@ -179,12 +179,8 @@ namespace Client.Driver
                     viewList.Items.Add(new clsComn.ItemSet(oItem.Text.ToString(), oItem.Value.ToString()));
                 }
 
-                // The count is captured first because each RemoveAt shrinks SelectedItems.
-                // SelectedIndex gives the lowest remaining selected item, so each selected item is
-                // removed once.
-                int iCnt = hideList.SelectedItems.Count;
-                for (int i = 0; i < iCnt; i++)
-                    hideList.Items.RemoveAt(hideList.SelectedIndex);
+                foreach (object oItem in new System.Collections.ArrayList(hideList.SelectedItems))
+                    hideList.Items.Remove(oItem);
             }
         }
 
@@ -207,10 +203,8 @@ namespace Client.Driver
                     hideList.Items.Add(new clsComn.ItemSet(oItem.Text.ToString(), oItem.Value.ToString()));
                 }
 
-                // The count is captured first for the same reason as in btnLeft_Click.
-                int iCnt = viewList.SelectedItems.Count;
-                for (int i = 0; i < iCnt; i++)
-                    viewList.Items.RemoveAt(viewList.SelectedIndex);
+                foreach (object oItem in new System.Collections.ArrayList(viewList.SelectedItems))
+                    viewList.Items.Remove(oItem);
             }
         }
 

@@ -132,15 +132,16 @@ namespace Client.Driver.Tests
                 Opened("Config", () => Button("컬럼설정").PerformClick(), dlg =>
                 {
                     ListBox view = Ui.Field<ListBox>(dlg, "viewList"), hide = Ui.Field<ListBox>(dlg, "hideList");
-                    Action<ListBox, string, string> move = (lb, name, arrow) =>
+                    Action<ListBox, string, string> move = (lb, items, arrow) =>
                     {
                         lb.ClearSelected();
-                        lb.SelectedIndex = lb.FindStringExact(name);
+                        foreach (string name in items.Split('+')) lb.SetSelected(lb.FindStringExact(name), true);
                         Ui.Raise(Ui.Field<Control>(dlg, arrow), "OnClick");
                     };
-                    move(view, "포인트", "btnRight");
+                    move(view, "단말번호+포인트", "btnRight");
                     move(view, "메모", "btnRight");
-                    move(hide, "메모", "btnLeft");
+                    move(hide, "단말번호+메모", "btnLeft");
+                    Assert.Equal(new[] { "포인트" }, hide.Items.Cast<object>().Select(i => i.ToString()));
                     move(view, "메모", "btnUp");
                     Ui.Click(dlg, "btnReg");
                     return "";
@@ -149,8 +150,8 @@ namespace Client.Driver.Tests
 
                 string[] names = Rows.Columns.Cast<ColumnHeader>().Select(c => c.Name).ToArray();
                 Assert.DoesNotContain("포인트", names);
-                Assert.Equal(new[] { "입사일", "메모", "등록일" }, names.Skip(names.Length - 3));
-                Assert.Contains("입사일|80|Center,메모|150|Left,등록일|135|Center", Settings.Default.DriverData1);
+                Assert.Equal(new[] { "입사일", "등록일", "메모", "단말번호" }, names.Skip(names.Length - 4));
+                Assert.Contains("입사일|80|Center,등록일|135|Center,메모|150|Left,단말번호|95|Center", Settings.Default.DriverData1);
                 Assert.Equal("2024-01-02", Rows.Items[0].SubItems[Array.IndexOf(names, "입사일")].Text);
             }
             finally
