@@ -352,6 +352,7 @@ namespace Client.Driver
             }
             else
             {
+                serviceLists.Visible = true;
                 foreach (DataRow pRow in pDSck.Tables[0].Rows)
                 {
                     if (pRow["CD"].ToString() == "10001") SetServiceType(serviceP, pRow["CD"].ToString(), pRow["NM"].ToString(), sNum + addNum, 6);

@@ -134,6 +134,20 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void PickingABranchShowsItsServices()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            main.InitMng();
+            // 강남2지사 has one service (the row is hidden), 강남1지사 three.
+            DriverInfo form = Open(main, "", "B012");
+            Assert.False(Ui.Field<Panel>(form, "serviceLists").Visible);
+            Ui.Pick(form, "branchId", "B011");
+            Assert.True(Ui.Field<CheckBox>(form, "serviceQ").Visible);
+            Assert.True(Ui.Field<CheckBox>(form, "serviceG").Visible);
+            main.initClose();
+        }
+
+        [Fact]
         public void CopyPutsTheMonthlyDesignatedInsuranceIntoTheConsignmentFields()
         {
             DriverMain main = Ui.SignIn("admin");
