@@ -270,6 +270,7 @@ namespace Client.Driver
                     headId.Enabled = false;
                     branchId.Enabled = false;
                 }
+                payCash.Enabled = true;
                 chkAll.Enabled = true;
                 chkAll.Checked = false;
             }
@@ -486,6 +487,7 @@ namespace Client.Driver
                 chkDrBranchYN.Enabled = false;
                 chkDrBranchYN.Checked = false;
                 chkDrBranchYN.Visible = false;
+                payCash.Enabled = true;
                 chkAll.Enabled = false;
                 chkAll.Checked = false;
                 _payType = "12701";

@@ -95,6 +95,29 @@ namespace Client.Driver.Tests
             form.Close();
         }
 
+        /// <summary>A reason or type change that unticks 잔액전체이동 also frees the amount again.</summary>
+        [Fact]
+        public void CashBulkAmountIsFreedWhenFullBalanceMoveIsUnticked()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            var form = new DriverCashBulk { mArea = "02", mHeadId = "H01", mBranchId = "B011", mDataTable = Drivers("D0001") };
+            form.SaveDriverData(main.mUserInfo, null, null, null);
+            form.Show();
+            CheckBox all = Ui.Field<CheckBox>(form, "chkAll");
+            TextBox cash = Ui.Field<TextBox>(form, "payCash");
+            Ui.Pick(form, "payType", "12702");
+
+            foreach (var change in new[] { ("payWhy", "13028"), ("payType", "12701") })
+            {
+                Ui.Raise(all, "OnClick");
+                Assert.False(cash.Enabled);
+                Ui.Pick(form, change.Item1, change.Item2);
+                Assert.False(all.Checked);
+                Assert.True(cash.Enabled, change.Item1);
+            }
+            form.Close();
+        }
+
         [Fact]
         public void ChangeBulkSetsTheStatusAndTheTerminatedDriverIsInTheFailFile()
         {
