@@ -327,6 +327,7 @@ namespace Client.Driver
             this.pcsSearch.Name = "pcsSearch";
             this.pcsSearch.Size = new System.Drawing.Size(225, 21);
             this.pcsSearch.TabIndex = 344;
+            this.pcsSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.searchValue_KeyPress);
             // 
             // pcsLabel
             // 
@@ -344,6 +345,7 @@ namespace Client.Driver
             this.searchVal1.Name = "searchVal1";
             this.searchVal1.Size = new System.Drawing.Size(225, 21);
             this.searchVal1.TabIndex = 0;
+            this.searchVal1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.searchVal1_KeyPress);
             // 
             // label10
             // 

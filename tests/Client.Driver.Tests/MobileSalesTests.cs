@@ -235,6 +235,22 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void SalesSearchesOnEnterInEitherBox()
+        {
+            Tab<DriverSales>();
+            foreach (var box in new[] { ("searchVal1", "김기사", 2), ("pcsSearch", "0000", 0) })
+            {
+                C<TextBox>(box.Item1).Text = box.Item2;
+                Ui.Answer(() =>
+                {
+                    Ui.Raise(C<TextBox>(box.Item1), "OnKeyPress", new KeyPressEventArgs('\r'));
+                    Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
+                });
+                Assert.Equal(box.Item3, Rows.Items.Count);
+            }
+        }
+
+        [Fact]
         public void SalesCsvDownloadsAfterTheSmsCode()
         {
             DriverSales sales = Tab<DriverSales>();
