@@ -309,7 +309,7 @@ namespace Client.Driver
                     // left out. Every line ends with a trailing comma.
                     for (int co = 2; co < listDriver.Columns.Count; co++)
                     {
-                        str = str + listDriver.Columns[co].Text + ",";
+                        str = str + listDriver.Columns[co].Text.Replace(" △", "").Replace(" ▽", "") + ",";
                     }
 
                     writer.WriteLine(str);

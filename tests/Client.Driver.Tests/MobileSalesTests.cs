@@ -256,6 +256,8 @@ namespace Client.Driver.Tests
             DriverSales sales = Tab<DriverSales>();
             Assert.Equal(new[] { "엑셀다운을 할 데이터가 없습니다" }, Ui.Answer(mTab, "btnDown"));
             Search();
+            Ui.Raise(Rows, "OnColumnClick", new ColumnClickEventArgs(9));
+            Assert.Equal("이용횟수 ▽", Rows.Columns[9].Text);
 
             string path = Path.Combine(Path.GetTempPath(), "sales" + Guid.NewGuid().ToString("N") + ".csv");
             SaveFileDialog save = C<SaveFileDialog>("saveFile");
