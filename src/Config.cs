@@ -179,8 +179,8 @@ namespace Client.Driver
                     viewList.Items.Add(new clsComn.ItemSet(oItem.Text.ToString(), oItem.Value.ToString()));
                 }
 
-                foreach (object oItem in new System.Collections.ArrayList(hideList.SelectedItems))
-                    hideList.Items.Remove(oItem);
+                for (int i = hideList.SelectedItems.Count - 1; i >= 0; i--)
+                    hideList.Items.Remove(hideList.SelectedItems[i]);
             }
         }
 
@@ -203,8 +203,8 @@ namespace Client.Driver
                     hideList.Items.Add(new clsComn.ItemSet(oItem.Text.ToString(), oItem.Value.ToString()));
                 }
 
-                foreach (object oItem in new System.Collections.ArrayList(viewList.SelectedItems))
-                    viewList.Items.Remove(oItem);
+                for (int i = viewList.SelectedItems.Count - 1; i >= 0; i--)
+                    viewList.Items.Remove(viewList.SelectedItems[i]);
             }
         }
 

@@ -142,6 +142,7 @@ namespace Client.Driver.Tests
                     move(view, "메모", "btnRight");
                     move(hide, "단말번호+메모", "btnLeft");
                     Assert.Equal(new[] { "포인트" }, hide.Items.Cast<object>().Select(i => i.ToString()));
+                    Assert.Empty(hide.SelectedItems);
                     move(view, "메모", "btnUp");
                     Ui.Click(dlg, "btnReg");
                     return "";
