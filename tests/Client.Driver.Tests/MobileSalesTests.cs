@@ -235,11 +235,29 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void SalesSearchesOnEnterInEitherBox()
+        {
+            Tab<DriverSales>();
+            foreach (var box in new[] { ("searchVal1", "김기사", 2), ("pcsSearch", "0000", 0) })
+            {
+                C<TextBox>(box.Item1).Text = box.Item2;
+                Ui.Answer(() =>
+                {
+                    Ui.Raise(C<TextBox>(box.Item1), "OnKeyPress", new KeyPressEventArgs('\r'));
+                    Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
+                });
+                Assert.Equal(box.Item3, Rows.Items.Count);
+            }
+        }
+
+        [Fact]
         public void SalesCsvDownloadsAfterTheSmsCode()
         {
             DriverSales sales = Tab<DriverSales>();
             Assert.Equal(new[] { "엑셀다운을 할 데이터가 없습니다" }, Ui.Answer(mTab, "btnDown"));
             Search();
+            Ui.Raise(Rows, "OnColumnClick", new ColumnClickEventArgs(9));
+            Assert.Equal("이용횟수 ▽", Rows.Columns[9].Text);
 
             string path = Path.Combine(Path.GetTempPath(), "sales" + Guid.NewGuid().ToString("N") + ".csv");
             SaveFileDialog save = C<SaveFileDialog>("saveFile");
