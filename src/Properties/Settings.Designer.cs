@@ -11,6 +11,12 @@ namespace Client.Driver.Properties
     {
         private static Settings defaultInstance = (Settings)Synchronized(new Settings());
 
+        // Mono saves a setting still at its default as empty: each is given its value before a save.
+        private Settings()
+        {
+            SettingsSaving += delegate { foreach (SettingsProperty p in Properties) this[p.Name] = this[p.Name]; };
+        }
+
         public static Settings Default
         {
             get { return defaultInstance; }
