@@ -1,6 +1,6 @@
 // The host program's part, nothing more: signs in as the user named on the command line (default
 // "admin") by asking the server, puts DriverMain in a window, calls InitMng and BindSearch, and
-// InitMngDriver when a driver id follows the user id.
+// InitMngDriver with the driver's own region, name and number when a driver id follows the user id.
 using System;
 using System.Data;
 using System.Globalization;
@@ -21,7 +21,7 @@ public static class Program
         main.InitMng();
         main.BindSearch();
         if (args.Length > 1)
-            form.Shown += (s, e) => main.InitMngDriver(main.mUserInfo.mArea, main.mUserInfo.mHeadID, main.mUserInfo.mBranchID, args[1], "", "");
+            form.Shown += (s, e) => OpenDriver(main, args[1]);
         form.FormClosed += (s, e) => main.initClose();
         Application.Run(form);
     }
@@ -42,5 +42,18 @@ public static class Program
             mUserInfo = info,
             mShareInfo = new clsInfo.ShareInfo { mArea = info.mArea, mCity = info.mCity, mHeadID = info.mHeadID, mBranchID = info.mBranchID },
         };
+    }
+
+    /// <summary>Opens the driver's screen as the host's screens do: with the driver's area, head, branch, name and number,
+    /// looked up by its id through the driver list.</summary>
+    public static void OpenDriver(DriverMain main, string driverId)
+    {
+        DataRow[] found = new CS_Driver_Biz().Driver_NTx_DataSet("sp_drv_selectDriverList", clsComn.GetDbName(main.mUserInfo.mArea),
+            "listType,string,1|areaCode,string,|cityCode,string,|headId,string,|branchId,string,|driverOpenType,string,|searchWord,string," + driverId
+            + "|searchOption,string,N|", 82, main.mUserInfo.mBranchID, main.mUserInfo.mUserID).Tables[0].Select("driverId = '" + driverId + "'");
+        if (found.Length == 0)
+            throw new ArgumentException("unknown driver: " + driverId);
+        DataRow d = found[0];
+        main.InitMngDriver(d["areaCode"].ToString(), d["headId"].ToString(), d["branchId"].ToString(), driverId, d["기사명"].ToString(), d["사번"].ToString());
     }
 }
