@@ -19,7 +19,8 @@ public partial class Procedures
         new { id }).Rows.Cast<DataRow>().FirstOrDefault();
 
     /// <summary>Transfers to drivers' own accounts; data = "branchId^driverNum^account^amount^memo^@…". Each is booked
-    /// as DriverCashInfo's transfer is (vacSend, reason 13019). Refused: unknown driver, another account, 500 won or less, too little cash.</summary>
+    /// as DriverCashInfo's transfer is (vacSend, reason 13019). Refused: unknown driver, no account or another one (compared without '-'),
+    /// 500 won or less, too little cash.</summary>
     public DataSet sp_drv_updateDriverAccountBulk()
     {
         DataTable fail = Rejects("branchId", "driverNum", "account", "amount", "memo", "reason");
@@ -29,8 +30,8 @@ public partial class Procedures
             DataRow d = Query("SELECT driverId, driverCash, realAccount FROM drivers WHERE branchId = @b AND driverNum = @n", new { b = f[0], n = f[1] })
                 .Rows.Cast<DataRow>().FirstOrDefault();
             int.TryParse(f[3], out int amount);
-            string reason = d == null ? "기사정보없음" : d["realAccount"].ToString() != f[2] ? "계좌정보오류" : amount <= 500 ? "500원이하 이체불가"
-                : Convert.ToInt64(d["driverCash"]) < amount ? "캐쉬부족" : "";
+            string reason = d == null ? "기사정보없음" : f[2] == "" || d["realAccount"].ToString().Replace("-", "") != f[2].Replace("-", "") ? "계좌정보오류"
+                : amount <= 500 ? "500원이하 이체불가" : Convert.ToInt64(d["driverCash"]) < amount ? "캐쉬부족" : "";
             if (reason != "")
             {
                 fail.Rows.Add(f[0], f[1], f[2], f[3], f[4], reason);

@@ -64,6 +64,19 @@ namespace Client.Driver.Tests
             form.Close();
         }
 
+        /// <summary>The rows DriverAccount's worker sends as it builds them (account without '-'): one without an account
+        /// is refused, one whose driver typed the account with dashes is booked.</summary>
+        [Fact]
+        public void AccountTransferGoesOnlyToTheDriversOwnAccount()
+        {
+            long cash = Convert.ToInt64(Alloc("D0032")["driverCash"]);
+            DataTable fail = new CS_Driver_Biz().Driver_Tx_DataSet("sp_drv_updateDriverAccountBulk", "INT_02",
+                "cnt,string,2|data,string,B031^3101^^5000^이체^@B031^3102^11032310200^5000^이체^@|userId,string,admin|", 89, "B011", "admin").Tables[0];
+
+            Assert.Equal(new[] { "3101", "계좌정보오류" }, new[] { fail.Rows.Cast<DataRow>().Single()[1], fail.Rows[0][5] });
+            Assert.Equal(cash - 5000, Convert.ToInt64(Alloc("D0032")["driverCash"]));
+        }
+
         [Fact]
         public void CashBulkTopsUpAndDeductsAndTheShortDriverIsInTheFailFile()
         {
