@@ -49,7 +49,7 @@ public partial class Procedures
             + $" {CodeName("group", "d.driverGroup")} AS driverGroupName{services}, d.socialNo1, d.socialNo2,"
             + " CASE WHEN substr(d.socialNo2, 1, 1) IN ('1', '3', '5', '7', '9') THEN '(남)' ELSE '(여)' END AS driverSex,"
             + $" {CodeName("part", "d.driverPart")} AS driverPartName, d.pcsNum, d.handPhone, d.smokingYN, d.licenseStick,"
-            + $" {CodeName("license", "d.licenseType")} AS licenseTypeName, d.licenseNum, d.chargeDate, CASE d.chargeDate WHEN '' THEN 'N' ELSE 'Y' END AS chargeDateYN,"
+            + $" {CodeName("license", "d.licenseType")} AS licenseTypeName, d.licenseNum, d.licenseStatusCode, d.chargeDate, CASE d.chargeDate WHEN '' THEN 'N' ELSE 'Y' END AS chargeDateYN,"
             + " d.photoFile, d.photoFile AS photoFileName, d.photoServer AS photoFileServer,"
             + $" {openType} || '(' || substr(d.updateDate, 1, 10) || ')' AS openTypeInfo, d.changeWhy, d.pcsSort, d.joinDate, d.terminalInfo, d.mapYN,"
             + $" {CodeName("map", "d.mapType")} AS mapTypeName, d.iMapSerialNum, printf('%,d원', d.driverCash - d.outCash) AS sumCash,"
@@ -75,7 +75,8 @@ public partial class Procedures
     }
 
     /// <summary>Saves a driver: INSERT (a new id, in the branch sent), UPDATE (refused unless updateDate is the one the screen
-    /// loaded) or DELETE (marks the driver unused). "" or the message to show.</summary>
+    /// loaded; a licence state of 0, sent unless the screen checked the licence, keeps the stored one) or DELETE (marks the
+    /// driver unused). "" or the message to show.</summary>
     public string sp_drv_updateDriver()
     {
         string driverId = P("driverId");
@@ -98,7 +99,8 @@ public partial class Procedures
         Exec("UPDATE drivers SET driverSeq = IFNULL(@driverSeq, driverSeq), driverName = @driverName, driverNameS = @driverNameS,"
             + " driverNameE = @driverNameE, driverNum = @driverNum, driverGrade = @driverGrade, driverGroup = @driverGroup, socialNo1 = substr(@socialNo, 1, 6),"
             + " socialNo2 = substr(@socialNo, 7), pcsNum = @pcsNum, handPhone = @handPhone, driverPart = @driverPart, licenseType = @licenseType,"
-            + " licenseStatusCode = @licenseStatusCode, smokingYN = @smokingYN, licenseStick = @licenseStick, licenseNum = @licenseNum, chargeDate = @chargeDay,"
+            + " licenseStatusCode = IIF(@licenseStatusCode = '0', licenseStatusCode, @licenseStatusCode), smokingYN = @smokingYN, licenseStick = @licenseStick,"
+            + " licenseNum = @licenseNum, chargeDate = @chargeDay,"
             + " joinDate = @joinDay, point = IFNULL(@driverPoint, point), driverVetoCount = IFNULL(@driverVetoCount, driverVetoCount),"
             + " insuranceFee = IFNULL(@InsuranceFee, 0), conSignIncYN = @conSignIncYN, adverFeeYN = @adverFeeYN, virtualBank = @virtualBank, realBank = @realBank,"
             + " realAccount = @realAccount, realAccountName = @realAccountName, realBankYN = @realBankYN, bizPost = @bizPost, bizAddr = @bizAddr,"

@@ -134,6 +134,22 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void SaveKeepsTheLicenceStateACheckStored()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            main.InitMng();
+            Ui.Answer(Open(main, "D0031", "B031", "031", "H03"), "btnLicense");
+            DriverInfo form = Open(main, "D0031", "B031", "031", "H03");
+            Ui.Set(form, "memo", "주간 선호");
+            Assert.Equal(new[] { "저장하시겠습니까?" }, Ui.Answer(form, "btnReg", DialogResult.Yes));
+
+            // D0031's licence is unknown to the authority (27903).
+            Assert.Equal("27903", new CS_Driver_Biz().Driver_NTx_DataSet("sp_drv_getDriver", "INT_031", "driverId,string,D0031|", 82, "B011", "admin")
+                .Tables[0].Rows[0]["licenseStatusCode"]);
+            main.initClose();
+        }
+
+        [Fact]
         public void CopyPutsTheMonthlyDesignatedInsuranceIntoTheConsignmentFields()
         {
             DriverMain main = Ui.SignIn("admin");
