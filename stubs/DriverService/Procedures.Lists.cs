@@ -5,7 +5,7 @@ using System.Data;
 
 public partial class Procedures
 {
-    /// <summary>Drivers of the region (area, city, head, branch: "" = all), of the states given ('@'-joined, "" = all),
+    /// <summary>Drivers in use (not deleted) of the region (area, city, head, branch: "" = all), of the states given ('@'-joined, "" = all),
     /// whose name contains the search word, whose id is it, or whose employee number contains it (searchOption Y)
     /// or equals it (N). The first 8 columns are in the order the bulk dialogs read by position (the licence without dashes,
     /// as the licence check takes it). The region is the
@@ -39,7 +39,7 @@ public partial class Procedures
             + " AND (@headId = '' OR r.headId = @headId) AND (@branchId = '' OR r.branchId = @branchId)"
             + " AND (@driverOpenType = '' OR instr('@' || @driverOpenType || '@', '@' || d.driverOpenType || '@') > 0)"
             + " AND (@searchWord = '' OR d.driverName LIKE '%' || @searchWord || '%' OR d.driverId = upper(@searchWord) OR d.driverNum = @searchWord"
-            + " OR (@searchOption <> 'N' AND d.driverNum LIKE '%' || @searchWord || '%'))"
+            + " OR (@searchOption <> 'N' AND d.driverNum LIKE '%' || @searchWord || '%')) AND d.useYN = 'Y'"
             + " GROUP BY d.driverId ORDER BY 번호"));
     }
 }

@@ -131,6 +131,14 @@ namespace Client.Driver.Tests
             Assert.Equal("삭제", Ui.Text(form, "driverState"));
             Assert.Equal("기사삭제", Ui.Field<DriverInfoInsuranceP>(form, "uDriverInfoInsuranceP").simgIncStatus.Text);
             main.initClose();
+
+            // The lists show only drivers in use.
+            DriverDataBase list = Ui.Tab<DriverDataBase>(Ui.SignIn("admin"), 0);
+            Ui.Pick(list, "searchArea", "031");
+            Ui.Set(list, "searchWord", id);
+            Ui.Run(list, "btnSearch");
+            Assert.Empty(Ui.Field<ListView>(list, "listDriver").Items);
+            list.FindForm().Dispose();
         }
 
         [Fact]
