@@ -9,7 +9,8 @@ public partial class Procedures
     /// whose name contains the search word, whose id is it, or whose employee number contains it (searchOption Y)
     /// or equals it (N). The first 8 columns are in the order the bulk dialogs read by position (the licence without dashes,
     /// as the licence check takes it). The region is the
-    /// driver's branch (r), for the bad-driver list (11) the branches that registered the driver as bad (one row a driver).</summary>
+    /// driver's branch (r), for the bad-driver list (11) the branches that registered the driver as bad (one row a driver).
+    /// 상태변경일 is the time of the driver's last status change (its registration when it has none).</summary>
     public DataSet sp_drv_selectDriverList()
     {
         var (columns, from) = P("listType") switch
@@ -31,7 +32,7 @@ public partial class Procedures
             + " d.socialNo1 || '-' || d.socialNo2 AS 주민번호, replace(d.licenseNum, '-', '') AS 면허번호, d.handPhone AS 핸드폰, d.pcsNum AS 단말번호,"
             + " ROW_NUMBER() OVER (ORDER BY d.branchId, d.driverSeq, d.driverId) AS 번호, d.areaCode || '|' || d.headId || '|' || d.branchId AS 기사정보,"
             + " IFNULL(c.codeName, d.driverOpenType) AS 상태, d.driverCash AS 캐쉬, d.outCash AS 미수금, d.point AS 포인트, d.joinDate AS 입사일,"
-            + " d.regDate AS 등록일, d.memo AS 메모, d.updateDate AS 상태변경일" + columns + ","
+            + " d.regDate AS 등록일, d.memo AS 메모, IFNULL((SELECT max(insertDate) FROM driverStateHis WHERE driverId = d.driverId), d.regDate) AS 상태변경일" + columns + ","
             + " d.areaCode, d.cityCode, d.headId, d.branchId, d.driverOpenType, d.updateDate, IFNULL(f.simgIncYN, 'Y') AS simgIncYN"
             + " FROM drivers d JOIN branch b ON b.branchId = d.branchId LEFT JOIN branchFlag f ON f.branchId = d.branchId"
             + " LEFT JOIN code c ON c.codeGroup = '114' AND c.code = d.driverOpenType" + from

@@ -112,5 +112,6 @@ INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, 
     ('D0032','031','03101','H03','B031','3102',32,'건별기','880808','1234561','01012343102','01012343102','11401','1','11-32-123456-32','2024-01-02','1','Y','28503','Y','A');
 INSERT INTO driverService (driverId, serviceCode, insurance, insuranceNum, insuranceStartDate, insuranceEndDate, callFeePolicy, callFeeValue) VALUES
     ('D0032','10001','10610','','','','11301','0');
--- Issue 10: 건별기's own account typed with dashes and cash to transfer.
+-- Issue 10: 건별기's own account typed with dashes and cash to transfer; 김기사's status set after registration.
 UPDATE drivers SET realBank = '88', realAccount = '110-32-310200', realAccountName = '건별기', driverCash = 10000 WHERE driverId = 'D0032';
+INSERT INTO driverStateHis (driverId, oldState, newState, memo, insertId, insertDate) VALUES ('D0001','11402','11401','교육 이수','admin','2024-01-03 09:10:00');

@@ -52,6 +52,7 @@ namespace Client.Driver.Tests
         [InlineData(0, "김기사", 1, "지사명", "강남1지사")]
         [InlineData(1, "김기사", 1, "보험사", "현대해상")]
         [InlineData(2, "김기사", 1, "콜수제한", "999")]
+        [InlineData(2, "김기사", 1, "상태변경일", "2024-01-03 09:10:00")]
         [InlineData(3, "김기사", 1, "핸드폰", "01012340001")]
         [InlineData(4, "김기사", 1, "배차제한", "해제")]
         [InlineData(5, "김기사", 1, "포인트", "100")]
