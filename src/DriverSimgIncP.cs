@@ -1,7 +1,6 @@
 #region Using Directives
 
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Client.Driver.Common;
@@ -29,15 +28,9 @@ namespace Client.Driver {
         }
         public void SetInsurance() {
             // 첫 행 "선택"(값 "")이면 보험회사 미선택
-            DataTable dt = clsComn.GetCodeList("106");
-            DataRow dr = dt.NewRow();
-            dr["name"] = "선택";
-            dr["value"] = "";
-            dt.Rows.InsertAt(dr, 0);
-
             insurance.DisplayMember = "name";
             insurance.ValueMember = "value";
-            insurance.DataSource = dt;
+            insurance.DataSource = clsComn.GetCodeList("106");
             insurance.SelectedIndex = 0;
         }
         public void GetInsurance() {

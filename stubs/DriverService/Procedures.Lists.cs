@@ -19,7 +19,7 @@ public partial class Procedures
                 + " IFNULL(i.codeName, '') AS 보험사, IFNULL(s.insuranceNum, '') AS 보험번호, IFNULL(s.insuranceStartDate, '') AS 보험시작일,"
                 + " IFNULL(s.insuranceEndDate, '') AS 보험종료일",
                 " LEFT JOIN driverService s ON s.driverId = d.driverId AND s.serviceCode = '10001'"
-                + " LEFT JOIN code i ON i.codeGroup = '106' AND i.code = s.insurance JOIN branch r ON r.branchId = d.branchId"),
+                + " LEFT JOIN code i ON i.codeGroup = '106' AND i.code = s.insurance AND i.code <> '' JOIN branch r ON r.branchId = d.branchId"),
             "3" => (", d.maxCompleteOrderCnt AS 콜수제한, d.maxAlloc AS 동시배차, d.homeRadius AS 반경", " JOIN branch r ON r.branchId = d.branchId"),
             "6" => (", w.warningType AS 배차제한, w.insertDate AS 제한일",
                 " JOIN driverWarning w ON w.warningSeq = (SELECT MAX(warningSeq) FROM driverWarning WHERE driverId = d.driverId)"

@@ -9,7 +9,7 @@ INSERT INTO users (userId, pwd, userName, areaCode, cityCode, headId, branchId, 
     ('clerk','1234','상담원','02','0201','H01','B011','C001','2','01033334444');
 INSERT INTO menuAuth VALUES ('admin','82','*'), ('admin','89','*'), ('admin','129','*'), ('admin','433','*'), ('admin','438','*'), ('admin','453','*'), ('admin','454','*'),
     ('clerk','82','*'), ('clerk','89','1'), ('clerk','89','2'), ('clerk','433','*'), ('clerk','453','2'), ('clerk','454','2');
-INSERT INTO code VALUES ('106','10610','삼성화재',1), ('106','10620','현대해상',2), ('106','10630','DB손해보험',3);
+INSERT INTO code VALUES ('106','','선택',0), ('106','10610','삼성화재',1), ('106','10620','현대해상',2), ('106','10630','DB손해보험',3);
 INSERT INTO bank VALUES ('04','국민은행(가상)','V','0201'), ('20','우리은행(가상)','V','0201'), ('04','국민은행(가상)','V','0202'), ('04','국민은행(가상)','V','03101'),
     ('04','국민은행','R',''), ('20','우리은행','R',''), ('88','신한은행','R',''), ('11','농협은행','R','');
 -- Driver states (code group 114), named as clsDefine.GetOpenType names them.

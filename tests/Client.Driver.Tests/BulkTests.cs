@@ -247,8 +247,13 @@ namespace Client.Driver.Tests
             var inc = new DriverInc { mArea = "02", mDataTable = Drivers("D0001") };
             inc.SaveDriverData1(main.mUserInfo, null);
             inc.Show();
-            Ui.Field<DriverIncP>(inc, "uDriverIncP").insuranceTypeB.PerformClick();
+            DriverIncP incP = Ui.Field<DriverIncP>(inc, "uDriverIncP");
+            Ui.Field<CheckBox>(incP, "insuranceStartYN").Checked = Ui.Field<CheckBox>(incP, "insuranceEndYN").Checked = false;
+            Assert.Equal(new[] { "변경할 보험정보가 없습니다" }, Ui.Answer(inc, "btnConfirm"));
+            incP.insuranceTypeB.PerformClick();
             Assert.Equal(new[] { "건별보험 적용하시겠습니까?" }, Ui.Answer(inc, "btnConfirm", DialogResult.No));
+            Ui.Pick(incP, "insurance", "");
+            Assert.Equal(new[] { "보험회사를 선택 해주세요" }, Ui.Answer(inc, "btnConfirm"));
             inc.Close();
         }
     }
