@@ -9,7 +9,7 @@ INSERT INTO users (userId, pwd, userName, areaCode, cityCode, headId, branchId, 
     ('clerk','1234','상담원','02','0201','H01','B011','C001','2','01033334444');
 INSERT INTO menuAuth VALUES ('admin','82','*'), ('admin','89','*'), ('admin','129','*'), ('admin','433','*'), ('admin','438','*'), ('admin','453','*'), ('admin','454','*'),
     ('clerk','82','*'), ('clerk','89','1'), ('clerk','89','2'), ('clerk','433','*'), ('clerk','453','2'), ('clerk','454','2');
-INSERT INTO code VALUES ('106','10610','삼성화재',1), ('106','10620','현대해상',2), ('106','10630','DB손해보험',3);
+INSERT INTO code VALUES ('106','','선택',0), ('106','10610','삼성화재',1), ('106','10620','현대해상',2), ('106','10630','DB손해보험',3);
 INSERT INTO bank VALUES ('04','국민은행(가상)','V','0201'), ('20','우리은행(가상)','V','0201'), ('04','국민은행(가상)','V','0202'), ('04','국민은행(가상)','V','03101'),
     ('04','국민은행','R',''), ('20','우리은행','R',''), ('88','신한은행','R',''), ('11','농협은행','R','');
 -- Driver states (code group 114), named as clsDefine.GetOpenType names them.
@@ -112,3 +112,6 @@ INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, 
     ('D0032','031','03101','H03','B031','3102',32,'건별기','880808','1234561','01012343102','01012343102','11401','1','11-32-123456-32','2024-01-02','1','Y','28503','Y','A');
 INSERT INTO driverService (driverId, serviceCode, insurance, insuranceNum, insuranceStartDate, insuranceEndDate, callFeePolicy, callFeeValue) VALUES
     ('D0032','10001','10610','','','','11301','0');
+-- 건별기's own account, typed with dashes, and cash to transfer; 김기사's status set after registration.
+UPDATE drivers SET realBank = '88', realAccount = '110-32-310200', realAccountName = '건별기', driverCash = 10000 WHERE driverId = 'D0032';
+INSERT INTO driverStateHis (driverId, oldState, newState, memo, insertId, insertDate) VALUES ('D0001','11402','11401','교육 이수','admin','2024-01-03 09:10:00');

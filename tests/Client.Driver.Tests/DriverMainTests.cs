@@ -30,5 +30,20 @@ namespace Client.Driver.Tests
             Assert.Empty(tabs.TabPages);
             main.FindForm().Dispose();
         }
+
+        [Fact]
+        public void HostOpensTheDriverWithItsOwnBranchNameAndNumber()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            main.InitMng();
+            Program.OpenDriver(main, "D0003");
+            DriverInfo info = Ui.Field<DriverInfo>(main, "mDriverInfo");
+
+            Assert.Equal("기사기본정보->기사명:박대리,사번:1003(D0003)", info.Text);
+            Assert.Equal("강남2지사", Ui.Text(info, "branchName"));
+            Assert.Equal("N", Ui.Field(info, "mConSignYN"));
+            Assert.False(Ui.Field<Control>(info, "serviceLists").Visible);
+            main.initClose();
+        }
     }
 }
