@@ -209,6 +209,25 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void DeductionsInARowAreBookedToTheDriversBranch()
+        {
+            Ui.Dialog<DriverCashInfo>(Open("D0003"), "btnCash", cash =>
+            {
+                Ui.Pick(cash, "payType", "12702");
+                foreach (string why in new[] { "13008", "13009" })
+                {
+                    Ui.Field<ComboBox>(cash, "payWhy").SelectedValue = why;
+                    Ui.Set(cash, "payCash", "1000");
+                    Ui.Answer(cash, "btnReg", DialogResult.Yes);
+                    Assert.Equal("B012", Ui.Field<ComboBox>(cash, "branchId").SelectedValue);
+                }
+                ListView his = Ui.Field<ListView>(Ui.Field(cash, "uDriverCash"), "list");
+                Ui.WaitFor(() => his.Items.Count > 1 && his.Items[0].SubItems[4].Text == "기타출금");
+                Assert.Equal(new[] { "강남2지사", "강남2지사" }, his.Items.Cast<ListViewItem>().Take(2).Select(i => i.SubItems[2].Text));
+            });
+        }
+
+        [Fact]
         public void HistoryRecordsAddedEditedAndDeleted()
         {
             Ui.Dialog<DriverRecordData>(Open("D0001"), "btnRecord", rec =>
