@@ -366,6 +366,7 @@ namespace Client.Driver {
 			driverInfoWarningHis.mUserInfo = this.mUserInfo;
 			driverInfoWarningHis.mMemo = "";
 			driverInfoWarningHis.mDriverName = this.mDriverName;
+			driverInfoWarningHis.mDriverNum = this.mDriverNum;
 			driverInfoWarningHis.ShowDialog();
 		}
 
