@@ -86,9 +86,8 @@ public partial class Procedures
 
     /// <summary>Table 0: the branch the booking goes to (the driver's for a deduction, else the user's) and the user's enableMode; table 1: the driver's balances.</summary>
     public DataSet sp_drv_getDriverCash()
-        => Set(Query(P("payType") == "12702"
-                ? "SELECT @drAreaCode AS area, @drHeadId AS head, @drBranchId AS branch, enableMode FROM branch WHERE branchId = @userBranchId"
-                : "SELECT areaCode AS area, headId AS head, branchId AS branch, enableMode FROM branch WHERE branchId = @userBranchId"),
+        => Set(Query((P("payType") == "12702" ? "SELECT @drAreaCode AS area, @drHeadId AS head, @drBranchId AS branch"
+                : "SELECT areaCode AS area, headId AS head, branchId AS branch") + ", enableMode FROM branch WHERE branchId = @userBranchId"),
             Query("SELECT driverName, driverNum, driverCash + virtualCash AS sumCash, driverCash, virtualCash, virtualCashUseYN,"
                 + " printf('(기사캐쉬 %,d원 / 가상캐쉬 %,d원)', driverCash, virtualCash) AS cashInfo, printf('%,d', driverCash + virtualCash) AS nowInfo"
                 + " FROM drivers WHERE driverId = @driverId"));
