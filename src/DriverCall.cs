@@ -158,8 +158,8 @@ namespace Client.Driver
             }
 
             // Items are added in one batch between BeginUpdate and EndUpdate so the list repaints
-            // once rather than once per row.
-            if (thread_mode == mFnInfo.mFnSearch)
+            // once rather than once per row. A cancelled or failed run shows only its text above.
+            else if (thread_mode == mFnInfo.mFnSearch)
             {
                 list.BeginUpdate();
                 list.Items.Clear();

@@ -304,6 +304,12 @@ namespace Client.Driver.Tests
             Assert.Equal(new[] { "엑셀다운이 완료되었습니다" }, Ui.FileAs(calls, "saveFile", xls, "btnDown"));
             Assert.Equal("20001", Ui.ReadXls(xls)[1][3]);
             Assert.Equal("25,000", Ui.ReadXls(xls)[1][7]);
+
+            string server = Properties.Settings.Default.ServerAddress;
+            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
+            try { Ui.Run(calls, "btnSearch"); }
+            finally { Properties.Settings.Default.ServerAddress = server; }
+            Assert.StartsWith("Error:", Ui.Text(calls, "info"));
         }
 
         [Fact]
