@@ -356,8 +356,7 @@ namespace Client.Driver
         {
             if (e.Cancelled) { this.info.Text = "Canceled!"; }
             else if (e.Error != null) { this.info.Text = "Error:" + e.Error.Message; }
-
-            if (this.thread_mode == this.mFnInfo.mFnSearch)
+            else if (this.thread_mode == this.mFnInfo.mFnSearch)
             {
                 /*검색*/
                 this.list.BeginUpdate();

@@ -113,6 +113,28 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void StatusHistoryShowsAFailedSearch()
+        {
+            List(0);
+            Search("김기사");
+            Rows.Items[0].Selected = true;
+            string open = Settings.Default.UOpenWin;
+            string seen = Opened("DriverChange", () => Button("상태변경").PerformClick(), dlg =>
+            {
+                object his = Ui.Field(dlg, "uDriverOpenType");
+                Ui.WaitFor(() => Ui.Field<Button>(his, "btnSearch").Enabled);
+                string server = Settings.Default.ServerAddress;
+                Settings.Default.ServerAddress = "http://127.0.0.1:1";
+                try { Ui.Run(his, "btnSearch"); }
+                finally { Settings.Default.ServerAddress = server; }
+                return Ui.Text(his, "info");
+            });
+            Settings.Default.UOpenWin = open;
+            Settings.Default.Save();
+            Assert.StartsWith("Error:", seen);
+        }
+
+        [Fact]
         public void ConfigHidesShowsAndMovesColumnsAndTheListShowsThem()
         {
             string saved = Settings.Default.DriverData1;
