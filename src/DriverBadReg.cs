@@ -235,6 +235,9 @@ namespace Client.Driver
 
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            // Enter in the search box comes here while a search runs too; that search is left to finish.
+            if (bw_driver.IsBusy) return;
+
             if (searchValue.Text == "")
             {
                 MessageBox.Show("검색어를 입력하셔야 합니다", "등록");

@@ -183,6 +183,13 @@ namespace Client.Driver.Tests
             ListView rows = Ui.Field<ListView>(form, "listDriver");
             Assert.Equal("D0002", rows.Items.Cast<ListViewItem>().Single().Text);
 
+            // Enter in the search box while the next search is still running leaves that search to finish.
+            Ui.Click(form, "btnSearch");
+            System.Threading.SpinWait.SpinUntil(() => Ui.Field<System.Collections.Generic.List<ListViewItem>>(form, "mListDriver").Count > 0, 20000);
+            Ui.Raise(Ui.Field<Control>(form, "searchValue"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            Ui.WaitFor(() => Ui.Field<Button>(form, "btnSearch").Enabled);
+            Assert.Equal("D0002", rows.Items.Cast<ListViewItem>().Single().Text);
+
             rows.Items[0].Selected = true;
             Ui.Set(form, "memo", "운행 중 민원 다수");
             Assert.Empty(Ui.Answer(form, "btnConfirm"));
