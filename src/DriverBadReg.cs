@@ -345,12 +345,13 @@ namespace Client.Driver
                 CS_Driver_Biz mBiz = new CS_Driver_Biz();
                 string result = mBiz.Driver_Tx_String("sp_drv_saveBadDriver", "INT_Main", sPara.ToString(), 438, mUserInfo.mBranchID, mUserInfo.mUserID);
                 // An empty result is treated as success. The dialog is then disposed and the
-                // parent list reloads.
+                // parent list reloads. Any other result is the message to show.
                 if (result == "")
                 {
                     this.Dispose();
                     mDriverData11.SelectDriverReload();
                 }
+                else MessageBox.Show(result, "불량기사등록");
             }
         }
         #endregion
