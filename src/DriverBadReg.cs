@@ -335,9 +335,9 @@ namespace Client.Driver
                 // 글로벌TX  입력
                 sPara = new StringBuilder("");
                 sPara.AppendFormat("driverids,string,{0}|", mDriverIds);
-                // Commas are removed because each parameter is written as "name,type,value" and
-                // parameters are separated by '|'.
-                sPara.AppendFormat("memo,string,{0}|", memo.Text.Replace(",",""));
+                // Commas and bars are removed because each parameter is written as "name,type,value"
+                // and parameters are separated by '|'.
+                sPara.AppendFormat("memo,string,{0}|", memo.Text.Replace(",","").Replace("|",""));
                 sPara.AppendFormat("insertBranchId,string,{0}|", mUserInfo.mBranchID);
                 sPara.AppendFormat("InsertId,string,{0}|", mUserInfo.mUserID);
                 sPara.AppendFormat("result,string,{0}|", "");
