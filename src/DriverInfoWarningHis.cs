@@ -207,12 +207,13 @@ namespace Client.Driver
         }
         private void SearcHis()
         {
+            // While a search or download runs, a search does nothing; it would clear the rows that
+            // run uses.
+            if (bw_his.IsBusy) return;
             // Clearing first means a new search replaces the results instead of adding to them.
             mList.Clear();
             thread_mode = mFnInfo.mFnSearch;
             btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
-            // If the worker is already busy, nothing starts, yet the wait cursor and progress bar
-            // stay until that earlier run completes.
             if (!bw_his.IsBusy) bw_his.RunWorkerAsync();
         }
         private void btnDown_Click(object sender, EventArgs e)
