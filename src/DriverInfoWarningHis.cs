@@ -167,6 +167,8 @@ namespace Client.Driver
                 }
                 catch (Exception)
                 {
+                    // The mode is cleared so the completed handler shows no success message.
+                    thread_mode = -1;
                     MessageBox.Show("파일다운이 실패되었습니다", "파일다운");
                 }
             }
