@@ -137,11 +137,12 @@ namespace Client.Driver
             else if (thread_mode == mFnInfo.mFnDown)
             {
                 string txtTxt = "";
+                FileStream stream = null;
                 try
                 {
                     // OpenOrCreate does not truncate. btnDown_Click deletes any existing file
                     // first so that no old bytes remain past the new content.
-                    FileStream stream = new FileStream(mFile, FileMode.OpenOrCreate, FileAccess.Write);
+                    stream = new FileStream(mFile, FileMode.OpenOrCreate, FileAccess.Write);
                     // EUC-KR encoding keeps the Korean text readable when the file is opened with
                     // Korean Windows defaults.
                     StreamWriter sw = new StreamWriter(stream, Encoding.GetEncoding("euc-kr"));
@@ -160,8 +161,7 @@ namespace Client.Driver
                         txtTxt = "";
                     }
 
-                    // The writer is closed only on success. If an exception occurs, the stream
-                    // stays open until it is collected.
+                    // The writer is closed on success; after a failure, finally closes the stream.
                     sw.Close();
                     stream.Close();
                 }
@@ -170,6 +170,10 @@ namespace Client.Driver
                     // The mode is cleared so the completed handler shows no success message.
                     thread_mode = -1;
                     MessageBox.Show("파일다운이 실패되었습니다", "파일다운");
+                }
+                finally
+                {
+                    if (stream != null) stream.Close();
                 }
             }
         }
