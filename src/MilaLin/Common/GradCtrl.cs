@@ -63,15 +63,16 @@ namespace MilaLin.Common
 		{
 			Graphics g = e.Graphics;
 			Pen outpen = new Pen(Color.DimGray);
+			int w = this.ClientSize.Width - 1, h = this.ClientSize.Height - 1;
 
 			LinearGradientBrush br = new LinearGradientBrush(this.ClientRectangle, Color.White, Color.LightGray , LinearGradientMode.Vertical);
-			g.FillRectangle( br, 0, 0, 300, 65 );
+			g.FillRectangle( br, this.ClientRectangle );
 
 			// The outline is drawn after the fill so the gradient does not cover it.
-			g.DrawLine(outpen, 0, 0, 299, 0);
-			g.DrawLine(outpen, 0, 64, 299, 64);
-			g.DrawLine(outpen, 0, 0, 0, 64+5);
-			g.DrawLine(outpen, 299, 0, 299, 64);
+			g.DrawLine(outpen, 0, 0, w, 0);
+			g.DrawLine(outpen, 0, h, w, h);
+			g.DrawLine(outpen, 0, 0, 0, h);
+			g.DrawLine(outpen, w, 0, w, h);
 		}
 	}
 }
