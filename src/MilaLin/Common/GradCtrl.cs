@@ -73,6 +73,9 @@ namespace MilaLin.Common
 			g.DrawLine(outpen, 0, h, w, h);
 			g.DrawLine(outpen, 0, 0, 0, h);
 			g.DrawLine(outpen, w, 0, w, h);
+
+			br.Dispose();
+			outpen.Dispose();
 		}
 	}
 }
