@@ -398,6 +398,8 @@ namespace Client.Driver
         //검색시
         public void SearcHis()
         {
+            /*검색이나 다운로드 실행중에는 그 목록을 그대로 둔다*/
+            if (this.bw_his.IsBusy) return;
             this.mSearchDay1 = this.useDay1.Text;
             this.mSearchDay2 = this.useDay2.Text;
 
