@@ -134,7 +134,7 @@ namespace Client.Driver
                             inputStringb.AppendFormat("insuranceEndDateP,string,{0}|", uDriverIncP.mInsuranceEndDate);
                             inputStringb.AppendFormat("result,string,{0}|", "");                            
                             // String중복체크, item프로시저 호출,DB저장
-                            retVal = biz.Driver_Tx_String("sp_drv_updateDriverIncBulk", clsComn.GetDbName(this.mArea), inputStringb.ToString(),
+                            retVal += biz.Driver_Tx_String("sp_drv_updateDriverIncBulk", clsComn.GetDbName(this.mArea), inputStringb.ToString(),
                                                  82, mUserInfo.mBranchID, mUserInfo.mUserID);
 
                             // Reset the counter and both builders so the next batch starts empty
@@ -157,12 +157,12 @@ namespace Client.Driver
                         inputStringb.AppendFormat("insuranceEndDateP,string,{0}|", uDriverIncP.mInsuranceEndDate);
                         inputStringb.AppendFormat("result,string,{0}|", "");                        
                         // String중복체크, item프로시저 호출,DB저장
-                        retVal = biz.Driver_Tx_String("sp_drv_updateDriverIncBulk", clsComn.GetDbName(this.mArea), inputStringb.ToString(),
+                        retVal += biz.Driver_Tx_String("sp_drv_updateDriverIncBulk", clsComn.GetDbName(this.mArea), inputStringb.ToString(),
                                              82, mUserInfo.mBranchID, mUserInfo.mUserID);
                     }
 
-                    // An empty reply means success. Any other text is shown, and the dialog stays
-                    // open.
+                    // The replies of all batches are kept, so an empty total means success. Any
+                    // other text is shown, and the dialog stays open.
                     if (retVal != "")
                     {
                         MessageBox.Show(retVal,"일괄 보험 설정");
@@ -485,9 +485,14 @@ namespace Client.Driver
         {            
             if (thread_mode == mFnInfo.mFnBulk)
             {
-                // Any failure keeps the dialog open and reveals the export button. With none, the
-                // dialog closes and only mDriverData1 is reloaded.
-                if (mFailTable.Rows.Count > 0)
+                // A worker error is shown and keeps the dialog open. Any failure keeps the dialog
+                // open and reveals the export button. With none, the dialog closes and only
+                // mDriverData1 is reloaded.
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "일괄 보험 설정");
+                }
+                else if (mFailTable.Rows.Count > 0)
                 {
                     btnFail.Visible = true;
                 }

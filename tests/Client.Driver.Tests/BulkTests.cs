@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -209,6 +210,32 @@ namespace Client.Driver.Tests
                 Assert.Equal("P-2025-77", Driver(id)["insuranceNumP"]);
                 Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), Driver(id)["insuranceStartDateP"]);
             }
+        }
+
+        [Fact]
+        public void IncPerTripRunThatFailsIsShownAndTheDialogStays()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            var table = new DataTable();
+            foreach (string c in new[] { "driverId", "지사명", "사번", "기사명", "주민번호", "면허번호", "핸드폰", "단말번호" }) table.Columns.Add(c);
+            DataRow d = Driver("D0001");
+            table.Rows.Add(d["driverId"], d["branchName"], d["driverNum"], d["driverName"], d["socialNo1"] + "-" + d["socialNo2"],
+                d["licenseNum"].ToString().Replace("-", ""), d["handPhone"], d["pcsNum"]);
+            var form = new DriverInc { mArea = "02", mSimgIncYN = "Y", mDataTable = table };
+            form.SaveDriverData1(main.mUserInfo, null);
+            form.Show();
+            Ui.Field<DriverIncP>(form, "uDriverIncP").insuranceTypeB.PerformClick();
+
+            // The server cannot be reached while the worker checks the licence.
+            string address = Properties.Settings.Default.ServerAddress;
+            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
+            List<string> texts;
+            try { texts = Ui.Run(form, "btnConfirm", DialogResult.Yes); }
+            finally { Properties.Settings.Default.ServerAddress = address; }
+            Assert.Equal(2, texts.Count);
+            Assert.NotEqual("일괄보험 적용 되었습니다", texts[1]);
+            Assert.False(form.IsDisposed);
+            form.Close();
         }
 
         [Fact]
