@@ -39,14 +39,16 @@ namespace Client.Driver {
         }
         private void insuranceTypeA_Click(object sender, EventArgs e) {
             if (this.insuranceTypeA.Checked == true) {
-                // Selecting monthly cover re-enables the fields but leaves the date boxes unticked
-                // if per-case cover cleared them.
+                // Selecting monthly cover re-enables the fields and re-ticks the date boxes that
+                // per-case cover cleared.
                 this.insuranceNum.Enabled = true;
                 this.insurance.Enabled = true;
                 this.insuranceStartDate.Enabled = true;
                 this.insuranceStartYN.Enabled = true;
+                this.insuranceStartYN.Checked = true;
                 this.insuranceEndDate.Enabled = true;
                 this.insuranceEndYN.Enabled = true;
+                this.insuranceEndYN.Checked = true;
             }
         }
         private void insuranceTypeB_Click(object sender, EventArgs e) {

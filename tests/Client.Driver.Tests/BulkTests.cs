@@ -201,7 +201,11 @@ namespace Client.Driver.Tests
             var form = new DriverInc { mArea = "02", mDataTable = Drivers("D0002", "D0003") };
             form.SaveDriverData1(main.mUserInfo, null);
             form.Show();
-            Ui.Set(Ui.Field<DriverIncP>(form, "uDriverIncP"), "insuranceNum", "P-2025-77");
+            DriverIncP incP = Ui.Field<DriverIncP>(form, "uDriverIncP");
+            Ui.Set(incP, "insuranceNum", "P-2025-77");
+            // Per-case cover and back: monthly cover sends its dates again.
+            incP.insuranceTypeB.PerformClick();
+            incP.insuranceTypeA.PerformClick();
 
             Assert.Equal(new[] { "일괄보험 적용 되었습니다" }, Ui.Answer(form, "btnConfirm"));
             Assert.True(form.IsDisposed);
