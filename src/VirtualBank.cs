@@ -121,9 +121,9 @@ namespace Client.Driver
 		
 		private void btnReg_Click(object sender, System.EventArgs e)
 		{
-			// SelectedValue is null when the bank list is empty, so this check would throw instead
-			// of showing the message.
-			if (this.bank.SelectedValue.ToString() == "")
+			// SelectedValue is null when the bank list is empty; Convert.ToString makes that "", so
+			// the message is shown.
+			if (Convert.ToString(this.bank.SelectedValue) == "")
 			{
 				MessageBox.Show("선택된 은행이 없습니다", "계좌생성");
 				return;
@@ -154,19 +154,19 @@ namespace Client.Driver
 		    if (text.Split('|')[0] != "O")
 			{
                 MessageBox.Show(text.Split('|')[1], "계좌생성");
-                // After a failed generation the edit button stays disabled for the rest of this
-                // dialog's life; nothing here enables it again.
+                // A failed generation disables the edit button until a generation succeeds.
                 btnEdit.Enabled = false;
 			}
 		    else
 		    {
 		        this.account.Text = text.Split('|')[1];
+		        btnEdit.Enabled = true;
 		    }
 		}
 		
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			if (this.bank.SelectedValue.ToString() == "")
+			if (Convert.ToString(this.bank.SelectedValue) == "")
 			{
 				MessageBox.Show("추가은행이 없습니다", "계좌추가");
 				return;
@@ -225,7 +225,7 @@ namespace Client.Driver
 				MessageBox.Show("대상이 없습니다", "계좌변경");
 				return;
 			}
-			if (this.bank.SelectedValue.ToString() == "")
+			if (Convert.ToString(this.bank.SelectedValue) == "")
 			{
 				MessageBox.Show("변경은행이 없습니다", "계좌변경");
 				return;

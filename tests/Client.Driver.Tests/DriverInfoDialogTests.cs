@@ -99,6 +99,18 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void VirtualAccountWithoutABankOfTheCityIsRefused()
+        {
+            mMain = Ui.SignIn("admin");
+            var vb = new VirtualBank { mDriverId = "D0002", mArea = "02", mCity = "0299" };
+            vb.SaveDriverInfo(mMain.mUserInfo, null, null);
+            vb.Show();
+            Assert.Equal(new[] { "선택된 은행이 없습니다" }, Ui.Answer(vb, "btnReg"));
+            Assert.Equal(new[] { "추가은행이 없습니다" }, Ui.Answer(vb, "btnAdd"));
+            vb.Close();
+        }
+
+        [Fact]
         public void InsuranceScreenShowsTheServicesAndReloadsAfterAnAccountIsAdded()
         {
             mMain = Ui.SignIn("admin");
