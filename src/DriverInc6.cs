@@ -340,11 +340,11 @@ namespace Client.Driver
 			// SetInsurance should run first so that a selected value exists to read.
 			mInsurance        = insurance.SelectedValue.ToString();
 			mInsuranceNum     = insuranceNum.Text;
-			// An unchecked box gives "". A picker whose text is "1999-01-01" also gives "".
-			// Otherwise dashes are stripped, so "2011-08-02" becomes "20110802". Only
-			// dash-separated short dates lose their separators.
-			mInsuranceStartDate  = (insuranceStartYN.Checked.Equals(true))?insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", ""):"";
-			mInsuranceEndDate    = (insuranceEndYN.Checked.Equals(true))?insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", ""):"";
+			// An unchecked box gives "". A picker whose date is 1999-01-01 also gives "".
+			// Otherwise the date is given as yyyyMMdd, so 2011-08-02 becomes "20110802"
+			// whatever the short-date format.
+			mInsuranceStartDate  = (insuranceStartYN.Checked.Equals(true))?insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
+			mInsuranceEndDate    = (insuranceEndYN.Checked.Equals(true))?insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
 		}
 
 		#endregion

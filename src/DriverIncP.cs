@@ -80,12 +80,11 @@ namespace Client.Driver {
             // null.
             mInsurance = insurance.SelectedValue.ToString();
             mInsuranceNum = insuranceNum.Text;
-            // A start date is returned only while its box is ticked, otherwise empty. The picker
-            // text has any "1999-01-01" removed, then dashes stripped, so a text such as
-            // "2011-08-02" becomes "20110802"; other text formats pass through with only dashes
-            // removed.
-            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
-            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
+            // A start date is returned only while its box is ticked, otherwise empty. The picker's
+            // date is given as yyyyMMdd, so 2011-08-02 becomes "20110802" whatever the short-date
+            // format; the date 1999-01-01 gives "".
+            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
         }
 
         private void insuranceStartYN_CheckedChanged(object sender, EventArgs e) {

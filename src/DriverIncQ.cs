@@ -83,11 +83,10 @@ namespace Client.Driver {
 			// SelectedValue is null when nothing is selected, and ToString() would then throw.
 			mInsurance = insurance.SelectedValue.ToString();
 			mInsuranceNum = insuranceNum.Text;
-			// An unchecked date becomes an empty string. A checked date has 1999-01-01 removed and
-			// its dashes stripped, so "2011-08-02" becomes "20110802"; the result depends on the
-			// short date format in use.
-			mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
-			mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
+			// An unchecked date becomes an empty string. A checked date is given as yyyyMMdd, so
+			// 2011-08-02 becomes "20110802" whatever the short date format; 1999-01-01 gives "".
+			mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+			mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
 		}
 
 		private void insuranceStartYN_CheckedChanged(object sender, EventArgs e) {

@@ -56,10 +56,10 @@ namespace Client.Driver
 			// before that.
 			this.mInsurance = insurance.SelectedValue.ToString();
 			this.mInsuranceNum = insuranceNum.Text;
-			// Drops the "1999-01-01" date text, then removes hyphens, so "2011-08-02" becomes
-			// "20110802". The text depends on the short-date format in use.
-			this.mInsuranceStartDate = insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "");
-			this.mInsuranceEndDate = insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "");
+			// The picker's date as yyyyMMdd, so 2011-08-02 becomes "20110802" whatever the
+			// short-date format; the date 1999-01-01 gives "".
+			this.mInsuranceStartDate = insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "");
+			this.mInsuranceEndDate = insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "");
 		}
 
 		/// <summary> 

@@ -216,11 +216,10 @@ namespace Client.Driver
 			// Throws when nothing is selected, for example when code list "106" is empty.
 			this.mInsurance = insurance.SelectedValue.ToString();
 			this.mInsuranceNum = insuranceNum.Text;
-			// Drops the "1999-01-01" date text, then removes hyphens, so a yyyy-MM-dd display such
-			// as "2011-08-02" yields "20110802". Under any other short-date format the text passes
-			// through unchanged.
-			this.mInsuranceStartDate = insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "");
-			this.mInsuranceEndDate = insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "");
+			// The picker's date as yyyyMMdd, so 2011-08-02 yields "20110802" under any short-date
+			// format; the date 1999-01-01 gives "".
+			this.mInsuranceStartDate = insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "");
+			this.mInsuranceEndDate = insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "");
 		}
 	}
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -130,6 +132,32 @@ namespace Client.Driver.Tests
             });
             Assert.Contains(added, Ui.Text(inc, "virtualAccount"));
             inc.Close();
+        }
+
+        [Fact]
+        public void InsurancePanelsGiveTheirDatesAsYearMonthDayUnderAnyCulture()
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                var q = new DriverInfoIncQ();
+                var g = new DriverInfoIncG { Top = 80 };
+                var host = new Form();
+                host.Controls.AddRange(new Control[] { q, g });
+                host.Show();
+                foreach (Control panel in new Control[] { q, g })
+                {
+                    Ui.Field<DateTimePicker>(panel, "insuranceStartDate").Value = new DateTime(2025, 3, 4);
+                    Ui.Field<DateTimePicker>(panel, "insuranceEndDate").Value = new DateTime(1999, 1, 1);
+                    Ui.Field<ComboBox>(panel, "insurance").DataSource = new[] { "10620" };
+                }
+                q.GetInsurance();
+                g.GetInsurance();
+                Assert.Equal(new[] { "20250304", "", "20250304", "" }, new[] { q.mInsuranceStartDate, q.mInsuranceEndDate, g.mInsuranceStartDate, g.mInsuranceEndDate });
+                host.Close();
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
         }
 
         [Fact]
