@@ -408,6 +408,7 @@ namespace Client.Driver
 			this.shuttleCarNum.Text = "";
 			this.shuttleCarName.Text = "";
 			this.shuttleRunDrYN.Checked = false;
+			this.chkShuttleYN.Checked = false;
 		}
 		
 		/// <summary>

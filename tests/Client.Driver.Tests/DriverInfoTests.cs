@@ -88,6 +88,7 @@ namespace Client.Driver.Tests
             Ui.Pick(form, "branchId", "B031");
 
             Fill(form, "계속일", "5001", "8202021234563");
+            Ui.Field<CheckBox>(Ui.Field<DriverInfoAlloc>(form, "uDriverInfoAlloc"), "chkShuttleYN").Checked = true;
             Assert.Equal(new[] { "저장하시겠습니까?" }, Ui.Answer(form, "btnRegs", DialogResult.Yes));
             Assert.False(form.IsDisposed);
             Assert.Equal("", Ui.Text(form, "driverName"));
@@ -103,6 +104,8 @@ namespace Client.Driver.Tests
                 Assert.Equal("1종보통", Ui.Text(form, "licenseType"));
             }
             Assert.Equal("계속이", Ui.Text(form, "driverName"));
+            // The first driver's shuttle period is not carried over to the next one.
+            Assert.Equal("미사용기간", Ui.Text(Ui.Field<DriverInfoAlloc>(form, "uDriverInfoAlloc"), "kshuttleInfo"));
             main.initClose();
         }
 
