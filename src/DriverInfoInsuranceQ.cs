@@ -311,10 +311,10 @@ namespace Client.Driver
 
             // The guard keeps SelectedIndex = 0 from throwing while the list is still unbound or
             // empty.
-            if (callFeePolicy.SelectedIndex > -1)
+            if (callFeePolicy.Items.Count > 0)
                 callFeePolicy.SelectedIndex = 0;
 
-            if (callFeeValue1.SelectedIndex > -1)
+            if (callFeeValue1.Items.Count > 0)
                 callFeeValue1.SelectedIndex = 0;
 
             callFeeValue2.Text = "0";
@@ -408,8 +408,8 @@ namespace Client.Driver
                 else
                     msgStr = "입금유형값을 선택하셔야 합니다";
 
-                // A vehicle type of "0" counts as not chosen.
-                mDriverCarType = driverCarType.SelectedValue.ToString();
+                // A vehicle type of "0", or none selected, counts as not chosen.
+                mDriverCarType = driverCarType.SelectedIndex > -1 ? driverCarType.SelectedValue.ToString() : "0";
                 if (mDriverCarType == "0")
                     msgStr = "퀵]차량종류를 선택하셔야 합니다";
 
