@@ -101,6 +101,7 @@ namespace Client.Driver
             else
             {
                 this.changeWhy.Enabled = false;
+                this.changeWhy.SelectedIndex = 0;
             }
         }
 

@@ -122,6 +122,7 @@ namespace Client.Driver
             this.insuranceTypeA.TabStop = true;
             this.insuranceTypeA.Text = "단체보험";
             this.insuranceTypeA.UseVisualStyleBackColor = true;
+            this.insuranceTypeA.Click += new System.EventHandler(this.insuranceTypeA_Click);
             // 
             // insurance
             // 
@@ -252,6 +253,7 @@ namespace Client.Driver
             this.insuranceTypeB.TabIndex = 391;
             this.insuranceTypeB.Text = "개인보험";
             this.insuranceTypeB.UseVisualStyleBackColor = true;
+            this.insuranceTypeB.Click += new System.EventHandler(this.insuranceTypeB_Click);
             // 
             // insuranceNum
             // 

@@ -257,9 +257,9 @@ namespace Client.Driver
 				if (dr != null)
 				{
 					// The row is found by id, but the selection is set by display name through
-					// FindString. FindString matches the first item whose name starts with that
-					// text, and sets -1 when none does.
-					if (dr.Length > 0) headId.SelectedIndex = headId.FindString(dr[0]["name"].ToString());
+					// FindStringExact. It matches the first item with exactly that name, and sets -1
+					// when none does.
+					if (dr.Length > 0) headId.SelectedIndex = headId.FindStringExact(dr[0]["name"].ToString());
 				}
 			}
 		}
@@ -277,7 +277,7 @@ namespace Client.Driver
 				DataRow[] dr = dt.Select("value = '" + pVal + "'");
 				if (dr != null)
 				{
-					if (dr.Length > 0) branchId.SelectedIndex = branchId.FindString(dr[0]["name"].ToString());
+					if (dr.Length > 0) branchId.SelectedIndex = branchId.FindStringExact(dr[0]["name"].ToString());
 				}
 			}
 		}
