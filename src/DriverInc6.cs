@@ -122,6 +122,7 @@ namespace Client.Driver
             this.insuranceTypeA.TabStop = true;
             this.insuranceTypeA.Text = "단체보험";
             this.insuranceTypeA.UseVisualStyleBackColor = true;
+            this.insuranceTypeA.Click += new System.EventHandler(this.insuranceTypeA_Click);
             // 
             // insurance
             // 
@@ -252,6 +253,7 @@ namespace Client.Driver
             this.insuranceTypeB.TabIndex = 391;
             this.insuranceTypeB.Text = "개인보험";
             this.insuranceTypeB.UseVisualStyleBackColor = true;
+            this.insuranceTypeB.Click += new System.EventHandler(this.insuranceTypeB_Click);
             // 
             // insuranceNum
             // 
@@ -340,11 +342,11 @@ namespace Client.Driver
 			// SetInsurance should run first so that a selected value exists to read.
 			mInsurance        = insurance.SelectedValue.ToString();
 			mInsuranceNum     = insuranceNum.Text;
-			// An unchecked box gives "". A picker whose text is "1999-01-01" also gives "".
-			// Otherwise dashes are stripped, so "2011-08-02" becomes "20110802". Only
-			// dash-separated short dates lose their separators.
-			mInsuranceStartDate  = (insuranceStartYN.Checked.Equals(true))?insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", ""):"";
-			mInsuranceEndDate    = (insuranceEndYN.Checked.Equals(true))?insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", ""):"";
+			// An unchecked box gives "". A picker whose date is 1999-01-01 also gives "".
+			// Otherwise the date is given as yyyyMMdd, so 2011-08-02 becomes "20110802"
+			// whatever the short-date format.
+			mInsuranceStartDate  = (insuranceStartYN.Checked.Equals(true))?insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
+			mInsuranceEndDate    = (insuranceEndYN.Checked.Equals(true))?insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
 		}
 
 		#endregion
