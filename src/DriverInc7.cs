@@ -297,17 +297,17 @@ namespace Client.Driver
         }
 
         /// <summary>
-        /// An unchecked date gives "". A checked one drops the dashes from the picker text, so
-        /// "2011-08-02" becomes "20110802", and a date equal to "1999-01-01" becomes "".
+        /// An unchecked date gives "". A checked one gives the picker's date as yyyyMMdd, so
+        /// 2011-08-02 becomes "20110802", and the date 1999-01-01 becomes "".
         /// </summary>
         public void GetInsurance()
         {
             mInsurance = insurance.SelectedValue.ToString();
             mInsuranceNum = insuranceNum.Text;
             mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ?
-                                insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
+                                insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
             mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ?
-                                insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
+                                insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
         }
 
         /// <summary>

@@ -78,11 +78,11 @@ namespace Client.Driver
 				// Disabling does not clear the selection, so the value is still read.
 				mInsurance = insurance.SelectedValue.ToString();
 				mInsuranceNum = insuranceNum.Text;
-				// An unchecked box yields "" so the start date is left blank. A checked one strips
-				// "1999-01-01" and hyphens, turning "2011-08-02" into "20110802".
-				mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
+				// An unchecked box yields "" so the start date is left blank. A checked one gives the
+				// picker's date as yyyyMMdd, turning 2011-08-02 into "20110802"; 1999-01-01 gives "".
+				mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
 				// The end date follows the same rule, keyed on insuranceEndYN.
-				mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
+				mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
 		}
 
 		private void insuranceStartYN_CheckedChanged(object sender, System.EventArgs e)

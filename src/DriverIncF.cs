@@ -89,11 +89,11 @@ namespace Client.Driver
 			// first.
 			mInsurance = insurance.SelectedValue.ToString();
 			mInsuranceNum = insuranceNum.Text;
-            // Only checked dates are returned; an unchecked box yields "". Dashes are stripped, so
-            // "2011-08-02" becomes "20110802", and the exact text "1999-01-01" becomes "". This
-            // relies on the picker's short format showing yyyy-MM-dd under the current culture.
-            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Text.Replace("1999-01-01","").Replace("-","") : "";
-            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "") : ""; 
+            // Only checked dates are returned; an unchecked box yields "". The picker's date is given
+            // as yyyyMMdd, so 2011-08-02 becomes "20110802" whatever the culture, and the date
+            // 1999-01-01 becomes "".
+            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : ""; 
 		}
 
 		private void insuranceStartYN_CheckedChanged(object sender, System.EventArgs e)

@@ -70,10 +70,10 @@ namespace Client.Driver
             // SelectedValue is null when nothing is selected, and this line then throws.
             mInsurance = insurance.SelectedValue.ToString();
             mInsuranceNum = insuranceNum.Text;
-            // A date is sent only when its checkbox is ticked, otherwise an empty string. Dashes
-            // are stripped, so "2011-08-02" becomes "20110802".
-            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "") : "";
-            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "") : ""; 
+            // A date is sent only when its checkbox is ticked, otherwise an empty string. The date
+            // is given as yyyyMMdd, so 2011-08-02 becomes "20110802"; 1999-01-01 gives "".
+            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : ""; 
         }
 
         private void insuranceStartYN_CheckedChanged(object sender, EventArgs e)

@@ -60,12 +60,10 @@ namespace Client.Driver
             // insurance
             mInsurance = insurance.SelectedValue.ToString();
             mInsuranceNum = insuranceNum.Text;
-            // Dates come back as plain digits: with a short-date format like 2011-08-02 the text
-            // becomes "20110802". If the picker text is exactly 1999-01-01, that date is first
-            // removed, so the result is empty. The text depends on the culture's short-date
-            // pattern.
-            mInsuranceStartDate = insuranceStartDate.Text.Replace("1999-01-01", "").Replace("-", "");
-            mInsuranceEndDate = insuranceEndDate.Text.Replace("1999-01-01", "").Replace("-", "");
+            // Dates come back as plain digits: the picker's date 2011-08-02 becomes "20110802"
+            // whatever the culture's short-date pattern. The date 1999-01-01 gives an empty result.
+            mInsuranceStartDate = insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "");
+            mInsuranceEndDate = insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "");
         }
         #endregion
 
