@@ -397,10 +397,9 @@ namespace Client.Driver
                         // becomes "B00000^12345^012345^1000^ab^@".
                         rBuilder.AppendFormat("{0}@", mDataTable.Rows[i][0].ToString() + '^' + mDataTable.Rows[i][1].ToString() + '^' + mDataTable.Rows[i][2].ToString().Replace("-", "") + '^' + mDataTable.Rows[i][3].ToString().Replace(",", "") + '^' + mDataTable.Rows[i][4].ToString().Replace(",", "") + '^');
 
-                        // This sends the rows gathered so far as one server call, then resets the
-                        // buffer and the count. Any rows left after the loop are sent by the block
-                        // below.
-                        if (i == 1000)
+                        // Every 1000 rows are sent as one server call, then the buffer and the count
+                        // are reset. Any rows left after the loop are sent by the block below.
+                        if (loop == 1000)
                         {
                             sPara = new StringBuilder("");
                             sPara.AppendFormat("cnt,string,{0}|", loop.ToString());

@@ -147,10 +147,9 @@ namespace Client.Driver
                     // Each driver id from column 0 ends with '@', so the back office gets a
                     // '@'-separated list such as "D1@D2@".
                     sbTotalList.AppendFormat("{0}@", mDataTable.Rows[x][0].ToString());
-                    // The list is flushed only when the index equals 1000. With 2500 rows, the
-                    // first call carries rows 0 to 1000 (1001 ids) and the last call carries the
-                    // other 1499.
-                    if (x == 1000)
+                    // The list is flushed every 1000 ids. With 2500 rows, the calls carry 1000,
+                    // 1000 and 500 ids.
+                    if (ix == 1000)
                     {
                         UpdateDriverCashbulk(sbTotalList, _payType);
                         sbTotalList = null;

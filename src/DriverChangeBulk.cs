@@ -402,10 +402,9 @@ namespace Client.Driver
                     // Ids are joined with '@' and a trailing '@' is always left, e.g. "A@B@C@".
                     sDriverids.AppendFormat("{0}@", mDataTable.Rows[i][0].ToString());
 
-                    // A batch is sent once, when the index reaches 1000, so it carries the first
-                    // 1001 ids (indexes 0 to 1000). Every row after that goes out in the final
-                    // call below.
-                    if (i == 1000)
+                    // A batch is sent every 1000 ids. The rows left after the last full batch go
+                    // out in the final call below.
+                    if (nCnt == 1000)
                     {
 
                         sPara = new System.Text.StringBuilder("");
