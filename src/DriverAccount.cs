@@ -471,7 +471,9 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (thread_mode == mFnInfo.mFnBulk)
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "일괄등록");
+            else if (thread_mode == mFnInfo.mFnBulk)
             {
                 if (mFailTable.Rows.Count > 0)
                 {

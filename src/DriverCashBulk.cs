@@ -167,12 +167,13 @@ namespace Client.Driver
         }
 
         /// <summary>
-        /// Runs on the UI thread once the work is done. It shows the fail-file button only if some
-        /// entry was rejected, then enables Apply again.
+        /// Runs on the UI thread once the work is done. It shows the error of a failed run, or else
+        /// the fail-file button if some entry was rejected, then enables Apply again.
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (thread_mode == mFnInfo.mFnBulk)
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "캐쉬충전/차감");
+            else if (thread_mode == mFnInfo.mFnBulk)
             {
                 // 실패
                 if (mFailTable.Rows.Count > 0) btnFail.Visible = true;

@@ -481,7 +481,9 @@ namespace Client.Driver
         public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             //1. bw_RunWorkerCompleted
-            if (thread_mode == mFnInfo.mFnBulk)
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "상태변경");
+            else if (thread_mode == mFnInfo.mFnBulk)
             {
                 if (mFailTable.Rows.Count > 0)
                 {

@@ -417,7 +417,11 @@ namespace Client.Driver
         /// <param name="e"></param>
         public void bw_SA_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (this.thread_mode == mFnInfo.mFnBulk)
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, "건별보험");
+            }
+            else if (this.thread_mode == mFnInfo.mFnBulk)
             {
                 // The fail button appears only when this run produced rejects.
                 if (mFailTable.Rows.Count > 0) 

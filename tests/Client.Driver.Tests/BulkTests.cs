@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -29,6 +30,15 @@ namespace Client.Driver.Tests
 
         static DataRow Row(string proc, string driverId)
             => new CS_Driver_Biz().Driver_NTx_DataSet(proc, "", "driverId,string," + driverId + "|", 82, "B011", "admin").Tables[0].Rows[0];
+
+        /// <summary>Runs run with the server out of reach; returns the message texts it showed.</summary>
+        static List<string> Offline(Func<List<string>> run)
+        {
+            string server = Properties.Settings.Default.ServerAddress;
+            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
+            try { return run(); }
+            finally { Properties.Settings.Default.ServerAddress = server; }
+        }
 
         [Fact]
         public void AccountSampleFileIsSavedAsReadableXls()
@@ -105,6 +115,8 @@ namespace Client.Driver.Tests
             var rows = Ui.ReadXls(file);
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "이운전", "1002", "캐쉬부족" }, new[] { rows[1][1], rows[1][2], rows[1][4] });
+
+            Assert.Single(Offline(() => Ui.Run(form, "btnReg")));
             form.Close();
         }
 
@@ -147,6 +159,8 @@ namespace Client.Driver.Tests
             string file = Path.Combine(Dir, "fail_driver.xls");
             Assert.Equal(new[] { "저장되었습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             Assert.Contains(Ui.ReadXls(file), r => r.Take(4).SequenceEqual(new[] { "마포지사", "최탁송", "2001", "해지" }));
+
+            Assert.Single(Offline(() => Ui.Run(form, "btnReg")));
             form.Close();
         }
 
@@ -235,6 +249,8 @@ namespace Client.Driver.Tests
             var rows = Ui.ReadXls(file);
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "D0002", "이운전", " 단말번호가 없습니다" }, new[] { rows[1][0], rows[1][3], rows[1][4] });
+
+            Assert.Equal(2, Offline(() => Ui.Run(form, "btnConfirm", DialogResult.Yes)).Count);
             form.Close();
         }
 
