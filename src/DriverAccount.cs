@@ -571,7 +571,7 @@ namespace Client.Driver
 
         /// <summary>
         /// This writes the rejected rows with all six columns, reason included. The fail table is
-        /// emptied once the dialog is confirmed, even if saving failed.
+        /// emptied once they are saved.
         /// </summary>
         private void btnFail_Click(object sender, EventArgs e)
         {
@@ -589,11 +589,12 @@ namespace Client.Driver
 
                 string[] data = mColumn;
                 if (clsDefine.Export2Fail(mFailTable, fileName, data, "F"))
+                {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
+                    mFailTable.Clear();
+                }
                 else
                     MessageBox.Show("저장 실패하였습니다.", "실패파일저장");
-
-                mFailTable.Clear();
             }
         }
 

@@ -374,14 +374,14 @@ namespace Client.Driver
 
                     //파일로 출력하기 
                     string[] mCol = mColumn;
+                    // The rows are cleared only once saved, so a failed save can be tried again.
                     if (Client.Driver.Common.clsDefine.Export2Fail(mFailTable, _file, mCol, "F"))
+                    {
                         MessageBox.Show("실패파일을 저장하였습니다.", "실패파일저장");
+                        mFailTable.Clear();
+                    }
                     else
                         MessageBox.Show("실패파일을 저장 할 수 없습니다.", "실패파일저장");
-
-                    // The rows are cleared after a save attempt that does not throw, even if the
-                    // export reported failure.
-                    mFailTable.Clear();
                 }
                 catch (Exception)
                 {

@@ -561,13 +561,14 @@ namespace Client.Driver
                 String[] aTitle = mColumn;
 
                 if (clsDefine.Export2Fail(mFailTable, sDefaultName, aTitle, "E"))
+                {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
+
+                    // Rows are cleared only once saved, and the fail button stays visible.
+                    mFailTable.Clear();
+                }
                 else
                     MessageBox.Show("저장 실패하였습니다.", "실패파일저장");
-
-                // Rows are cleared whether the export succeeded or not, and the fail button stays
-                // visible.
-                mFailTable.Clear();
             }
         }
 

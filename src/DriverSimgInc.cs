@@ -465,14 +465,14 @@ namespace Client.Driver
                 {
                     System.Windows.Forms.MessageBox.Show("저장되었습니다.", "실패파일저장");
 
+                    // The table is cleared only once saved. A failed save or cancelling the
+                    // dialog keeps the rows.
+                    this.mFailTable.Clear();
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("저장 실패하였습니다.", "실패파일저장");
                 }
-                // The table is cleared after a save whether the export succeeded or failed.
-                // Cancelling the dialog keeps the rows.
-                this.mFailTable.Clear();
             }
         }
 

@@ -111,6 +111,7 @@ namespace Client.Driver.Tests
             Assert.Equal(cash3, Convert.ToInt64(Alloc("D0003")["driverCash"]));
 
             string file = Path.Combine(Dir, "fail_cash.xls");
+            Assert.Equal(new[] { "실패파일을 저장 할 수 없습니다." }, Ui.FileAs(form, "saveFile", Path.Combine(Dir, "missing", "fail_cash.xls"), "btnFail"));
             Assert.Equal(new[] { "실패파일을 저장하였습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             var rows = Ui.ReadXls(file);
             Assert.Equal(2, rows.Count);
@@ -157,6 +158,7 @@ namespace Client.Driver.Tests
             Assert.Equal("정상", Alloc("D0003")["driverOpenType"]);
 
             string file = Path.Combine(Dir, "fail_driver.xls");
+            Assert.Equal(new[] { "저장 실패하였습니다." }, Ui.FileAs(form, "saveFile", Path.Combine(Dir, "missing", "fail_driver.xls"), "btnFail"));
             Assert.Equal(new[] { "저장되었습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             Assert.Contains(Ui.ReadXls(file), r => r.Take(4).SequenceEqual(new[] { "마포지사", "최탁송", "2001", "해지" }));
 
@@ -245,6 +247,7 @@ namespace Client.Driver.Tests
             Assert.NotEqual("10620", Driver("D0002")["insuranceP"]);
 
             string file = Path.Combine(Dir, "fail_simginc.xls");
+            Assert.Equal(new[] { "저장 실패하였습니다." }, Ui.FileAs(form, "saveFile", Path.Combine(Dir, "missing", "fail_simginc.xls"), "btnFail"));
             Assert.Equal(new[] { "저장되었습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             var rows = Ui.ReadXls(file);
             Assert.Equal(2, rows.Count);
