@@ -471,6 +471,9 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+
             if (e.Error != null)
                 MessageBox.Show(e.Error.Message, "일괄등록");
             else if (thread_mode == mFnInfo.mFnBulk)

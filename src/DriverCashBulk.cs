@@ -172,6 +172,8 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
             if (e.Error != null) MessageBox.Show(e.Error.Message, "캐쉬충전/차감");
             else if (thread_mode == mFnInfo.mFnBulk)
             {

@@ -480,6 +480,9 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+
             //1. bw_RunWorkerCompleted
             if (e.Error != null)
                 MessageBox.Show(e.Error.Message, "상태변경");

@@ -417,6 +417,9 @@ namespace Client.Driver
         /// <param name="e"></param>
         public void bw_SA_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+
             if (e.Error != null)
             {
                 System.Windows.Forms.MessageBox.Show(e.Error.Message, "건별보험");
