@@ -335,7 +335,7 @@ namespace Client.Driver
                                         }
                                         else
                                         {
-                                            fail += ",기사번호중복";
+                                            fail = ",기사번호중복";
 
                                             DataRow newRow = this.mFailTable.NewRow();
                                             newRow["소속지사아이디"] = row[0].ToString();
