@@ -432,12 +432,12 @@ namespace Client.Driver
             if (pVal != "")
             {
                 // The id is put into a DataTable filter expression. Selection is then made by
-                // display name, so the first item whose name starts with that text is chosen.
+                // display name, so the first item with exactly that name is chosen.
                 DataRow[] rows = dt.Select("value = '" + pVal + "'");
                 if (rows != null)
                 {
                     if (rows.Length > 0)
-                        headId.SelectedIndex = headId.FindString(rows[0]["name"].ToString());
+                        headId.SelectedIndex = headId.FindStringExact(rows[0]["name"].ToString());
                 }
             }
         }
@@ -459,7 +459,7 @@ namespace Client.Driver
                 if (rows != null)
                 {
                     if (rows.Length > 0)
-                        branchId.SelectedIndex = branchId.FindString(rows[0]["name"].ToString());
+                        branchId.SelectedIndex = branchId.FindStringExact(rows[0]["name"].ToString());
                 }
             }
         }
