@@ -335,7 +335,7 @@ namespace Client.Driver
                                         }
                                         else
                                         {
-                                            fail += ",기사번호중복";
+                                            fail = ",기사번호중복";
 
                                             DataRow newRow = this.mFailTable.NewRow();
                                             newRow["소속지사아이디"] = row[0].ToString();
@@ -397,10 +397,9 @@ namespace Client.Driver
                         // becomes "B00000^12345^012345^1000^ab^@".
                         rBuilder.AppendFormat("{0}@", mDataTable.Rows[i][0].ToString() + '^' + mDataTable.Rows[i][1].ToString() + '^' + mDataTable.Rows[i][2].ToString().Replace("-", "") + '^' + mDataTable.Rows[i][3].ToString().Replace(",", "") + '^' + mDataTable.Rows[i][4].ToString().Replace(",", "") + '^');
 
-                        // This sends the rows gathered so far as one server call, then resets the
-                        // buffer and the count. Any rows left after the loop are sent by the block
-                        // below.
-                        if (i == 1000)
+                        // Every 1000 rows are sent as one server call, then the buffer and the count
+                        // are reset. Any rows left after the loop are sent by the block below.
+                        if (loop == 1000)
                         {
                             sPara = new StringBuilder("");
                             sPara.AppendFormat("cnt,string,{0}|", loop.ToString());
@@ -472,7 +471,12 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (thread_mode == mFnInfo.mFnBulk)
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "일괄등록");
+            else if (thread_mode == mFnInfo.mFnBulk)
             {
                 if (mFailTable.Rows.Count > 0)
                 {
@@ -570,7 +574,7 @@ namespace Client.Driver
 
         /// <summary>
         /// This writes the rejected rows with all six columns, reason included. The fail table is
-        /// emptied once the dialog is confirmed, even if saving failed.
+        /// emptied once they are saved.
         /// </summary>
         private void btnFail_Click(object sender, EventArgs e)
         {
@@ -588,11 +592,12 @@ namespace Client.Driver
 
                 string[] data = mColumn;
                 if (clsDefine.Export2Fail(mFailTable, fileName, data, "F"))
+                {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
+                    mFailTable.Clear();
+                }
                 else
                     MessageBox.Show("저장 실패하였습니다.", "실패파일저장");
-
-                mFailTable.Clear();
             }
         }
 

@@ -147,10 +147,9 @@ namespace Client.Driver
                     // Each driver id from column 0 ends with '@', so the back office gets a
                     // '@'-separated list such as "D1@D2@".
                     sbTotalList.AppendFormat("{0}@", mDataTable.Rows[x][0].ToString());
-                    // The list is flushed only when the index equals 1000. With 2500 rows, the
-                    // first call carries rows 0 to 1000 (1001 ids) and the last call carries the
-                    // other 1499.
-                    if (x == 1000)
+                    // The list is flushed every 1000 ids. With 2500 rows, the calls carry 1000,
+                    // 1000 and 500 ids.
+                    if (ix == 1000)
                     {
                         UpdateDriverCashbulk(sbTotalList, _payType);
                         sbTotalList = null;
@@ -168,12 +167,15 @@ namespace Client.Driver
         }
 
         /// <summary>
-        /// Runs on the UI thread once the work is done. It shows the fail-file button only if some
-        /// entry was rejected, then enables Apply again.
+        /// Runs on the UI thread once the work is done. It shows the error of a failed run, or else
+        /// the fail-file button if some entry was rejected, then enables Apply again.
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (thread_mode == mFnInfo.mFnBulk)
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+            if (e.Error != null) MessageBox.Show(e.Error.Message, "캐쉬충전/차감");
+            else if (thread_mode == mFnInfo.mFnBulk)
             {
                 // 실패
                 if (mFailTable.Rows.Count > 0) btnFail.Visible = true;
@@ -374,14 +376,14 @@ namespace Client.Driver
 
                     //파일로 출력하기 
                     string[] mCol = mColumn;
+                    // The rows are cleared only once saved, so a failed save can be tried again.
                     if (Client.Driver.Common.clsDefine.Export2Fail(mFailTable, _file, mCol, "F"))
+                    {
                         MessageBox.Show("실패파일을 저장하였습니다.", "실패파일저장");
+                        mFailTable.Clear();
+                    }
                     else
                         MessageBox.Show("실패파일을 저장 할 수 없습니다.", "실패파일저장");
-
-                    // The rows are cleared after a save attempt that does not throw, even if the
-                    // export reported failure.
-                    mFailTable.Clear();
                 }
                 catch (Exception)
                 {
@@ -430,12 +432,12 @@ namespace Client.Driver
             if (pVal != "")
             {
                 // The id is put into a DataTable filter expression. Selection is then made by
-                // display name, so the first item whose name starts with that text is chosen.
+                // display name, so the first item with exactly that name is chosen.
                 DataRow[] rows = dt.Select("value = '" + pVal + "'");
                 if (rows != null)
                 {
                     if (rows.Length > 0)
-                        headId.SelectedIndex = headId.FindString(rows[0]["name"].ToString());
+                        headId.SelectedIndex = headId.FindStringExact(rows[0]["name"].ToString());
                 }
             }
         }
@@ -457,7 +459,7 @@ namespace Client.Driver
                 if (rows != null)
                 {
                     if (rows.Length > 0)
-                        branchId.SelectedIndex = branchId.FindString(rows[0]["name"].ToString());
+                        branchId.SelectedIndex = branchId.FindStringExact(rows[0]["name"].ToString());
                 }
             }
         }

@@ -402,10 +402,9 @@ namespace Client.Driver
                     // Ids are joined with '@' and a trailing '@' is always left, e.g. "A@B@C@".
                     sDriverids.AppendFormat("{0}@", mDataTable.Rows[i][0].ToString());
 
-                    // A batch is sent once, when the index reaches 1000, so it carries the first
-                    // 1001 ids (indexes 0 to 1000). Every row after that goes out in the final
-                    // call below.
-                    if (i == 1000)
+                    // A batch is sent every 1000 ids. The rows left after the last full batch go
+                    // out in the final call below.
+                    if (nCnt == 1000)
                     {
 
                         sPara = new System.Text.StringBuilder("");
@@ -481,8 +480,13 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+
             //1. bw_RunWorkerCompleted
-            if (thread_mode == mFnInfo.mFnBulk)
+            if (e.Error != null)
+                MessageBox.Show(e.Error.Message, "상태변경");
+            else if (thread_mode == mFnInfo.mFnBulk)
             {
                 if (mFailTable.Rows.Count > 0)
                 {
@@ -560,13 +564,14 @@ namespace Client.Driver
                 String[] aTitle = mColumn;
 
                 if (clsDefine.Export2Fail(mFailTable, sDefaultName, aTitle, "E"))
+                {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
+
+                    // Rows are cleared only once saved, and the fail button stays visible.
+                    mFailTable.Clear();
+                }
                 else
                     MessageBox.Show("저장 실패하였습니다.", "실패파일저장");
-
-                // Rows are cleared whether the export succeeded or not, and the fail button stays
-                // visible.
-                mFailTable.Clear();
             }
         }
 

@@ -417,7 +417,14 @@ namespace Client.Driver
         /// <param name="e"></param>
         public void bw_SA_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
-            if (this.thread_mode == mFnInfo.mFnBulk)
+            // A form closed during the run has no controls left to update.
+            if (this.IsDisposed) return;
+
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message, "건별보험");
+            }
+            else if (this.thread_mode == mFnInfo.mFnBulk)
             {
                 // The fail button appears only when this run produced rejects.
                 if (mFailTable.Rows.Count > 0) 
@@ -461,14 +468,14 @@ namespace Client.Driver
                 {
                     System.Windows.Forms.MessageBox.Show("저장되었습니다.", "실패파일저장");
 
+                    // The table is cleared only once saved. A failed save or cancelling the
+                    // dialog keeps the rows.
+                    this.mFailTable.Clear();
                 }
                 else
                 {
                     System.Windows.Forms.MessageBox.Show("저장 실패하였습니다.", "실패파일저장");
                 }
-                // The table is cleared after a save whether the export succeeded or failed.
-                // Cancelling the dialog keeps the rows.
-                this.mFailTable.Clear();
             }
         }
 

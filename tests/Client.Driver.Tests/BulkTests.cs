@@ -31,6 +31,15 @@ namespace Client.Driver.Tests
         static DataRow Row(string proc, string driverId)
             => new CS_Driver_Biz().Driver_NTx_DataSet(proc, "", "driverId,string," + driverId + "|", 82, "B011", "admin").Tables[0].Rows[0];
 
+        /// <summary>Runs run with the server out of reach; returns the message texts it showed.</summary>
+        static List<string> Offline(Func<List<string>> run)
+        {
+            string server = Properties.Settings.Default.ServerAddress;
+            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
+            try { return run(); }
+            finally { Properties.Settings.Default.ServerAddress = server; }
+        }
+
         [Fact]
         public void AccountSampleFileIsSavedAsReadableXls()
         {
@@ -102,10 +111,13 @@ namespace Client.Driver.Tests
             Assert.Equal(cash3, Convert.ToInt64(Alloc("D0003")["driverCash"]));
 
             string file = Path.Combine(Dir, "fail_cash.xls");
+            Assert.Equal(new[] { "실패파일을 저장 할 수 없습니다." }, Ui.FileAs(form, "saveFile", Path.Combine(Dir, "missing", "fail_cash.xls"), "btnFail"));
             Assert.Equal(new[] { "실패파일을 저장하였습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             var rows = Ui.ReadXls(file);
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "이운전", "1002", "캐쉬부족" }, new[] { rows[1][1], rows[1][2], rows[1][4] });
+
+            Assert.Single(Offline(() => Ui.Run(form, "btnReg")));
             form.Close();
         }
 
@@ -146,8 +158,11 @@ namespace Client.Driver.Tests
             Assert.Equal("정상", Alloc("D0003")["driverOpenType"]);
 
             string file = Path.Combine(Dir, "fail_driver.xls");
+            Assert.Equal(new[] { "저장 실패하였습니다." }, Ui.FileAs(form, "saveFile", Path.Combine(Dir, "missing", "fail_driver.xls"), "btnFail"));
             Assert.Equal(new[] { "저장되었습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             Assert.Contains(Ui.ReadXls(file), r => r.Take(4).SequenceEqual(new[] { "마포지사", "최탁송", "2001", "해지" }));
+
+            Assert.Single(Offline(() => Ui.Run(form, "btnReg")));
             form.Close();
         }
 
@@ -269,10 +284,13 @@ namespace Client.Driver.Tests
             Assert.NotEqual("10620", Driver("D0002")["insuranceP"]);
 
             string file = Path.Combine(Dir, "fail_simginc.xls");
+            Assert.Equal(new[] { "저장 실패하였습니다." }, Ui.FileAs(form, "saveFile", Path.Combine(Dir, "missing", "fail_simginc.xls"), "btnFail"));
             Assert.Equal(new[] { "저장되었습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             var rows = Ui.ReadXls(file);
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "D0002", "이운전", " 단말번호가 없습니다" }, new[] { rows[1][0], rows[1][3], rows[1][4] });
+
+            Assert.Equal(2, Offline(() => Ui.Run(form, "btnConfirm", DialogResult.Yes)).Count);
             form.Close();
         }
 
