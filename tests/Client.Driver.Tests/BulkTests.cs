@@ -31,15 +31,6 @@ namespace Client.Driver.Tests
         static DataRow Row(string proc, string driverId)
             => new CS_Driver_Biz().Driver_NTx_DataSet(proc, "", "driverId,string," + driverId + "|", 82, "B011", "admin").Tables[0].Rows[0];
 
-        /// <summary>Runs run with the server out of reach; returns the message texts it showed.</summary>
-        static List<string> Offline(Func<List<string>> run)
-        {
-            string server = Properties.Settings.Default.ServerAddress;
-            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
-            try { return run(); }
-            finally { Properties.Settings.Default.ServerAddress = server; }
-        }
-
         [Fact]
         public void AccountSampleFileIsSavedAsReadableXls()
         {
@@ -117,7 +108,7 @@ namespace Client.Driver.Tests
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "이운전", "1002", "캐쉬부족" }, new[] { rows[1][1], rows[1][2], rows[1][4] });
 
-            Assert.Single(Offline(() => Ui.Run(form, "btnReg")));
+            Assert.Single(Ui.Offline(() => Ui.Run(form, "btnReg")));
             form.Close();
         }
 
@@ -162,7 +153,7 @@ namespace Client.Driver.Tests
             Assert.Equal(new[] { "저장되었습니다." }, Ui.FileAs(form, "saveFile", file, "btnFail"));
             Assert.Contains(Ui.ReadXls(file), r => r.Take(4).SequenceEqual(new[] { "마포지사", "최탁송", "2001", "해지" }));
 
-            Assert.Single(Offline(() => Ui.Run(form, "btnReg")));
+            Assert.Single(Ui.Offline(() => Ui.Run(form, "btnReg")));
             form.Close();
         }
 
@@ -253,11 +244,7 @@ namespace Client.Driver.Tests
             Ui.Field<DriverIncP>(form, "uDriverIncP").insuranceTypeB.PerformClick();
 
             // The server cannot be reached while the worker checks the licence.
-            string address = Properties.Settings.Default.ServerAddress;
-            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
-            List<string> texts;
-            try { texts = Ui.Run(form, "btnConfirm", DialogResult.Yes); }
-            finally { Properties.Settings.Default.ServerAddress = address; }
+            List<string> texts = Ui.Offline(() => Ui.Run(form, "btnConfirm", DialogResult.Yes));
             Assert.Equal(2, texts.Count);
             Assert.NotEqual("일괄보험 적용 되었습니다", texts[1]);
             Assert.False(form.IsDisposed);
@@ -290,7 +277,7 @@ namespace Client.Driver.Tests
             Assert.Equal(2, rows.Count);
             Assert.Equal(new[] { "D0002", "이운전", " 단말번호가 없습니다" }, new[] { rows[1][0], rows[1][3], rows[1][4] });
 
-            Assert.Equal(2, Offline(() => Ui.Run(form, "btnConfirm", DialogResult.Yes)).Count);
+            Assert.Equal(2, Ui.Offline(() => Ui.Run(form, "btnConfirm", DialogResult.Yes)).Count);
             form.Close();
         }
 

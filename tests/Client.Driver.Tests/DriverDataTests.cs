@@ -123,10 +123,7 @@ namespace Client.Driver.Tests
             {
                 object his = Ui.Field(dlg, "uDriverOpenType");
                 Ui.WaitFor(() => Ui.Field<Button>(his, "btnSearch").Enabled);
-                string server = Settings.Default.ServerAddress;
-                Settings.Default.ServerAddress = "http://127.0.0.1:1";
-                try { Ui.Run(his, "btnSearch"); }
-                finally { Settings.Default.ServerAddress = server; }
+                Ui.Offline(() => Ui.Run(his, "btnSearch"));
                 return Ui.Text(his, "info");
             });
             Settings.Default.UOpenWin = open;

@@ -345,10 +345,7 @@ namespace Client.Driver.Tests
             Assert.Equal("20001", Ui.ReadXls(xls)[1][3]);
             Assert.Equal("25,000", Ui.ReadXls(xls)[1][7]);
 
-            string server = Properties.Settings.Default.ServerAddress;
-            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
-            try { Ui.Run(calls, "btnSearch"); }
-            finally { Properties.Settings.Default.ServerAddress = server; }
+            Ui.Offline(() => Ui.Run(calls, "btnSearch"));
             Assert.StartsWith("Error:", Ui.Text(calls, "info"));
         }
 

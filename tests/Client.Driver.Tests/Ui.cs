@@ -42,6 +42,15 @@ namespace Client.Driver.Tests
             }
         }
 
+        /// <summary>Runs run with the server out of reach; returns the message texts it showed.</summary>
+        public static List<string> Offline(Func<List<string>> run)
+        {
+            string server = Properties.Settings.Default.ServerAddress;
+            Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1";
+            try { return run(); }
+            finally { Properties.Settings.Default.ServerAddress = server; }
+        }
+
         /// <summary>Runs action; every message box it shows is answered with answer. Returns their texts.</summary>
         public static List<string> Answer(Action action, DialogResult answer = DialogResult.OK)
         {
