@@ -503,15 +503,17 @@ namespace Client.Driver
         private void changeType_SelectionChangeCommitted(object sender, EventArgs e)
         {
             // The reason combo is enabled only for codes 11404 and 11405 and disabled for every
-            // other status. Disabling it does not clear its selection, so the last chosen reason
-            // is still read on submit.
+            // other status, which also resets it to its first row so no stale reason is sent.
             if (changeType.SelectedValue.ToString() == "11404" || changeType.SelectedValue.ToString() == "11405")
             {
                 changeWhy.Enabled = true;
                 changeWhy.Focus();
             }
             else
+            {
                 changeWhy.Enabled = false;
+                changeWhy.SelectedIndex = 0;
+            }
         }
 
         private void btnReg_Click(object sender, EventArgs e)
