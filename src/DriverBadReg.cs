@@ -205,7 +205,7 @@ namespace Client.Driver
                 DataRow[] drr = sDataTable.Select("value = '" + pVal.Replace("'", "''") + "'");
                 if (drr != null)
                 {
-                    if (drr.Length > 0) headId.SelectedIndex = headId.FindString(drr[0]["name"].ToString(), -1);
+                    if (drr.Length > 0) headId.SelectedIndex = headId.FindStringExact(drr[0]["name"].ToString(), -1);
                 }
             }
         }
@@ -227,7 +227,7 @@ namespace Client.Driver
                 DataRow[] drr = sDataTable.Select("value = '" + pVal.Replace("'", "''") + "'");
                 if (drr != null)
                 {
-                    if (drr.Length > 0) branchId.SelectedIndex = branchId.FindString(drr[0]["name"].ToString(), -1);
+                    if (drr.Length > 0) branchId.SelectedIndex = branchId.FindStringExact(drr[0]["name"].ToString(), -1);
                 }
             }
         }

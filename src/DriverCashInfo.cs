@@ -146,7 +146,7 @@ namespace Client.Driver
                 if (foundRow != null)
                 {
                     if (foundRow.Length > 0)
-                        headId.SelectedIndex = headId.FindString(foundRow[0]["name"].ToString());
+                        headId.SelectedIndex = headId.FindStringExact(foundRow[0]["name"].ToString());
                 }
             }
         }
@@ -168,7 +168,7 @@ namespace Client.Driver
                 {
                     if (foundRow.Length > 0)
                     {
-                        branchId.SelectedIndex = branchId.FindString(foundRow[0]["name"].ToString());
+                        branchId.SelectedIndex = branchId.FindStringExact(foundRow[0]["name"].ToString());
                     }
                 }
             }
