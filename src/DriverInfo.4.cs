@@ -36,13 +36,13 @@ namespace Client.Driver
 
             
             DataSet ds = biz.Driver_NTx_DataSet("sp_drv_getDriver", Common.clsComn.GetDbName(mArea), sbParam.ToString(), 82, mUserInfo.mBranchID, mUserInfo.mUserID);
-            DataRow dr = ds.Tables[0].Rows[0];
 
             
 			try
 			{
 				if( ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0 )
 				{
+					DataRow dr = ds.Tables[0].Rows[0];
 					headName.Text = dr["headName"].ToString();
 					branchName.Text = dr["branchName"].ToString();
 					driverId.Text = dr["driverId"].ToString();

@@ -76,6 +76,10 @@ namespace Client.Driver.Tests
             }
             main.initClose();
             Assert.True(form.IsDisposed);
+
+            // A driver no longer found opens with its fields empty.
+            Assert.Equal("", Ui.Text(Open(main, "D9999", "B031", "031", "H03"), "driverName"));
+            main.initClose();
         }
 
         [Fact]
