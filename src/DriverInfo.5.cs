@@ -22,6 +22,7 @@ namespace Client.Driver
 		private void SaveDriverInfo(string pMode, string pNext)
 		{
 			string mServiceType = "";
+            bool pSaved = false;
             string pIncStatus = "";
             string pConIncStatus = "";
             string mTypeList	= "0*0*0*0*0*0*0";
@@ -983,6 +984,7 @@ namespace Client.Driver
                         MessageBox.Show(mServiceType, "기사정보");
                         return;
                     }
+                    pSaved = true;
 
 
 
@@ -1047,14 +1049,16 @@ namespace Client.Driver
             }
             catch(Exception f)
             {
-                // Any exception, including one from the warning copy after a successful save, is
-                // shown in full. Execution then continues to the close-or-clear step below.
+                // Any exception is shown in full. Before the save has gone through, the form stays
+                // open as it is; after it (in the warning copy), execution continues to the
+                // close-or-clear step below.
                 MessageBox.Show(f.ToString(), "기사정보");
+                if (!pSaved) return;
             }
 
-            // Runs after both normal completion and a caught exception. mServiceType holds the
-            // last policy or save message, so a non-empty value here clears the form and keeps it
-            // open instead of disposing it.
+            // Runs after normal completion and after an exception in the warning copy. mServiceType
+            // holds the last policy or save message, so a non-empty value here clears the form and
+            // keeps it open instead of disposing it.
             if (pNext == "" && mServiceType == "")
             {
 				

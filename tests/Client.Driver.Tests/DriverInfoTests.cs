@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Client.Driver;
 using Xunit;
@@ -223,6 +225,37 @@ namespace Client.Driver.Tests
             Assert.Equal(new[] { "저장하시겠습니까?" }, Ui.Answer(first, "btnReg", DialogResult.Yes));
             Assert.Equal(new[] { "저장하시겠습니까?", "다른 곳에서 기사정보가 변경되었습니다. 다시 조회하십시오" }, Ui.Answer(second, "btnReg", DialogResult.Yes));
             second.Dispose();
+            main.initClose();
+        }
+
+        [Fact]
+        public void ASaveThatFailsKeepsTheForm()
+        {
+            DriverMain main = Ui.SignIn("admin");
+            main.InitMng();
+            string id = Register(main, "저장실패", "5004", "8507071234561");
+            DriverInfo form = Open(main, id, "B031", "031", "H03");
+            // The server is gone from the first box on, so the save call throws.
+            string server = Properties.Settings.Default.ServerAddress;
+            var texts = new List<string>();
+            try
+            {
+                Ui.Ticking(() => Ui.Click(form, "btnDel"), () =>
+                {
+                    Properties.Settings.Default.ServerAddress = "http://127.0.0.1:9";
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                    {
+                        texts.Add(Ui.Field<string>(box, "msgbox_text"));
+                        box.DialogResult = DialogResult.Yes;
+                    }
+                });
+            }
+            finally { Properties.Settings.Default.ServerAddress = server; }
+            Assert.Equal(new[] { "기사님을 삭제하시겠습니까?", "저장하시겠습니까?" }, texts.Take(2));
+            Assert.Contains("WebException", texts[2]);
+            Assert.False(form.IsDisposed);
+            Assert.Equal("저장실패", Ui.Text(form, "driverName"));
+            Assert.Equal("정상", Ui.Text(Open(main, id, "B031", "031", "H03"), "driverState"));
             main.initClose();
         }
 
