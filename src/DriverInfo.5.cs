@@ -821,9 +821,9 @@ namespace Client.Driver
 
 
                 // The payload is name,type,value records separated by '|'. A ',' or '|' inside a
-                // value would break the record split. That is why the memos remove ',' and turn
-                // '|' into a space, and why etc removes ','. Free-text fields such as names,
-                // account and address are sent as entered.
+                // value would break the record split. That is why the address, the memos and etc
+                // remove ',' and turn '|' into a space. Free-text fields such as names and account
+                // are sent as entered.
                 System.Text.StringBuilder pData = new System.Text.StringBuilder("");
                 pData.AppendFormat("mode,string,{0}|", pMode);
                 pData.AppendFormat("areaCode,string,{0}|", mArea);
@@ -868,11 +868,11 @@ namespace Client.Driver
                 pData.AppendFormat("realAccountName,string,{0}|", realAccountName.Text.Replace("예금주입력", ""));
                 pData.AppendFormat("realBankYN,string,{0}|", realBankYN.Checked ? "Y" : "N");
                 pData.AppendFormat("bizPost,string,{0}|", bizPost.Text.Replace("-", ""));
-                pData.AppendFormat("bizAddr,string,{0}|", bizAddr.Text);
+                pData.AppendFormat("bizAddr,string,{0}|", bizAddr.Text.Replace(",", "").Replace("|", " "));
                 // Comma removal changes the saved text. For example "a,b|c" is stored as "ab c".
                 pData.AppendFormat("securityMemo,string,{0}|", securityMemo.Text.Replace(",", "").Replace("|", " "));
                 pData.AppendFormat("memo,string,{0}|", memo.Text.Replace(",", "").Replace("|", " "));
-                pData.AppendFormat("etc,string,{0}|", etc.Text.Replace(",", ""));
+                pData.AppendFormat("etc,string,{0}|", etc.Text.Replace(",", "").Replace("|", " "));
                 // Removes the placeholder text so that an untouched box is sent as empty.
                 pData.AppendFormat("iMapSerialNum,string,{0}|", iMapSerialNum.Text.Replace("시리얼번호입력", ""));
                 pData.AppendFormat("cardiunsYN,string,{0}|", cardiunsYN.Checked ? "Y" : "N");

@@ -125,12 +125,14 @@ namespace Client.Driver.Tests
             DriverInfo form = Open(main, id, "B031", "031", "H03");
             Ui.Set(form, "driverName", "수정후");
             Ui.Set(form, "memo", "야간,주간");
+            Ui.Set(form, "bizAddr", "역삼로 1|2층");
             Ui.Field<CheckBox>(Ui.Field<DriverInfoAlloc>(form, "uDriverInfoAlloc"), "chkShuttleYN").Checked = true;
             Assert.Equal(new[] { "저장하시겠습니까?" }, Ui.Answer(form, "btnReg", DialogResult.Yes));
 
             form = Open(main, id, "B031", "031", "H03");
             Assert.Equal("수정후", Ui.Text(form, "driverName"));
             Assert.Equal("야간주간", Ui.Text(form, "memo"));
+            Assert.Equal("역삼로 1 2층", Ui.Text(form, "bizAddr"));
             string today = DateTime.Today.ToString("yyyy-MM-dd");
             Assert.Equal(today + "~" + today, Ui.Text(Ui.Field<DriverInfoAlloc>(form, "uDriverInfoAlloc"), "kshuttleInfo"));
             Assert.Equal(new[] { "기사님을 삭제하시겠습니까?", "저장하시겠습니까?" }, Ui.Answer(form, "btnDel", DialogResult.Yes));
