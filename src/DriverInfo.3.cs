@@ -334,6 +334,13 @@ namespace Client.Driver
             //기사보험 서비스
             int sNum = 76;
             int addNum = 0;
+            // The boxes of the branch shown before leave the row, unticked, before this branch's
+            // are placed.
+            foreach (CheckBox chkBox in new CheckBox[] { serviceP, serviceQ, serviceG, serviceE, serviceF, service6, service7 })
+            {
+                serviceLists.Controls.Remove(chkBox);
+                chkBox.Checked = false;
+            }
             //서브 오픈타입 Checkbox(p 구분)
             if (pDSck.Tables[0].Rows.Count == 1)
             {

@@ -179,6 +179,13 @@ namespace Client.Driver.Tests
             Ui.Pick(form, "branchId", "B011");
             Assert.True(Ui.Field<CheckBox>(form, "serviceQ").Visible);
             Assert.True(Ui.Field<CheckBox>(form, "serviceG").Visible);
+
+            // 마포지사 (another head) has 대리운전 and 골프 only: 퀵 and 버스 leave the row.
+            Ui.Field<CheckBox>(form, "serviceQ").Checked = true;
+            Ui.Pick(form, "headId", "H02");
+            Ui.Pick(form, "branchId", "B021");
+            Assert.Equal(new[] { "골프", "대리운전" }, Ui.Field<Panel>(form, "serviceLists").Controls.OfType<CheckBox>().Select(c => c.Text).OrderBy(t => t));
+            Assert.False(Ui.Field<CheckBox>(form, "serviceQ").Checked);
             main.initClose();
         }
 
