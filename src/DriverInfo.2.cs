@@ -1169,7 +1169,7 @@ namespace Client.Driver {
             // socialNo2
             // 
             this.socialNo2.Location = new System.Drawing.Point(136, 129);
-            this.socialNo2.MaxLength = 8;
+            this.socialNo2.MaxLength = 7;
             this.socialNo2.Name = "socialNo2";
             this.socialNo2.Size = new System.Drawing.Size(56, 21);
             this.socialNo2.TabIndex = 312;

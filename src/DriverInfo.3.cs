@@ -284,10 +284,7 @@ namespace Client.Driver
                 DataRow[] pRows = pTable.Select("value = '" + pVal + "'");
                 if (pRows != null)
                 {
-                    // The selection is made by display name through FindString, which matches by
-                    // prefix, so a name that is the start of another name can pick the earlier
-                    // item.
-                    if (pRows.Length > 0) headId.SelectedIndex = headId.FindString(pRows[0]["name"].ToString());
+                    if (pRows.Length > 0) headId.SelectedIndex = headId.FindStringExact(pRows[0]["name"].ToString());
                 }
             }
         }
@@ -306,7 +303,7 @@ namespace Client.Driver
                 DataRow[] pRows = pTable.Select("value = '" + pVal + "'");
                 if (pRows != null)
                 {
-                    if (pRows.Length > 0) branchId.SelectedIndex = branchId.FindString(pRows[0]["name"].ToString());
+                    if (pRows.Length > 0) branchId.SelectedIndex = branchId.FindStringExact(pRows[0]["name"].ToString());
                 }
             }
         }
@@ -504,6 +501,7 @@ namespace Client.Driver
             // box vertically; the tip panel is sized to the text plus a 3-pixel margin.
             Graphics graphics = Graphics.FromHwnd(memo.Handle);
             SizeF Txtsize = graphics.MeasureString(memo.Text, memo.Font);
+            graphics.Dispose();
 
             if (Txtsize.Height > memo.ClientSize.Height)
             {
@@ -528,6 +526,7 @@ namespace Client.Driver
         {
             Graphics graphics = Graphics.FromHwnd(etc.Handle);
             SizeF Txtsize = graphics.MeasureString(etc.Text, etc.Font);
+            graphics.Dispose();
 
             if (Txtsize.Height > etc.ClientSize.Height)
             {

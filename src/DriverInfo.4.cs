@@ -636,6 +636,7 @@ namespace Client.Driver
 
 					string tResult = biz.Driver_Tx_String("sp_drv_updateDriverPhoto", Common.clsComn.GetDbName(mArea), sbParam.ToString(), 82,
 						mUserInfo.mBranchID, mUserInfo.mUserID);
+					if (tResult != "") MessageBox.Show(tResult, "기사정보");
 				}
 				catch(Exception ex)
 				{
