@@ -984,9 +984,9 @@ namespace Client.Driver
         }
         public void popDriverCopy()
         {
-            // mCopyData starts as "" and is never null in the code shown, so the else branch is
-            // not reached.
-            if (mCopyData != null)
+            // Clipboard.SetText throws on an empty text, so with no cell copied the user is told
+            // so instead.
+            if (!string.IsNullOrEmpty(mCopyData))
             {
                 Clipboard.Clear();
                 Clipboard.SetText(mCopyData);

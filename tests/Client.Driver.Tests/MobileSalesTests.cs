@@ -223,6 +223,13 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void SalesCopyWithNoCellCopiedSaysSo()
+        {
+            DriverSales sales = Tab<DriverSales>();
+            Assert.Equal(new[] { "복사된 열정보가 없습니다" }, Ui.Answer(sales.popDriverCopy));
+        }
+
+        [Fact]
         public void SalesSearchNeedsARegion()
         {
             DriverSales sales = Tab<DriverSales>();
