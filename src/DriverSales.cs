@@ -797,13 +797,15 @@ namespace Client.Driver
 
         public void SelectDriverReload()
         {
+            // A search asked for while the worker is busy (Enter in a search box) is not started:
+            // the running job owns moListDriver and thread_mode until it completes.
+            if (bw_driver.IsBusy == true) return;
+
             this.thread_mode = this.mFnInfo.mFnSearch;
             /* 검색변수 */
             moListDriver.Clear();
 
             btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
-            // If the worker is still busy, this request is not started, but the controls stay
-            // disabled until the running job completes.
             if (bw_driver.IsBusy != true) bw_driver.RunWorkerAsync();
         }
 

@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -255,6 +256,19 @@ namespace Client.Driver.Tests
                 });
                 Assert.Equal(box.Item3, Rows.Items.Count);
             }
+        }
+
+        [Fact]
+        public void SalesEnterWhileASearchRunsKeepsItsRows()
+        {
+            Tab<DriverSales>();
+            List<ListViewItem> found = Ui.Field<List<ListViewItem>>(mTab, "moListDriver");
+            Ui.Raise(C<TextBox>("searchVal1"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            SpinWait.SpinUntil(() => found.Count == 2, 20000);   // the worker has its rows; its end is not handled yet
+            Ui.Raise(C<TextBox>("searchVal1"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
+
+            Assert.Equal(2, Rows.Items.Count);
         }
 
         [Fact]
