@@ -621,6 +621,7 @@ namespace Client.Driver
         private System.Collections.Generic.List<System.Windows.Forms.ListViewItem> msListDriver = new System.Collections.Generic.List<System.Windows.Forms.ListViewItem>();//백그라운드에서 필터 데이트 가져옴
         private System.Collections.Hashtable mHash = new System.Collections.Hashtable();     // 오른쪽 버튼 클릭시 메뉴항목 갖는 요소, 배열
         private int thread_mode = 0;//0이면 검색 1이면 일괄등록 2이면 파일업로드
+        private bool mReload = false;//검색중 요청된 재조회
         private System.Text.StringBuilder mSql = null;
         private System.Text.StringBuilder sPara = null;
         private string mContextMode = "";

@@ -267,6 +267,7 @@ namespace Client.Driver
             }
 
             btnMode(true, Cursors.Default, Cursors.Hand);
+            if (mReload) { mReload = false; SearchDriver(); }
         }
 
         /// <summary>
@@ -641,12 +642,14 @@ namespace Client.Driver
         /// </summary>
         public void SelectDriverReload()
         {
+            // While the worker is busy it owns moListDriver, so this search (a registration's
+            // refresh) is made again once the running one has completed.
+            if (bw_driver.IsBusy) { mReload = true; return; }
+
             thread_mode = mFnInfo.mFnSearch;
             moListDriver.Clear();
             btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
 
-            // A second search while the worker is busy does not start a new run. moListDriver has
-            // already been cleared, and the running worker keeps adding to it.
             if (!bw_driver.IsBusy)
             {
                 bw_driver.RunWorkerAsync();
