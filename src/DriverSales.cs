@@ -895,9 +895,9 @@ namespace Client.Driver
         private void setDriverInfo(int num)
         {
 
-            mDriverId = listDriver.Items[num].SubItems[0].Text;
+            mDriverId = listDriver.Items[num].SubItems[5].Text;
             mDriverNum = listDriver.Items[num].SubItems[4].Text;
-            mDriverName = listDriver.Items[num].SubItems[3].Text;
+            mDriverName = listDriver.Items[num].SubItems[4].Text;
             mMemo = listDriver.Items[num].SubItems[8].Text;
 
         }
