@@ -211,12 +211,10 @@ namespace Client.Driver
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // Errors are shown from the worker thread and swallowed here. The completed
-                    // handler then sees no Error and lists whatever rows were collected before the
-                    // failure.
-                    MessageBox.Show(ex.ToString(), "기사신청내역");
+                    // The completed handler shows the error (e.Error) instead of a partial list.
+                    throw;
                 }
             }
         }
@@ -234,11 +232,12 @@ namespace Client.Driver
             else if (e.Error != null)
             {
                 info.Text = "Error:" + e.Error.Message;
+                MessageBox.Show(e.Error.ToString(), "기사신청내역");
             }
 
-            // The list is rebuilt from the worker's result on every search, and the last column
-            // sort order is re-applied.
-            if (thread_mode == mFnInfo.mFnSearch)//조회
+            // The list is rebuilt from the worker's result on every search that did not fail, and
+            // the last column sort order is re-applied.
+            if (thread_mode == mFnInfo.mFnSearch && e.Error == null)//조회
             {
                 //리스트뷰에 보여주기
 
