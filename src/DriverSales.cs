@@ -299,7 +299,8 @@ namespace Client.Driver
                 String str = "";
                 try
                 {
-                    FileStream fs = new FileStream(mFile, FileMode.Create, FileAccess.Write);
+                    // using closes the file also when a write fails.
+                    using FileStream fs = new FileStream(mFile, FileMode.Create, FileAccess.Write);
                     // The file is written in euc-kr so Korean text reads correctly in spreadsheet
                     // tools that expect that code page.
                     StreamWriter writer = new StreamWriter(fs, Encoding.GetEncoding("euc-kr"));
