@@ -341,7 +341,8 @@ namespace Client.Driver
                 }
                 catch (Exception)
                 {
-                    MessageBox.Show("파일다운이 실패되었습니다", "파일다운");
+                    // The completed handler reports the failure (e.Error).
+                    throw;
                 }
 
             }
@@ -395,7 +396,7 @@ namespace Client.Driver
             else 
             if (this.thread_mode == this.mFnInfo.mFnDown)
             {
-                MessageBox.Show("엑셀다운이 완료되었습니다", "파일다운");
+                MessageBox.Show((e.Error != null) ? "파일다운이 실패되었습니다" : "엑셀다운이 완료되었습니다", "파일다운");
             }
 
             // The controls are re-enabled in every mode, including after an error or a cancel.
