@@ -282,11 +282,10 @@ namespace Client.Driver
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // If an exception is thrown partway, the rows already added stay in
-                    // moListDriver and are still shown.
-                    MessageBox.Show(ex.ToString(), "기사취소내역");
+                    // The completed handler shows the error (e.Error) instead of a partial list.
+                    throw;
                 }
 
             }
@@ -362,9 +361,10 @@ namespace Client.Driver
             else if (e.Error != null)
             {
                 info.Text = "Error:" + e.Error.Message;
+                if (this.thread_mode == this.mFnInfo.mFnSearch) MessageBox.Show(e.Error.ToString(), "기사취소내역");
             }
 
-            if (this.thread_mode == this.mFnInfo.mFnSearch)
+            if (this.thread_mode == this.mFnInfo.mFnSearch && e.Error == null)
             {
                 listDriver.BeginUpdate();
                 listDriver.Items.Clear();
