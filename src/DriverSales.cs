@@ -282,11 +282,10 @@ namespace Client.Driver
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // If an exception is thrown partway, the rows already added stay in
-                    // moListDriver and are still shown.
-                    MessageBox.Show(ex.ToString(), "기사취소내역");
+                    // The completed handler shows the error (e.Error) instead of a partial list.
+                    throw;
                 }
 
             }
@@ -299,7 +298,8 @@ namespace Client.Driver
                 String str = "";
                 try
                 {
-                    FileStream fs = new FileStream(mFile, FileMode.Create, FileAccess.Write);
+                    // using closes the file also when a write fails.
+                    using FileStream fs = new FileStream(mFile, FileMode.Create, FileAccess.Write);
                     // The file is written in euc-kr so Korean text reads correctly in spreadsheet
                     // tools that expect that code page.
                     StreamWriter writer = new StreamWriter(fs, Encoding.GetEncoding("euc-kr"));
@@ -340,7 +340,8 @@ namespace Client.Driver
                 }
                 catch (Exception)
                 {
-                    MessageBox.Show("파일다운이 실패되었습니다", "파일다운");
+                    // The completed handler reports the failure (e.Error).
+                    throw;
                 }
 
             }
@@ -360,9 +361,10 @@ namespace Client.Driver
             else if (e.Error != null)
             {
                 info.Text = "Error:" + e.Error.Message;
+                if (this.thread_mode == this.mFnInfo.mFnSearch) MessageBox.Show(e.Error.ToString(), "기사취소내역");
             }
 
-            if (this.thread_mode == this.mFnInfo.mFnSearch)
+            if (this.thread_mode == this.mFnInfo.mFnSearch && e.Error == null)
             {
                 listDriver.BeginUpdate();
                 listDriver.Items.Clear();
@@ -394,7 +396,7 @@ namespace Client.Driver
             else 
             if (this.thread_mode == this.mFnInfo.mFnDown)
             {
-                MessageBox.Show("엑셀다운이 완료되었습니다", "파일다운");
+                MessageBox.Show((e.Error != null) ? "파일다운이 실패되었습니다" : "엑셀다운이 완료되었습니다", "파일다운");
             }
 
             // The controls are re-enabled in every mode, including after an error or a cancel.
@@ -797,13 +799,15 @@ namespace Client.Driver
 
         public void SelectDriverReload()
         {
+            // A search asked for while the worker is busy (Enter in a search box) is not started:
+            // the running job owns moListDriver and thread_mode until it completes.
+            if (bw_driver.IsBusy == true) return;
+
             this.thread_mode = this.mFnInfo.mFnSearch;
             /* 검색변수 */
             moListDriver.Clear();
 
             btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
-            // If the worker is still busy, this request is not started, but the controls stay
-            // disabled until the running job completes.
             if (bw_driver.IsBusy != true) bw_driver.RunWorkerAsync();
         }
 
@@ -893,9 +897,9 @@ namespace Client.Driver
         private void setDriverInfo(int num)
         {
 
-            mDriverId = listDriver.Items[num].SubItems[0].Text;
+            mDriverId = listDriver.Items[num].SubItems[5].Text;
             mDriverNum = listDriver.Items[num].SubItems[4].Text;
-            mDriverName = listDriver.Items[num].SubItems[3].Text;
+            mDriverName = listDriver.Items[num].SubItems[4].Text;
             mMemo = listDriver.Items[num].SubItems[8].Text;
 
         }
@@ -984,9 +988,9 @@ namespace Client.Driver
         }
         public void popDriverCopy()
         {
-            // mCopyData starts as "" and is never null in the code shown, so the else branch is
-            // not reached.
-            if (mCopyData != null)
+            // Clipboard.SetText throws on an empty text, so with no cell copied the user is told
+            // so instead.
+            if (!string.IsNullOrEmpty(mCopyData))
             {
                 Clipboard.Clear();
                 Clipboard.SetText(mCopyData);

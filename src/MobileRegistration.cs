@@ -211,12 +211,10 @@ namespace Client.Driver
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // Errors are shown from the worker thread and swallowed here. The completed
-                    // handler then sees no Error and lists whatever rows were collected before the
-                    // failure.
-                    MessageBox.Show(ex.ToString(), "기사신청내역");
+                    // The completed handler shows the error (e.Error) instead of a partial list.
+                    throw;
                 }
             }
         }
@@ -234,11 +232,12 @@ namespace Client.Driver
             else if (e.Error != null)
             {
                 info.Text = "Error:" + e.Error.Message;
+                MessageBox.Show(e.Error.ToString(), "기사신청내역");
             }
 
-            // The list is rebuilt from the worker's result on every search, and the last column
-            // sort order is re-applied.
-            if (thread_mode == mFnInfo.mFnSearch)//조회
+            // The list is rebuilt from the worker's result on every search that did not fail, and
+            // the last column sort order is re-applied.
+            if (thread_mode == mFnInfo.mFnSearch && e.Error == null)//조회
             {
                 //리스트뷰에 보여주기
 
@@ -267,6 +266,7 @@ namespace Client.Driver
             }
 
             btnMode(true, Cursors.Default, Cursors.Hand);
+            if (mReload) { mReload = false; SearchDriver(); }
         }
 
         /// <summary>
@@ -641,12 +641,14 @@ namespace Client.Driver
         /// </summary>
         public void SelectDriverReload()
         {
+            // While the worker is busy it owns moListDriver, so this search (a registration's
+            // refresh) is made again once the running one has completed.
+            if (bw_driver.IsBusy) { mReload = true; return; }
+
             thread_mode = mFnInfo.mFnSearch;
             moListDriver.Clear();
             btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
 
-            // A second search while the worker is busy does not start a new run. moListDriver has
-            // already been cleared, and the running worker keeps adding to it.
             if (!bw_driver.IsBusy)
             {
                 bw_driver.RunWorkerAsync();

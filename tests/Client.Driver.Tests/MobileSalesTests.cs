@@ -5,6 +5,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -106,6 +107,19 @@ namespace Client.Driver.Tests
             Assert.Contains("오탁송", Names);
             Assert.Contains("마신청", Names);
             Assert.StartsWith("총 " + Rows.Items.Count + " 명", Info);
+        }
+
+        [Fact]
+        public void MobileReloadWhileASearchRunsKeepsItsRows()
+        {
+            MobileRegistration mobile = Tab<MobileRegistration>();
+            List<ListViewItem> found = Ui.Field<List<ListViewItem>>(mobile, "moListDriver");
+            Ui.Click(mobile, "btnSearch");
+            SpinWait.SpinUntil(() => found.Count == 1, 20000);   // the worker has its row; its end is not handled yet
+            mobile.SelectDriverReload();
+            Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
+
+            Assert.Equal(new[] { "정신청" }, Names);
         }
 
         [Fact]
@@ -223,6 +237,13 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
+        public void SalesCopyWithNoCellCopiedSaysSo()
+        {
+            DriverSales sales = Tab<DriverSales>();
+            Assert.Equal(new[] { "복사된 열정보가 없습니다" }, Ui.Answer(sales.popDriverCopy));
+        }
+
+        [Fact]
         public void SalesSearchNeedsARegion()
         {
             DriverSales sales = Tab<DriverSales>();
@@ -248,6 +269,19 @@ namespace Client.Driver.Tests
                 });
                 Assert.Equal(box.Item3, Rows.Items.Count);
             }
+        }
+
+        [Fact]
+        public void SalesEnterWhileASearchRunsKeepsItsRows()
+        {
+            Tab<DriverSales>();
+            List<ListViewItem> found = Ui.Field<List<ListViewItem>>(mTab, "moListDriver");
+            Ui.Raise(C<TextBox>("searchVal1"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            SpinWait.SpinUntil(() => found.Count == 2, 20000);   // the worker has its rows; its end is not handled yet
+            Ui.Raise(C<TextBox>("searchVal1"), "OnKeyPress", new KeyPressEventArgs('\r'));
+            Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
+
+            Assert.Equal(2, Rows.Items.Count);
         }
 
         [Fact]
