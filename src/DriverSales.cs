@@ -473,7 +473,7 @@ namespace Client.Driver
                 if ((drc != null))
                 {
                     if ((drc.Length > 0))
-                        this.searchArea.SelectedIndex = this.searchArea.FindString(drc[0]["name"].ToString());
+                        this.searchArea.SelectedIndex = this.searchArea.FindStringExact(drc[0]["name"].ToString());
                 }
             }
 
@@ -495,7 +495,7 @@ namespace Client.Driver
                 if ((drc != null))
                 {
                     if ((drc.Length > 0))
-                        this.searchCity.SelectedIndex = this.searchCity.FindString(drc[0]["name"].ToString());
+                        this.searchCity.SelectedIndex = this.searchCity.FindStringExact(drc[0]["name"].ToString());
                 }
             }
 
@@ -517,7 +517,7 @@ namespace Client.Driver
                 if ((drc != null))
                 {
                     if ((drc.Length > 0))
-                        this.searchHead.SelectedIndex = this.searchHead.FindString(drc[0]["name"].ToString());
+                        this.searchHead.SelectedIndex = this.searchHead.FindStringExact(drc[0]["name"].ToString());
                 }
             }
 
@@ -538,7 +538,7 @@ namespace Client.Driver
                 if ((drc != null))
                 {
                     if ((drc.Length > 0))
-                        this.searchBranch.SelectedIndex = this.searchBranch.FindString(drc[0]["name"].ToString());
+                        this.searchBranch.SelectedIndex = this.searchBranch.FindStringExact(drc[0]["name"].ToString());
                 }
             }
         }

@@ -347,14 +347,13 @@ namespace Client.Driver
             //검색기준
             if (pVal != "")
             {
-                // The stored code is matched to its row, and then the combo is set by display
-                // name. FindString returns the first item whose name starts with that text, so a
-                // name that is a prefix of an earlier one can pick the wrong entry.
+                // The stored code is matched to its row, and then the combo is set by that exact
+                // display name.
                 DataRow[] dRow = myDataTable.Select("value = '" + pVal + "'");
                 if (dRow != null)
                 {
                     if (dRow.Length > 0)
-                        searchArea.SelectedIndex = searchArea.FindString(dRow[0]["name"].ToString());
+                        searchArea.SelectedIndex = searchArea.FindStringExact(dRow[0]["name"].ToString());
                 }
             }
 
@@ -381,7 +380,7 @@ namespace Client.Driver
                 if (dRow != null)
                 {
                     if (dRow.Length > 0)
-                        searchCity.SelectedIndex = searchCity.FindString(dRow[0]["name"].ToString());
+                        searchCity.SelectedIndex = searchCity.FindStringExact(dRow[0]["name"].ToString());
                 }
             }
 
@@ -405,7 +404,7 @@ namespace Client.Driver
                 if (dRow != null)
                 {
                     if (dRow.Length > 0)
-                        searchHead.SelectedIndex = searchHead.FindString(dRow[0]["name"].ToString());
+                        searchHead.SelectedIndex = searchHead.FindStringExact(dRow[0]["name"].ToString());
                 }
             }
 
@@ -429,7 +428,7 @@ namespace Client.Driver
                 if (dRow != null)
                 {
                     if (dRow.Length > 0)
-                        searchBranch.SelectedIndex = searchBranch.FindString(dRow[0]["name"].ToString());
+                        searchBranch.SelectedIndex = searchBranch.FindStringExact(dRow[0]["name"].ToString());
                 }
             }
         }
