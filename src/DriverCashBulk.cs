@@ -342,9 +342,9 @@ namespace Client.Driver
             // 변수셋팅
             mPayWhy = payWhy.SelectedValue.ToString();
             mCash = payCash.Text;
-            // Commas are removed from the memo. Unless each driver's own branch is used or the
+            // Commas and bars are removed from the memo. Unless each driver's own branch is used or the
             // reason is 12901, the target branch name is put in front of the memo.
-            mMemo = (chkDrBranchYN.Checked || mPayWhy == "12901") ? memo.Text.Replace(",", "") : "[대상지사 : " + branchId.Text + "] " + memo.Text.Replace(",", "");
+            mMemo = (chkDrBranchYN.Checked || mPayWhy == "12901") ? memo.Text.Replace(",", "").Replace("|", "") : "[대상지사 : " + branchId.Text + "] " + memo.Text.Replace(",", "").Replace("|", "");
             mChkAll = chkAll.Checked ? "Y" : "N";
             btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
             thread_mode = mFnInfo.mFnBulk;

@@ -532,7 +532,7 @@ namespace Client.Driver
             {
                 // Copy the inputs into fields before starting the worker, so DoWork reads plain
                 // strings and never touches controls from the background thread.
-                mMemo = memo.Text;
+                mMemo = memo.Text.Replace(",", "").Replace("|", "");
                 mChangeWhy = changeWhy.SelectedValue.ToString();
                 mChangeType = changeType.SelectedValue.ToString();
 

@@ -232,12 +232,12 @@ namespace Client.Driver
                 
                 try
                 {
-                    // Each parameter is "name,type,value|". The memo is put in unescaped, so a
-                    // comma or '|' typed into it lands inside that layout.
+                    // Each parameter is "name,type,value|", so commas and '|' are removed from the
+                    // memo.
                     StringBuilder sb = new StringBuilder("");
                     sb.AppendFormat("recordSeq,string,{0}|", pRecordSeq);
                     sb.AppendFormat("driverId,string,{0}|", mDriverId);
-                    sb.AppendFormat("memo,string,{0}|", txtmemo.Text);
+                    sb.AppendFormat("memo,string,{0}|", txtmemo.Text.Replace(",", "").Replace("|", ""));
                     sb.AppendFormat("insertId,string,{0}|", mUserInfo.mUserID);
                     // One procedure serves insert and update; type "S" (set by Add and the initial
                     // value) or "U" (set by a list click) picks which.
@@ -306,7 +306,7 @@ namespace Client.Driver
                     StringBuilder sb = new StringBuilder("");
                     sb.AppendFormat("recordSeq,string,{0}|", pRecordSeq);
                     sb.AppendFormat("driverId,string,{0}|", mDriverId);
-                    sb.AppendFormat("memo,string,{0}|", txtmemo.Text);
+                    sb.AppendFormat("memo,string,{0}|", txtmemo.Text.Replace(",", "").Replace("|", ""));
                     sb.AppendFormat("insertId,string,{0}|", mUserInfo.mUserID);
                     sb.AppendFormat("type,string,{0}|", "D");
                     sb.AppendFormat("result,string,{0}|", "");
