@@ -246,19 +246,8 @@ namespace Client.Driver.Tests
             DriverInfo form = Open(main, id, "B031", "031", "H03");
             // The server is gone from the first box on, so the save call throws.
             string server = Properties.Settings.Default.ServerAddress;
-            var texts = new List<string>();
-            try
-            {
-                Ui.Ticking(() => Ui.Click(form, "btnDel"), () =>
-                {
-                    Properties.Settings.Default.ServerAddress = "http://127.0.0.1:9";
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        texts.Add(Ui.Field<string>(box, "msgbox_text"));
-                        box.DialogResult = DialogResult.Yes;
-                    }
-                });
-            }
+            List<string> texts = null;
+            try { Ui.Ticking(() => texts = Ui.Answer(() => Ui.Click(form, "btnDel"), DialogResult.Yes), () => Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1"); }
             finally { Properties.Settings.Default.ServerAddress = server; }
             Assert.Equal(new[] { "기사님을 삭제하시겠습니까?", "저장하시겠습니까?" }, texts.Take(2));
             Assert.Contains("WebException", texts[2]);
