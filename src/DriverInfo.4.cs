@@ -599,7 +599,7 @@ namespace Client.Driver
 					string newName = mDriverId + "_" + System.DateTime.Now.ToString("yyyyMMddHHmmssffff");
 					string uploadUrl = "";
 
-					WebClient myWebClient = new WebClient();
+					using WebClient myWebClient = new WebClient();
 					string	filePath = fi.FullName;
 
 					byte[] responseArray = null;

@@ -36,7 +36,7 @@ namespace Client.Driver
         {
             if (mLicense == "Y") this.Text = "면허사진확인";
 
-            WebClient client = new WebClient();
+            using WebClient client = new WebClient();
             byte[] data = client.DownloadData(Client.MngComn.MngComn.mServerAddress + "/driver/photo/" + mImg + "?server=" + mServer);
             photo.Image = Image.FromStream(new MemoryStream(data));
         }
