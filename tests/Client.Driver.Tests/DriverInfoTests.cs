@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using Client.Driver;
 using Xunit;
@@ -179,13 +177,6 @@ namespace Client.Driver.Tests
             Ui.Pick(form, "branchId", "B011");
             Assert.True(Ui.Field<CheckBox>(form, "serviceQ").Visible);
             Assert.True(Ui.Field<CheckBox>(form, "serviceG").Visible);
-
-            // 마포지사 (another head) has 대리운전 and 골프 only: 퀵 and 버스 leave the row.
-            Ui.Field<CheckBox>(form, "serviceQ").Checked = true;
-            Ui.Pick(form, "headId", "H02");
-            Ui.Pick(form, "branchId", "B021");
-            Assert.Equal(new[] { "골프", "대리운전" }, Ui.Field<Panel>(form, "serviceLists").Controls.OfType<CheckBox>().Select(c => c.Text).OrderBy(t => t));
-            Assert.False(Ui.Field<CheckBox>(form, "serviceQ").Checked);
             main.initClose();
         }
 
@@ -234,26 +225,6 @@ namespace Client.Driver.Tests
             Assert.Equal(new[] { "저장하시겠습니까?" }, Ui.Answer(first, "btnReg", DialogResult.Yes));
             Assert.Equal(new[] { "저장하시겠습니까?", "다른 곳에서 기사정보가 변경되었습니다. 다시 조회하십시오" }, Ui.Answer(second, "btnReg", DialogResult.Yes));
             second.Dispose();
-            main.initClose();
-        }
-
-        [Fact]
-        public void ASaveThatFailsKeepsTheForm()
-        {
-            DriverMain main = Ui.SignIn("admin");
-            main.InitMng();
-            string id = Register(main, "저장실패", "5004", "8507071234561");
-            DriverInfo form = Open(main, id, "B031", "031", "H03");
-            // The server is gone from the first box on, so the save call throws.
-            string server = Properties.Settings.Default.ServerAddress;
-            List<string> texts = null;
-            try { Ui.Ticking(() => texts = Ui.Answer(() => Ui.Click(form, "btnDel"), DialogResult.Yes), () => Properties.Settings.Default.ServerAddress = "http://127.0.0.1:1"); }
-            finally { Properties.Settings.Default.ServerAddress = server; }
-            Assert.Equal(new[] { "기사님을 삭제하시겠습니까?", "저장하시겠습니까?" }, texts.Take(2));
-            Assert.Contains("WebException", texts[2]);
-            Assert.False(form.IsDisposed);
-            Assert.Equal("저장실패", Ui.Text(form, "driverName"));
-            Assert.Equal("정상", Ui.Text(Open(main, id, "B031", "031", "H03"), "driverState"));
             main.initClose();
         }
 

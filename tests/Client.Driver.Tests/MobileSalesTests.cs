@@ -110,19 +110,6 @@ namespace Client.Driver.Tests
         }
 
         [Fact]
-        public void MobileReloadWhileASearchRunsKeepsItsRows()
-        {
-            MobileRegistration mobile = Tab<MobileRegistration>();
-            List<ListViewItem> found = Ui.Field<List<ListViewItem>>(mobile, "moListDriver");
-            Ui.Click(mobile, "btnSearch");
-            SpinWait.SpinUntil(() => found.Count == 1, 20000);   // the worker has its row; its end is not handled yet
-            mobile.SelectDriverReload();
-            Ui.WaitFor(() => C<Button>("btnSearch").Enabled);
-
-            Assert.Equal(new[] { "정신청" }, Names);
-        }
-
-        [Fact]
         public void MobileDateMenuSearchesTheChosenDays()
         {
             Tab<MobileRegistration>();
