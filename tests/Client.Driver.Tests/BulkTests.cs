@@ -23,6 +23,17 @@ namespace Client.Driver.Tests
             return table;
         }
 
+        /// <summary>The drivers with the eight columns the per-case insurance dialogs read by position.</summary>
+        static DataTable Insured(params string[] ids)
+        {
+            var table = new DataTable();
+            foreach (string c in new[] { "driverId", "지사명", "사번", "기사명", "주민번호", "면허번호", "핸드폰", "단말번호" }) table.Columns.Add(c);
+            foreach (DataRow d in ids.Select(Driver))
+                table.Rows.Add(d["driverId"], d["branchName"], d["driverNum"], d["driverName"], d["socialNo1"] + "-" + d["socialNo2"],
+                    d["licenseNum"].ToString().Replace("-", ""), d["handPhone"], d["pcsNum"]);
+            return table;
+        }
+
         /// <summary>The driver as DriverInfo loads it.</summary>
         static DataRow Driver(string driverId) => Row("sp_drv_getDriver", driverId);
 
@@ -192,7 +203,7 @@ namespace Client.Driver.Tests
 
             // Enter in the search box while the next search is still running leaves that search to finish.
             Ui.Click(form, "btnSearch");
-            System.Threading.SpinWait.SpinUntil(() => Ui.Field<System.Collections.Generic.List<ListViewItem>>(form, "mListDriver").Count > 0, 20000);
+            System.Threading.SpinWait.SpinUntil(() => Ui.Field<List<ListViewItem>>(form, "mListDriver").Count > 0, 20000);
             Ui.Raise(Ui.Field<Control>(form, "searchValue"), "OnKeyPress", new KeyPressEventArgs('\r'));
             Ui.WaitFor(() => Ui.Field<Button>(form, "btnSearch").Enabled);
             Assert.Equal("D0002", rows.Items.Cast<ListViewItem>().Single().Text);
@@ -233,12 +244,7 @@ namespace Client.Driver.Tests
         public void IncPerTripRunThatFailsIsShownAndTheDialogStays()
         {
             DriverMain main = Ui.SignIn("admin");
-            var table = new DataTable();
-            foreach (string c in new[] { "driverId", "지사명", "사번", "기사명", "주민번호", "면허번호", "핸드폰", "단말번호" }) table.Columns.Add(c);
-            DataRow d = Driver("D0001");
-            table.Rows.Add(d["driverId"], d["branchName"], d["driverNum"], d["driverName"], d["socialNo1"] + "-" + d["socialNo2"],
-                d["licenseNum"].ToString().Replace("-", ""), d["handPhone"], d["pcsNum"]);
-            var form = new DriverInc { mArea = "02", mSimgIncYN = "Y", mDataTable = table };
+            var form = new DriverInc { mArea = "02", mSimgIncYN = "Y", mDataTable = Insured("D0001") };
             form.SaveDriverData1(main.mUserInfo, null);
             form.Show();
             Ui.Field<DriverIncP>(form, "uDriverIncP").insuranceTypeB.PerformClick();
@@ -255,12 +261,7 @@ namespace Client.Driver.Tests
         public void SimgIncEnrolsTheValidDriversAndTheOtherIsInTheFailFile()
         {
             DriverMain main = Ui.SignIn("admin");
-            var table = new DataTable();
-            foreach (string c in new[] { "driverId", "지사명", "사번", "기사명", "주민번호", "면허번호", "핸드폰", "단말번호" }) table.Columns.Add(c);
-            foreach (DataRow d in new[] { "D0001", "D0002", "D0003" }.Select(Driver))
-                table.Rows.Add(d["driverId"], d["branchName"], d["driverNum"], d["driverName"], d["socialNo1"] + "-" + d["socialNo2"],
-                    d["licenseNum"].ToString().Replace("-", ""), d["handPhone"], d["pcsNum"]);
-            var form = new DriverSimgInc { mArea = "02", mSimgIncYN = "Y", mDataTable = table };
+            var form = new DriverSimgInc { mArea = "02", mSimgIncYN = "Y", mDataTable = Insured("D0001", "D0002", "D0003") };
             form.SaveDriverData(main.mUserInfo, null);
             form.Show();
             Ui.Pick(form.Controls.OfType<DriverSimgIncP>().Single(), "insurance", "10620");
