@@ -44,7 +44,7 @@ namespace Client.Driver
     }
 }
 
-/// <summary>The event arguments the *CompletedEventHandler delegates of DriverData.Designer.cs name; nothing raises them.</summary>
+/// <summary>The event arguments the *CompletedEventHandler delegates of CS_Driver_Biz.Delegates.cs name; nothing raises them.</summary>
 public class DownloadFileCompletedEventArgs : EventArgs { }
 public class UploadFileCompletedEventArgs : EventArgs { }
 public class Driver_MyTx_DataSetCompletedEventArgs : EventArgs { }
