@@ -288,8 +288,8 @@ namespace Client.Driver
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "불량기사등록";
-            this.Load += new System.EventHandler(this.DriverInfoWarning_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverInfoWarningReg_FormClosed);
+            this.Load += new System.EventHandler(this.DriverBadReg_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverBadReg_FormClosed);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

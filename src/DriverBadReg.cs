@@ -57,7 +57,7 @@ namespace Client.Driver
             InitializeComponent();
         }
 
-        private void DriverInfoWarning_Load(object sender, EventArgs e)
+        private void DriverBadReg_Load(object sender, EventArgs e)
         {
             //멀티쓰레드형태로 처리
             bw_driver = new System.ComponentModel.BackgroundWorker();
@@ -94,7 +94,7 @@ namespace Client.Driver
 
 
         // 불량기사등록
-        private void DriverInfoWarningReg_FormClosed(object sender, FormClosedEventArgs e)
+        private void DriverBadReg_FormClosed(object sender, FormClosedEventArgs e)
         {
             this.Dispose();
         }

@@ -169,8 +169,8 @@ namespace Client.Driver
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "배차제한이력";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.DriverInfoWarning_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverInfoWarning_FormClosed);
+            this.Load += new System.EventHandler(this.DriverInfoWarningHis_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverInfoWarningHis_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -53,7 +53,7 @@ namespace Client.Driver
 
             InitializeComponent();
         }
-        private void DriverInfoWarning_Load(object sender, EventArgs e)
+        private void DriverInfoWarningHis_Load(object sender, EventArgs e)
         {
             bw_his = new BackgroundWorker();
             bw_his.WorkerSupportsCancellation = true;
@@ -66,7 +66,7 @@ namespace Client.Driver
             SetDriverInfo();
             Text += "->기사명:" + mDriverName + ",사번:" + mDriverNum + "(" + mDriverId + ")";
         }
-        private void DriverInfoWarning_FormClosed(object sender, FormClosedEventArgs e)
+        private void DriverInfoWarningHis_FormClosed(object sender, FormClosedEventArgs e)
         {
             base.Dispose();
         }

@@ -327,7 +327,7 @@ namespace Client.Driver
             this.pcsSearch.Name = "pcsSearch";
             this.pcsSearch.Size = new System.Drawing.Size(225, 21);
             this.pcsSearch.TabIndex = 344;
-            this.pcsSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.searchValue_KeyPress);
+            this.pcsSearch.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.pcsSearch_KeyPress);
             // 
             // pcsLabel
             // 

@@ -649,7 +649,7 @@ namespace Client.Driver
             SearchDriver();
         }
 
-        private void searchValue_KeyPress(object sender, KeyPressEventArgs e)
+        private void pcsSearch_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r') return;
 

@@ -129,7 +129,7 @@ namespace Client.Driver
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "건별보험";
-            this.Load += new System.EventHandler(this.DriverInc_Load);
+            this.Load += new System.EventHandler(this.DriverSimgInc_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverSimgInc_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -195,7 +195,7 @@ namespace Client.Driver
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void DriverInc_Load(object sender, System.EventArgs e)
+        private void DriverSimgInc_Load(object sender, System.EventArgs e)
         {
             this.bw_driver = new System.ComponentModel.BackgroundWorker();
             this.bw_driver.WorkerSupportsCancellation = true;
