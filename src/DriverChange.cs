@@ -58,7 +58,7 @@ namespace Client.Driver
             }
             else
             {
-                var obj2 = new CS_Driver_Biz();
+                var biz = new CS_Driver_Biz();
                 var objParameter = new System.Text.StringBuilder("");
                 objParameter.AppendFormat("driverId,string,{0}|", this.mDriverId);
                 objParameter.AppendFormat("branchId,string,{0}|", this.mBranchId);
@@ -77,10 +77,10 @@ namespace Client.Driver
                 objParameter.AppendFormat("result,string,{0}|", "");
                 // The backend returns an empty string on success and a message on failure. The
                 // history is refreshed only on success.
-                string str = obj2.Driver_Tx_String("sp_drv_saveDriverChange", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0x52, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
-                if (str != "")
+                string result = biz.Driver_Tx_String("sp_drv_saveDriverChange", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0x52, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+                if (result != "")
                 {
-                    MessageBox.Show(str, "상태변경");
+                    MessageBox.Show(result, "상태변경");
                 }
                 else
                 {
@@ -116,12 +116,12 @@ namespace Client.Driver
             objParameter.AppendFormat("driverOpenType,string,{0}|", "0");
             objParameter.AppendFormat("cityCode,string,{0}|", "");
 
-            var obj2 = new CS_Driver_Biz();
-            DataSet set = obj2.Driver_NTx_DataSet("sp_drv_getDriverStatus", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0, "", "");
+            var biz = new CS_Driver_Biz();
+            DataSet ds = biz.Driver_NTx_DataSet("sp_drv_getDriverStatus", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0, "", "");
 
             try
             {
-                if (set.Tables[0] != null)
+                if (ds.Tables[0] != null)
                 {
                     return true;
                 }
@@ -195,20 +195,20 @@ namespace Client.Driver
             objParameter.AppendFormat("driverId,string,{0}|", this.mDriverId);
             objParameter.AppendFormat("driverOpenType,string,{0}|", "0");
             objParameter.AppendFormat("cityCode,string,{0}|", "");
-            var obj2 = new CS_Driver_Biz();
-            DataSet set = obj2.Driver_NTx_DataSet("sp_drv_getDriverStatus", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0, "", "");
+            var biz = new CS_Driver_Biz();
+            DataSet ds = biz.Driver_NTx_DataSet("sp_drv_getDriverStatus", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0, "", "");
             DataRow row = dataTable.NewRow();
             row["LName"] = "선택";
             row["SName"] = "";
             dataTable.Rows.Add(row);
-            if ((set.Tables[0] != null) && (set.Tables[0].Rows.Count > 0))
+            if ((ds.Tables[0] != null) && (ds.Tables[0].Rows.Count > 0))
             {
-                foreach (DataRow row2 in set.Tables[0].Rows)
+                foreach (DataRow statusRow in ds.Tables[0].Rows)
                 {
-                    DataRow row3 = dataTable.NewRow();
-                    row3["LName"] = row2["NM"];
-                    row3["SName"] = row2["CD"];
-                    dataTable.Rows.Add(row3);
+                    DataRow newRow = dataTable.NewRow();
+                    newRow["LName"] = statusRow["NM"];
+                    newRow["SName"] = statusRow["CD"];
+                    dataTable.Rows.Add(newRow);
                 }
             }
             this.changeType.DataSource = dataTable;

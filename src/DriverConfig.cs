@@ -46,13 +46,10 @@ namespace Client.Driver
 			// Enter only. A non-empty value shorter than two characters makes Substring throw.
 			if (Client.Driver.Properties.Settings.Default.DriverConfig != "")
 			{
-				string text = "";
-				string text2 = "";
-				string text3 = "";
-				text = Client.Driver.Properties.Settings.Default.DriverConfig;
-				text2 = text.Substring(0, 1);
-				text3 = text.Substring(1, 1);
-				if (text2 == "Y")
+				string sConfig = Client.Driver.Properties.Settings.Default.DriverConfig;
+				string sSearchOption = sConfig.Substring(0, 1);
+				string sEnterOnly = sConfig.Substring(1, 1);
+				if (sSearchOption == "Y")
 				{
 					this.chk1Y.Checked = true;
 				}
@@ -60,7 +57,7 @@ namespace Client.Driver
 				{
 					this.chk1N.Checked = true;
 				}
-				if (text3 == "Y")
+				if (sEnterOnly == "Y")
 				{
 					this.chk2Y.Checked = true;
 				}
@@ -82,27 +79,25 @@ namespace Client.Driver
 		/// </summary>
 		private void btnReg_Click(object sender, System.EventArgs e)
 		{
-			string config = "";
-			string config2 = "";
-			string config3 = "";
+			string sSearchOption;
+			string sEnterOnly;
 			if (this.chk1Y.Checked)
 			{
-				config2 = "Y";
+				sSearchOption = "Y";
 			}
 			else
 			{
-				config2 = "N";
+				sSearchOption = "N";
 			}
 			if (this.chk2Y.Checked)
 			{
-				config3 = "Y";
+				sEnterOnly = "Y";
 			}
 			else
 			{
-				config3 = "N";
+				sEnterOnly = "N";
 			}
-			config = config2 + config3;
-			Client.Driver.Properties.Settings.Default.DriverConfig = config;
+			Client.Driver.Properties.Settings.Default.DriverConfig = sSearchOption + sEnterOnly;
 			Client.Driver.Properties.Settings.Default.Save();
 			base.Dispose();
 		}

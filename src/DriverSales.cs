@@ -548,10 +548,10 @@ namespace Client.Driver
 
         private void searchChk1_Click(object sender, EventArgs e)
         {
-            Boolean fBool = searchChk1.Checked;
-            searchFlag1.Enabled = fBool;
-            searchStartDay1.Enabled = fBool;
-            searchEndDay1.Enabled = fBool;
+            Boolean isChecked = searchChk1.Checked;
+            searchFlag1.Enabled = isChecked;
+            searchStartDay1.Enabled = isChecked;
+            searchEndDay1.Enabled = isChecked;
         }
 
         /// <summary>
@@ -567,9 +567,9 @@ namespace Client.Driver
             ListViewItem item = new ListViewItem();
             String txt = searchVal1.Text.Trim();
 
-            int driverId = listDriver.Columns["driverId"].DisplayIndex;
-            int driverName = listDriver.Columns["기사명"].DisplayIndex;
-            int driverNum = listDriver.Columns["사번"].DisplayIndex;
+            int idColumn = listDriver.Columns["driverId"].DisplayIndex;
+            int nameColumn = listDriver.Columns["기사명"].DisplayIndex;
+            int numColumn = listDriver.Columns["사번"].DisplayIndex;
 
             for (int ii = startIndex; ii < listVirtual.Items.Count; ii++)
             {
@@ -583,14 +583,14 @@ namespace Client.Driver
                     String sConfig = clsComn.GetConfig(0); //설정값
                     if (sConfig != "N")
                     {
-                        if (item.SubItems[driverName].Text.Contains(txt) || item.SubItems[driverNum].Text.Contains(txt) || item.SubItems[driverId].Text.Equals(txt.ToUpper()))
+                        if (item.SubItems[nameColumn].Text.Contains(txt) || item.SubItems[numColumn].Text.Contains(txt) || item.SubItems[idColumn].Text.Equals(txt.ToUpper()))
                             findExist = "Y";
                         else
                             findExist = "N";
                     }
                     else
                     {
-                        if (item.SubItems[driverName].Text.Contains(txt) || item.SubItems[driverNum].Text.Equals(txt) || item.SubItems[driverId].Text.Equals(txt.ToUpper()))
+                        if (item.SubItems[nameColumn].Text.Contains(txt) || item.SubItems[numColumn].Text.Equals(txt) || item.SubItems[idColumn].Text.Equals(txt.ToUpper()))
                             findExist = "Y";
                         else
                             findExist = "N";
@@ -666,85 +666,85 @@ namespace Client.Driver
         /// "start|end". Choosing an entry also checks the box and enables the date controls, so the
         /// range is used in the next search.
         /// </summary>
-        private void ShowDateConfig(CheckBox d0, DateTimePicker d1, DateTimePicker d2, ComboBox d3)
+        private void ShowDateConfig(CheckBox pCheck, DateTimePicker pStartDay, DateTimePicker pEndDay, ComboBox pFlag)
         {
             String sResult = "|"; //날짜설정값
 
             ContextMenuStrip mnu = new ContextMenuStrip();
             mnu.ShowImageMargin = false;
 
-            ToolStripMenuItem item1 = new ToolStripMenuItem();
-            ToolStripMenuItem item2 = new ToolStripMenuItem();
-            ToolStripMenuItem item3 = new ToolStripMenuItem();
-            ToolStripMenuItem item4 = new ToolStripMenuItem();
-            ToolStripMenuItem item5 = new ToolStripMenuItem();
+            ToolStripMenuItem today = new ToolStripMenuItem();
+            ToolStripMenuItem yesterday = new ToolStripMenuItem();
+            ToolStripMenuItem week = new ToolStripMenuItem();
+            ToolStripMenuItem month = new ToolStripMenuItem();
+            ToolStripMenuItem thisMonth = new ToolStripMenuItem();
 
-            item1.Text = "오늘";
-            item1.Click += delegate
+            today.Text = "오늘";
+            today.Click += delegate
             {
                 
                 sResult = clsComn.GetDateConfig(0);
-                d0.Checked = true;
-                d1.Enabled = true;
-                d2.Enabled = true;
-                d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0];
-                d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true;
+                pStartDay.Enabled = true;
+                pEndDay.Enabled = true;
+                pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0];
+                pEndDay.Text = sResult.Split('|')[1];
             };
 
-            item2.Text = "어제";
-            item2.Click += delegate
+            yesterday.Text = "어제";
+            yesterday.Click += delegate
             {
                 
                 sResult = clsComn.GetDateConfig(1);
-                d0.Checked = true;
-                d1.Enabled = true;
-                d2.Enabled = true;
-                d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0];
-                d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true;
+                pStartDay.Enabled = true;
+                pEndDay.Enabled = true;
+                pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0];
+                pEndDay.Text = sResult.Split('|')[1];
             };
 
-            item3.Text = "일주일전";
-            item3.Click += delegate { 
+            week.Text = "일주일전";
+            week.Click += delegate { 
                 sResult = clsComn.GetDateConfig(2);
-                d0.Checked = true;
-                d1.Enabled = true;
-                d2.Enabled = true;
-                d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0];
-                d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true;
+                pStartDay.Enabled = true;
+                pEndDay.Enabled = true;
+                pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0];
+                pEndDay.Text = sResult.Split('|')[1];
             };
             
 
-            item4.Text = "한달전";
-            item4.Click += delegate {                 
+            month.Text = "한달전";
+            month.Click += delegate {                 
                 sResult = clsComn.GetDateConfig(3);
-                d0.Checked = true;
-                d1.Enabled = true;
-                d2.Enabled = true;
-                d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0];
-                d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true;
+                pStartDay.Enabled = true;
+                pEndDay.Enabled = true;
+                pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0];
+                pEndDay.Text = sResult.Split('|')[1];
             };
             
 
-            item5.Text = "1일~말일";
-            item5.Click += delegate {                
+            thisMonth.Text = "1일~말일";
+            thisMonth.Click += delegate {                
                 sResult = clsComn.GetDateConfig(4);
-                d0.Checked = true;
-                d1.Enabled = true;
-                d2.Enabled = true;
-                d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0];
-                d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true;
+                pStartDay.Enabled = true;
+                pEndDay.Enabled = true;
+                pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0];
+                pEndDay.Text = sResult.Split('|')[1];
             };
 
-            mnu.Items.Add(item1);
-            mnu.Items.Add(item2);
-            mnu.Items.Add(item3);
-            mnu.Items.Add(item4);
-            mnu.Items.Add(item5);
+            mnu.Items.Add(today);
+            mnu.Items.Add(yesterday);
+            mnu.Items.Add(week);
+            mnu.Items.Add(month);
+            mnu.Items.Add(thisMonth);
             mnu.Show(MousePosition);
         }
 
@@ -928,33 +928,33 @@ namespace Client.Driver
             // The reply is split on '^'. Part 0 is a work sequence, "X" for a refusal, or empty.
             // Part 1 is a message or a mobile number. Part 2 is the value passed to Auth as
             // mValidNum.
-            string mMode = MngComn.MngComn.SaveMenuAuth("0", 453, "3", "C", mSql.ToString(), mUserInfo.mBranchID, mUserInfo.mUserID);
+            string sAuth = MngComn.MngComn.SaveMenuAuth("0", 453, "3", "C", mSql.ToString(), mUserInfo.mBranchID, mUserInfo.mUserID);
 
             // For centre "AAAAAA", an empty part 0 means the file is saved without SMS, and "X"
             // shows the message in part 1.
-            if (mUserInfo.mCenterId == "AAAAAA" && mMode.Split('^')[0] == "")
+            if (mUserInfo.mCenterId == "AAAAAA" && sAuth.Split('^')[0] == "")
                 DownDriver(); //인증번호 보내지 않음
-            else if (mUserInfo.mCenterId == "AAAAAA" && mMode.Split('^')[0] == "X")
-                MessageBox.Show(mMode.Split('^')[1], "파일다운");
+            else if (mUserInfo.mCenterId == "AAAAAA" && sAuth.Split('^')[0] == "X")
+                MessageBox.Show(sAuth.Split('^')[1], "파일다운");
             else
             {
-                if (mUserInfo.mCenterId == "AAAAAA" && mMode.Split('^')[0] != "")
+                if (mUserInfo.mCenterId == "AAAAAA" && sAuth.Split('^')[0] != "")
                 {
                     result = MessageBox.Show("SMS 인증이 필요합니다. 다운받으시겠습니까?", "파일다운", MessageBoxButtons.YesNo);
                     if (result == DialogResult.No) return;
                 }
 
                 #region //인증
-                Auth f53a00 = new Auth();
+                Auth auth = new Auth();
 
-                // Passing this control to Auth presumably lets it call DownDriver back after
-                // successful verification.
-                f53a00.SaveDriverData_Sales(null, null, null, null, null, null, null, null, null, null, null, this);
+                // Auth is handed this control so that it calls DownDriver back once the code is
+                // verified.
+                auth.SaveDriverData_Sales(null, null, null, null, null, null, null, null, null, null, null, this);
 
-                f53a00.mWorkSeq = mMode.Split('^')[0];
-                f53a00.mValidMobileNum = mMode.Split('^')[1];
-                f53a00.mValidNum = mMode.Split('^')[2];
-                f53a00.ShowDialog();
+                auth.mWorkSeq = sAuth.Split('^')[0];
+                auth.mValidMobileNum = sAuth.Split('^')[1];
+                auth.mValidNum = sAuth.Split('^')[2];
+                auth.ShowDialog();
                 #endregion
 
             }

@@ -454,26 +454,26 @@ namespace Client.Driver
             string result = "-";
             msListDriver.Clear();
             ListViewItem lwi = new ListViewItem();
-            string str1 = searchName.Text.Trim();
+            string searchText = searchName.Text.Trim();
             string str2 = searchPcsNum.Text.Trim();
-            int g1 = listDriver.Columns["driverId"].DisplayIndex;//기사ID
-            int g2 = listDriver.Columns["기사명"].DisplayIndex;//기사명
-            int g3 = listDriver.Columns["사번"].DisplayIndex;//사번
+            int idColumn = listDriver.Columns["driverId"].DisplayIndex;//기사ID
+            int nameColumn = listDriver.Columns["기사명"].DisplayIndex;//기사명
+            int numColumn = listDriver.Columns["사번"].DisplayIndex;//사번
 
             for (int i = startIndex; i < listVirtual.Items.Count; i ++)
             {
                 lwi = listVirtual.Items[i];
 
-                if (str1.Trim().Length > 0)//기사명검색
+                if (searchText.Trim().Length > 0)//기사명검색
                 {
                     string strOption = Client.Driver.Common.clsComn.GetConfig(0);
                     if (strOption != "N")
                     {
-                        if (lwi.SubItems[g2].Text.Contains(str1) || lwi.SubItems[g3].Text.Contains(str1) || lwi.SubItems[g1].Text.Equals(str1.ToUpper())) result = "Y"; else result = "N";
+                        if (lwi.SubItems[nameColumn].Text.Contains(searchText) || lwi.SubItems[numColumn].Text.Contains(searchText) || lwi.SubItems[idColumn].Text.Equals(searchText.ToUpper())) result = "Y"; else result = "N";
                     }
                     else
                     {
-                        if (lwi.SubItems[g2].Text.Contains(str1) || lwi.SubItems[g3].Text.Equals(str1) || lwi.SubItems[g1].Text.Equals(str1.ToUpper())) result = "Y"; else result = "N";
+                        if (lwi.SubItems[nameColumn].Text.Contains(searchText) || lwi.SubItems[numColumn].Text.Equals(searchText) || lwi.SubItems[idColumn].Text.Equals(searchText.ToUpper())) result = "Y"; else result = "N";
                     }
                 }
 
@@ -529,11 +529,11 @@ namespace Client.Driver
         /// <summary>
         /// 검색기간리스트
         /// </summary>
-        /// <param name="d0">체크여부</param>
-        /// <param name="d1">시작일</param>
-        /// <param name="d2">종료일</param>
-        /// <param name="d3">일자기준</param>
-        private void ShowDateConfig(CheckBox d0, DateTimePicker d1, DateTimePicker d2, ComboBox d3)
+        /// <param name="pCheck">체크여부</param>
+        /// <param name="pStartDay">시작일</param>
+        /// <param name="pEndDay">종료일</param>
+        /// <param name="pFlag">일자기준</param>
+        private void ShowDateConfig(CheckBox pCheck, DateTimePicker pStartDay, DateTimePicker pEndDay, ComboBox pFlag)
         {
             string sResult = "|";
             ContextMenuStrip cms1 = new ContextMenuStrip();
@@ -542,46 +542,46 @@ namespace Client.Driver
             ToolStripMenuItem yesterday = new ToolStripMenuItem();
             ToolStripMenuItem week = new ToolStripMenuItem();
             ToolStripMenuItem month = new ToolStripMenuItem();
-            ToolStripMenuItem mg15 = new ToolStripMenuItem();
+            ToolStripMenuItem thisMonth = new ToolStripMenuItem();
 
             today.Text = "오늘"; today.Click += delegate(object send, EventArgs ex)
             {
                 sResult = Client.Driver.Common.clsComn.GetDateConfig(0);
-                d0.Checked = true; d1.Enabled = true; d2.Enabled = true; d3.Enabled = true;
+                pCheck.Checked = true; pStartDay.Enabled = true; pEndDay.Enabled = true; pFlag.Enabled = true;
                 // GetDateConfig returns "start|end". Ticking the check box here makes the chosen
                 // range part of the next search.
-                d1.Text = sResult.Split('|')[0]; d2.Text = sResult.Split('|')[1];
+                pStartDay.Text = sResult.Split('|')[0]; pEndDay.Text = sResult.Split('|')[1];
             };
             yesterday.Text = "어제"; yesterday.Click += delegate(object send, EventArgs ex)
             {
                 sResult = Client.Driver.Common.clsComn.GetDateConfig(1);
-                d0.Checked = true; d1.Enabled = true; d2.Enabled = true; d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0]; d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true; pStartDay.Enabled = true; pEndDay.Enabled = true; pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0]; pEndDay.Text = sResult.Split('|')[1];
             };
             week.Text = "일주일전"; week.Click += delegate(object send, EventArgs ex)
             {
                 sResult = Client.Driver.Common.clsComn.GetDateConfig(2);
-                d0.Checked = true; d1.Enabled = true; d2.Enabled = true; d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0]; d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true; pStartDay.Enabled = true; pEndDay.Enabled = true; pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0]; pEndDay.Text = sResult.Split('|')[1];
             };
             month.Text = "한달전"; month.Click += delegate(object send, EventArgs ex)
             {
                 sResult = Client.Driver.Common.clsComn.GetDateConfig(3);
-                d0.Checked = true; d1.Enabled = true; d2.Enabled = true; d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0]; d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true; pStartDay.Enabled = true; pEndDay.Enabled = true; pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0]; pEndDay.Text = sResult.Split('|')[1];
             };
-            mg15.Text = "1일~말일"; mg15.Click += delegate(object send, EventArgs ex)
+            thisMonth.Text = "1일~말일"; thisMonth.Click += delegate(object send, EventArgs ex)
             {
                 sResult = Client.Driver.Common.clsComn.GetDateConfig(4);
-                d0.Checked = true; d1.Enabled = true; d2.Enabled = true; d3.Enabled = true;
-                d1.Text = sResult.Split('|')[0]; d2.Text = sResult.Split('|')[1];
+                pCheck.Checked = true; pStartDay.Enabled = true; pEndDay.Enabled = true; pFlag.Enabled = true;
+                pStartDay.Text = sResult.Split('|')[0]; pEndDay.Text = sResult.Split('|')[1];
             };
 
             cms1.Items.Add(today);
             cms1.Items.Add(yesterday);
             cms1.Items.Add(week);
             cms1.Items.Add(month);
-            cms1.Items.Add(mg15);
+            cms1.Items.Add(thisMonth);
             // A new menu is built on every click, at the mouse position.
             cms1.Show(Control.MousePosition);
         }

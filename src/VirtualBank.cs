@@ -137,29 +137,29 @@ namespace Client.Driver
 			stringBuilder.AppendFormat("oldAccount,string,{0}|", "");
 			stringBuilder.AppendFormat("account,string,{0}|", "");
 			stringBuilder.AppendFormat("result,string,{0}|", "");
-		    string text;
+		    string result;
 		    // Only city J00015 goes to the ...Inc procedure; every other city, including an empty
 		    // mCity, uses the plain one. The same split appears in add and edit.
 		    if (this.mCity != "J00015")
 			{
-			    text = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 			else
 			{
-			    text = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 		    // The reply is read as "flag|value": "O|<account>" fills the new account box, anything
 		    // else shows the part after the first '|' as the message. A reply with no '|' throws
 		    // on index 1.
-		    if (text.Split('|')[0] != "O")
+		    if (result.Split('|')[0] != "O")
 			{
-                MessageBox.Show(text.Split('|')[1], "계좌생성");
+                MessageBox.Show(result.Split('|')[1], "계좌생성");
                 // A failed generation disables the edit button until a generation succeeds.
                 btnEdit.Enabled = false;
 			}
 		    else
 		    {
-		        this.account.Text = text.Split('|')[1];
+		        this.account.Text = result.Split('|')[1];
 		        btnEdit.Enabled = true;
 		    }
 		}
@@ -186,20 +186,20 @@ namespace Client.Driver
 			stringBuilder.AppendFormat("oldAccount,string,{0}|", "");
 			stringBuilder.AppendFormat("account,string,{0}|", this.account.Text);
 			stringBuilder.AppendFormat("result,string,{0}|", "");
-		    string str;
+		    string result;
 		    if (this.mCity != "J00015")
 			{
-			    str = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 			else
 			{
-			    str = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 		    // Unlike generation, insert and update count only an empty reply as success; any
 		    // non-empty reply is shown as an error using the text after its first '|'.
-		    if (str != "")
+		    if (result != "")
 			{
-                MessageBox.Show(str.Split('|')[1], "계좌추가");
+                MessageBox.Show(result.Split('|')[1], "계좌추가");
 			}
 			else
 			{
@@ -236,8 +236,8 @@ namespace Client.Driver
 				return;
 			}
 			// MultiSelect is off, so index 0 is the one selected row.
-			int num = this.listData.SelectedIndices[0];
-            DialogResult dialogResult = MessageBox.Show("기사님의 계좌(" + this.listData.Items[num].SubItems[1].Text + "-" + this.listData.Items[num].SubItems[2].Text + ")를 변경하면, 기존 계좌에 대한 정보를 확인하기에 어려움이 있습니다\n그래도 계좌변경하시겠습니까?", "계좌변경", MessageBoxButtons.YesNo);
+			int selectedIndex = this.listData.SelectedIndices[0];
+            DialogResult dialogResult = MessageBox.Show("기사님의 계좌(" + this.listData.Items[selectedIndex].SubItems[1].Text + "-" + this.listData.Items[selectedIndex].SubItems[2].Text + ")를 변경하면, 기존 계좌에 대한 정보를 확인하기에 어려움이 있습니다\n그래도 계좌변경하시겠습니까?", "계좌변경", MessageBoxButtons.YesNo);
 			if (dialogResult == DialogResult.Yes)
 			{
                 CS_Driver_Biz cs_Driver_Biz = new CS_Driver_Biz();
@@ -248,21 +248,21 @@ namespace Client.Driver
 				stringBuilder.AppendFormat("bank,string,{0}|", this.bank.SelectedValue.ToString());
 				// The old account is the accountNo subitem of the selected row, and the
 				// replacement is sent under the bank chosen in the combo box, not the row's bank.
-				stringBuilder.AppendFormat("oldAccount,string,{0}|", this.listData.Items[num].SubItems[2].Text);
+				stringBuilder.AppendFormat("oldAccount,string,{0}|", this.listData.Items[selectedIndex].SubItems[2].Text);
 				stringBuilder.AppendFormat("account,string,{0}|", this.account.Text);
 			    stringBuilder.AppendFormat("result,string,{0}|", "");
-			    string str;
+			    string result;
 			    if (this.mCity != "J00015")
 				{
-				    str = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+				    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 				}
 				else
 				{
-				    str = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+				    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 				}
-			    if (str != "")
+			    if (result != "")
 				{
-                    MessageBox.Show(str.Split('|')[1], "계좌변경");
+                    MessageBox.Show(result.Split('|')[1], "계좌변경");
 				}
 				else
 				{

@@ -12,7 +12,7 @@ namespace Client.Driver.Common
         private CommonProg.BusyBar proBar;
         private CommonProg.PainterPathGradient painterPathGradient1;
         private System.Windows.Forms.Timer timer;
-        private bool u1 = true;
+        private bool goingUp = true;
         private System.ComponentModel.IContainer components = null;
 
         #region 생성자
@@ -58,15 +58,15 @@ namespace Client.Driver.Common
         {
             if (proBar.Value >= 100)
             {
-                u1 = false;
+                goingUp = false;
             }
 
             if (proBar.Value <= 0)
             {
-                u1 = true;
+                goingUp = true;
             }
 
-            if (u1)
+            if (goingUp)
             {
                 if (Convert.ToInt16(proBar.Value + 3) > 100)
                     proBar.Value = 100;
