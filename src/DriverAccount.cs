@@ -40,7 +40,7 @@ namespace Client.Driver
         clsDefine.FnInfo mFnInfo = new clsDefine.FnInfo();
 
         BackgroundWorker bw_driver;
-        bool flag = false;
+        bool hasExcelFile = false;
         private int thread_mode;
         string[] mColumn = new string[] { "소속지사아이디", "사번", "계좌번호", "이체금액", "메모", "실패사유" };
         string[] mColumnData = new string[] { "소속지사아이디,B00000", "사번,12345", "계좌번호,0123456789", "이체금액,600", "메모,테스트" };
@@ -279,16 +279,16 @@ namespace Client.Driver
 
                         try
                         {
-                            string str = "";
+                            string connectionString = "";
 
                             // The .xls path uses the Jet 4.0 provider and .xlsx uses ACE 12.0.
                             // Each provider must be installed for its type, or Open throws and the
                             // error is shown for that file only.
-                            str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties=Excel 8.0;";
+                            connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties=Excel 8.0;";
                             if (extension == ".xlsx")
-                                str = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + fileName + ";Extended Properties=Excel 12.0";
+                                connectionString = "Provider=Microsoft.ACE.OLEDB.12.0; Data Source=" + fileName + ";Extended Properties=Excel 12.0";
 
-                            oCon = new OleDbConnection(str);
+                            oCon = new OleDbConnection(connectionString);
                             oCon.Open();
 
                             oSheets = oCon.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, null);
@@ -303,7 +303,7 @@ namespace Client.Driver
                                 arSheetName[arIdx] = oRowSheet["TABLE_NAME"].ToString();
                                 // Each sheet is read through its own connection string rather than
                                 // through oCon. oCon is used only to list the sheet names.
-                                OleDbDataAdapter oAdapter = new OleDbDataAdapter("SELECT * FROM [" + arSheetName[arIdx] + "]", str);
+                                OleDbDataAdapter oAdapter = new OleDbDataAdapter("SELECT * FROM [" + arSheetName[arIdx] + "]", connectionString);
                                 oAdapter.Fill(oDSet);
                                 
                                 // Only sheets with exactly five columns and at least one data row
@@ -534,7 +534,7 @@ namespace Client.Driver
             if (rDiag == DialogResult.OK)
             {
                 mListFile.Clear();
-                flag = false;
+                hasExcelFile = false;
                 for (int i = 0; i < this.openFile.FileNames.Length; i++)
                 {
                     fileName = this.openFile.FileNames[i];
@@ -543,11 +543,11 @@ namespace Client.Driver
                     if (extension == ".xls" || extension == ".xlsx")
                     {
                         mListFile.Add(fileName);
-                        flag = true;
+                        hasExcelFile = true;
                     }
                 }
 
-                if (flag)
+                if (hasExcelFile)
                 {
                     // The files are sorted so they are read in path order. The first file in that
                     // order decides which copy of a duplicate staff entry is kept.

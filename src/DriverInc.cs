@@ -228,75 +228,73 @@ namespace Client.Driver
                 mFailTable = clsDefine.GetColumn(mColumn);
 
                 int i = 0;
-                DataRow[] dr;
                 StringBuilder inputStringb = new StringBuilder("");
                 StringBuilder driverIdsb = new StringBuilder("");
                 StringBuilder oStatusb = new StringBuilder("");
                 CS_Driver_Biz biz = new CS_Driver_Biz();
 
-                foreach (DataRow dr1 in mDataTable.Rows)
+                foreach (DataRow dr in mDataTable.Rows)
                 {
-                    dr = new DataRow[] { dr1 };
 
                     #region 건별보험 체크
-                    string inputString = "";
+                    string reason = "";
                     string oStatus = "";
                     string failReson = "";
                     string driverName;
-                    string socialNum;
-                    string OriginLicenseNum;
-                    string licenseArea;
+                    string socialFront;
+                    string socialBack;
+                    string licenseNum;
                     string mobileNum;
                     string unitphoneNum;
 
                     // Columns are read by position: 0 id, 1 branch name, 2 employee number, 3
                     // name, 4 ID number, 5 licence number, 6 mobile, 7 terminal.
-                    driverName = dr[0][3].ToString();
+                    driverName = dr[3].ToString();
                     // The name is upper-cased before both the format check and the authority
                     // check.
                     driverName = driverName.ToUpper();
-                    string socialFull = dr[0][4].ToString();
+                    string socialFull = dr[4].ToString();
                     // Column 4 is split by position: the first six characters, then up to seven
                     // from index 7, skipping index 6. A 14-character value gives 6 + 7 characters;
                     // a 10-character value gives only 3 after the skip and fails the length check
                     // below.
-                    socialNum = socialFull.Length >= 6 ? socialFull.Substring(0, 6) : socialFull;
-                    OriginLicenseNum = socialFull.Length > 7 ? socialFull.Substring(7, Math.Min(7, socialFull.Length - 7)) : "";
-                    licenseArea = dr[0][5].ToString();
-                    mobileNum = dr[0][6].ToString();
-                    unitphoneNum = dr[0][7].ToString();
+                    socialFront = socialFull.Length >= 6 ? socialFull.Substring(0, 6) : socialFull;
+                    socialBack = socialFull.Length > 7 ? socialFull.Substring(7, Math.Min(7, socialFull.Length - 7)) : "";
+                    licenseNum = dr[5].ToString();
+                    mobileNum = dr[6].ToString();
+                    unitphoneNum = dr[7].ToString();
                     
                     //건별보험 조건미사용시 메세지
                     if (mSimgIncYN == "N")
                     {
                         // Exactly "N" fails every row with this text and skips all other checks.
                         // Any other value, including empty, runs them.
-                        inputString += "건별보험 미신청 지사";
+                        reason += "건별보험 미신청 지사";
                     }
                     else
                     {
                         #region 면허번호 
                         // The licence number must be exactly 12 characters.
-                        if (licenseArea == "" || licenseArea.Length < 12 || licenseArea.Length > 12)
-                            inputString += " 면허번호 형식 오류";
+                        if (licenseNum == "" || licenseNum.Length < 12 || licenseNum.Length > 12)
+                            reason += " 면허번호 형식 오류";
                         #endregion
                         #region 이름
                         if (clsComn.CheckDrvNameChar(driverName) != "" || clsComn.CheckDrvNameLength(driverName) != "")
                         {
-                            inputString += " 이름 형식 오류";
+                            reason += " 이름 형식 오류";
                         }
                         #endregion
                         #region 주민번호 
-                        if (socialNum.Length != 6 || OriginLicenseNum.Length != 7)
+                        if (socialFront.Length != 6 || socialBack.Length != 7)
                         {
-                            inputString += " 주민등록번호가 형식에 맞지 않습니다";
+                            reason += " 주민등록번호가 형식에 맞지 않습니다";
                         }
 
                         // This runs even when the length check above has failed. Its non-empty
                         // return is used as the reason text.
-                        if (clsComn.CheckSocialNum(socialNum + OriginLicenseNum) != "")
+                        if (clsComn.CheckSocialNum(socialFront + socialBack) != "")
                         {
-                            inputString += " " + clsComn.CheckSocialNum(socialNum + OriginLicenseNum);
+                            reason += " " + clsComn.CheckSocialNum(socialFront + socialBack);
                         }
                         #endregion
                         #region 핸드폰번호
@@ -307,13 +305,13 @@ namespace Client.Driver
                         {
                             if (mobileNum == "")
                             {
-                                inputString += " 핸드폰번호가 없습니다";
+                                reason += " 핸드폰번호가 없습니다";
                             }
                             else if (int.TryParse(mobileNum, out iNum) == false)
                             {
                                 if (!clsComn.chkPhoneNum(mobileNum))
                                 {
-                                    inputString += " 핸드폰 번호 유효성 체크 실패.";
+                                    reason += " 핸드폰 번호 유효성 체크 실패.";
                                 }
                             }
                         }
@@ -321,7 +319,7 @@ namespace Client.Driver
                         {
                             if (!clsComn.chkPhoneNum(mobileNum))
                             {
-                                inputString += " 핸드폰 번호 유효성 체크 실패.";
+                                reason += " 핸드폰 번호 유효성 체크 실패.";
                             }                            
                         }
                         #endregion
@@ -333,13 +331,13 @@ namespace Client.Driver
                         {
                             if (unitphoneNum == "")
                             {
-                                inputString += " 단말번호가 없습니다";
+                                reason += " 단말번호가 없습니다";
                             }
                             else if (int.TryParse(unitphoneNum, out iNum) == false)
                             {
                                 if (!clsComn.chkPhoneNum(unitphoneNum))
                                 {
-                                    inputString += " 단말기 번호 유효성 체크 실패.";
+                                    reason += " 단말기 번호 유효성 체크 실패.";
                                 }
                             }                            
                         } 
@@ -347,7 +345,7 @@ namespace Client.Driver
                         {
                             if (!clsComn.chkPhoneNum(unitphoneNum))
                             {
-                                inputString += " 단말기 번호 유효성 체크 실패.";
+                                reason += " 단말기 번호 유효성 체크 실패.";
                             }
                         }
                         #endregion
@@ -358,11 +356,11 @@ namespace Client.Driver
                     
                     // Only rows with no format error reach the authority check, so there is at
                     // most one remote check per row.
-                    if (inputString == "")
+                    if (reason == "")
                     {
 
                         #region # 건별보험 : 도로교통공단 면허 유효성 체크
-                        oStatus = clsComn.CheckLicenseNum(driverName, socialNum, OriginLicenseNum, licenseArea);
+                        oStatus = clsComn.CheckLicenseNum(driverName, socialFront, socialBack, licenseNum);
                         
                         // Only "27902" counts as a pass. Every other reply becomes a failure row,
                         // and unlisted codes share the text of "27909".
@@ -414,10 +412,10 @@ namespace Client.Driver
                             #endregion
                             //FailData만들기                            
                             DataRow row = mFailTable.NewRow();
-                            row["기사ID"] = dr[0][0].ToString();
-                            row["지사명"] = dr[0][1].ToString();
-                            row["기사사번"] = dr[0][2].ToString();
-                            row["기사명"] = dr[0][3].ToString();
+                            row["기사ID"] = dr[0].ToString();
+                            row["지사명"] = dr[1].ToString();
+                            row["기사사번"] = dr[2].ToString();
+                            row["기사명"] = dr[3].ToString();
                             row["실패사유"] = failReson;
                             mFailTable.Rows.Add(row);
                         }
@@ -428,7 +426,7 @@ namespace Client.Driver
                             // both '@'-terminated and in the same order. i counts them.
                             oStatus = "Y";
                             i++;
-                            driverIdsb.AppendFormat("{0}@", dr[0]["driverId"].ToString());
+                            driverIdsb.AppendFormat("{0}@", dr["driverId"].ToString());
                             oStatusb.AppendFormat("{0}@", oStatus);
                             #endregion
                         }
@@ -440,11 +438,11 @@ namespace Client.Driver
                     {
                         //FailData만들기                            
                         DataRow row = mFailTable.NewRow();
-                        row["기사ID"] = dr[0][0].ToString();
-                        row["지사명"] = dr[0][1].ToString();
-                        row["기사사번"] = dr[0][2].ToString();
-                        row["기사명"] = dr[0][3].ToString();
-                        row["실패사유"] = inputString;
+                        row["기사ID"] = dr[0].ToString();
+                        row["지사명"] = dr[1].ToString();
+                        row["기사사번"] = dr[2].ToString();
+                        row["기사명"] = dr[3].ToString();
+                        row["실패사유"] = reason;
                         mFailTable.Rows.Add(row);
                     }
                 }
@@ -514,20 +512,20 @@ namespace Client.Driver
             string dir = "C:\\";
             // Default name is the user id plus "_fail_SimgInc_" plus the time. At 14:05:09 it ends
             // "_fail_SimgInc_140509.xls".
-            string exePath = dir + mUserInfo.mUserID + "_fail_SimgInc_" + DateTime.Now.ToString("HHmmss") + ".xls";
+            string fileName = dir + mUserInfo.mUserID + "_fail_SimgInc_" + DateTime.Now.ToString("HHmmss") + ".xls";
 
             saveFile.Filter = "MS Excel(*.xls)|*.xls|All Files(*.*)|*.*";
             saveFile.InitialDirectory = dir;
-            saveFile.FileName = exePath;
+            saveFile.FileName = fileName;
             saveFile.Title = "파일 이름을 선택해주세요.";
 
             if (saveFile.ShowDialog() == DialogResult.OK)
             {
-                exePath = saveFile.FileName;
+                fileName = saveFile.FileName;
                 
                 Application.DoEvents();
                 string[] strColumn = mColumn;
-                if (clsDefine.Export2Fail(mFailTable, exePath, strColumn, "E"))
+                if (clsDefine.Export2Fail(mFailTable, fileName, strColumn, "E"))
                 {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
                     this.Dispose();

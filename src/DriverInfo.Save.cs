@@ -21,7 +21,7 @@ namespace Client.Driver
 		/// </summary>
 		private void SaveDriverInfo(string pMode, string pNext)
 		{
-			string mServiceType = "";
+			string sMessage = "";
             bool pSaved = false;
             string pIncStatus = "";
             string pConIncStatus = "";
@@ -153,55 +153,55 @@ namespace Client.Driver
 
 				// Only the result of the last of these three calls is tested, so messages from
 				// GetPolicy and GetConPolicy are overwritten and never shown.
-				mServiceType = uDriverInfoInsuranceP.GetPolicy(mService1);
-				mServiceType = uDriverInfoInsuranceP.GetConPolicy(mService1, mConSignYN);
-				mServiceType = uDriverInfoCallfee.GetPolicy(mService1);
+				sMessage = uDriverInfoInsuranceP.GetPolicy(mService1);
+				sMessage = uDriverInfoInsuranceP.GetConPolicy(mService1, mConSignYN);
+				sMessage = uDriverInfoCallfee.GetPolicy(mService1);
 
-				if (pMode != "DELETE" && mServiceType != "")
+				if (pMode != "DELETE" && sMessage != "")
 				{
-					MessageBox.Show(mServiceType, "기사정보");
+					MessageBox.Show(sMessage, "기사정보");
 					return;
 				}
 				
-				mServiceType = uDriverInfoInsuranceQ.GetPolicy(mService2);
-				if (pMode != "DELETE" && mServiceType != "")
+				sMessage = uDriverInfoInsuranceQ.GetPolicy(mService2);
+				if (pMode != "DELETE" && sMessage != "")
 				{
-					MessageBox.Show(mServiceType, "기사정보");
+					MessageBox.Show(sMessage, "기사정보");
 					return;
 				}
 				
-				mServiceType = uDriverInfoInsuranceG.GetPolicy(mService3);
-				if (pMode != "DELETE" && mServiceType != "")
+				sMessage = uDriverInfoInsuranceG.GetPolicy(mService3);
+				if (pMode != "DELETE" && sMessage != "")
 				{
-					MessageBox.Show(mServiceType, "기사정보");
+					MessageBox.Show(sMessage, "기사정보");
 					return;
 				}
 				
-				mServiceType = uDriverInfoInsuranceE.GetPolicy(mService4);
-				if (pMode != "DELETE" && mServiceType != "")
+				sMessage = uDriverInfoInsuranceE.GetPolicy(mService4);
+				if (pMode != "DELETE" && sMessage != "")
 				{
-					MessageBox.Show(mServiceType, "기사정보");
+					MessageBox.Show(sMessage, "기사정보");
 					return;
 				}
 				
-				mServiceType = uDriverInfoInsuranceF.GetPolicy(mService5);
-				if (pMode != "DELETE" && mServiceType != "")
+				sMessage = uDriverInfoInsuranceF.GetPolicy(mService5);
+				if (pMode != "DELETE" && sMessage != "")
 				{
-					MessageBox.Show(mServiceType, "기사정보");
-					return;
-				}
-
-				mServiceType = uDriverInfoInsurance6.GetPolicy(mService6);
-				if (pMode != "DELETE" && mServiceType != "")
-				{
-					MessageBox.Show(mServiceType, "기사정보");
+					MessageBox.Show(sMessage, "기사정보");
 					return;
 				}
 
-				mServiceType = uDriverInfoInsurance7.GetPolicy(mService7);
-				if (pMode != "DELETE" && mServiceType != "")
+				sMessage = uDriverInfoInsurance6.GetPolicy(mService6);
+				if (pMode != "DELETE" && sMessage != "")
 				{
-					MessageBox.Show(mServiceType, "기사정보");
+					MessageBox.Show(sMessage, "기사정보");
+					return;
+				}
+
+				sMessage = uDriverInfoInsurance7.GetPolicy(mService7);
+				if (pMode != "DELETE" && sMessage != "")
+				{
+					MessageBox.Show(sMessage, "기사정보");
 					return;
 				}
              
@@ -968,7 +968,7 @@ namespace Client.Driver
                 pData.AppendFormat("result,string,{0}|", "");
  				
                 // Every check above has already passed by the time this prompt appears. Answering
-                // No returns through the else branch with mServiceType still empty from the last
+                // No returns through the else branch with sMessage still empty from the last
                 // policy check.
                 DialogResult  msg = MessageBox.Show("저장하시겠습니까?", "기사관리", MessageBoxButtons.YesNo);
                 if (msg == DialogResult.Yes)
@@ -977,11 +977,11 @@ namespace Client.Driver
                     // This is the only write for the driver record, and it happens only after the
                     // Yes answer. An empty return means success. Any text is shown as an error and
                     // skips the warning copy.
-                    mServiceType = pBiz.Driver_Tx_String("sp_drv_updateDriver", "INT_Main", pData.ToString(), 82, mUserInfo.mBranchID, mUserInfo.mUserID);
+                    sMessage = pBiz.Driver_Tx_String("sp_drv_updateDriver", "INT_Main", pData.ToString(), 82, mUserInfo.mBranchID, mUserInfo.mUserID);
 
-                    if (mServiceType != "")
+                    if (sMessage != "")
                     {
-                        MessageBox.Show(mServiceType, "기사정보");
+                        MessageBox.Show(sMessage, "기사정보");
                         return;
                     }
                     pSaved = true;
@@ -1056,10 +1056,10 @@ namespace Client.Driver
                 if (!pSaved) return;
             }
 
-            // Runs after normal completion and after an exception in the warning copy. mServiceType
+            // Runs after normal completion and after an exception in the warning copy. sMessage
             // holds the last policy or save message, so a non-empty value here clears the form and
             // keeps it open instead of disposing it.
-            if (pNext == "" && mServiceType == "")
+            if (pNext == "" && sMessage == "")
             {
 				
 				// The form is disposed before the list reload, so nothing after this point may

@@ -1214,7 +1214,7 @@ namespace Client.Driver
         /// <summary>
         /// 탁송 보험
         /// </summary>
-        public string GetConPolicy(string pMode, string mConSignYN)
+        public string GetConPolicy(string pMode, string pConSignYN)
         {
             string insufee = "";
             if (pMode != "0")
@@ -1237,7 +1237,7 @@ namespace Client.Driver
 
 			// The clears run after the controls are read and must stay after them so they win.
 			// Consignment not allowed, or nothing ticked, always yields the blank policy.
-			if (mConSignYN.Equals("N"))
+			if (pConSignYN.Equals("N"))
 			{
 				mConInsurance = "0";
 				mConInsuranceNum = "";

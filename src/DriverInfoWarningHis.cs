@@ -100,8 +100,8 @@ namespace Client.Driver
                     sPara.AppendFormat("usrBranchId,string,{0}|", mUserInfo.mBranchID);
                     sPara.AppendFormat("unionId,string,{0}|", mUserInfo.mUnionID);
 
-                    CS_Driver_Biz hb = new CS_Driver_Biz();
-                    DataSet ds = hb.Driver_NTx_DataSet("sp_drv_selectDriverHis", dbName, sPara.ToString(), 129, mUserInfo.mBranchID, mUserInfo.mUserID);
+                    CS_Driver_Biz biz = new CS_Driver_Biz();
+                    DataSet ds = biz.Driver_NTx_DataSet("sp_drv_selectDriverHis", dbName, sPara.ToString(), 129, mUserInfo.mBranchID, mUserInfo.mUserID);
                     // When no rows come back, mList stays empty and the list shows "총 0건".
                     if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
                     {
@@ -136,7 +136,7 @@ namespace Client.Driver
             }
             else if (thread_mode == mFnInfo.mFnDown)
             {
-                string txtTxt = "";
+                string sLine = "";
                 FileStream stream = null;
                 try
                 {
@@ -155,10 +155,10 @@ namespace Client.Driver
                         // removed rather than quoted, and each line ends with a trailing comma.
                         for (int j = 1; j < 9; j++)
                         {
-                            txtTxt += mList[i].SubItems[j].Text.Replace(",", "") + ",";
+                            sLine += mList[i].SubItems[j].Text.Replace(",", "") + ",";
                         }
-                        sw.WriteLine(txtTxt);
-                        txtTxt = "";
+                        sw.WriteLine(sLine);
+                        sLine = "";
                     }
 
                     // The writer is closed on success; after a failure, finally closes the stream.

@@ -253,13 +253,13 @@ namespace Client.Driver
 			{
 				// The id is placed inside quotes in a DataTable filter, so an id containing a
 				// quote character would break the expression.
-				DataRow[] dr = dt.Select("value = '" + pVal + "'");
-				if (dr != null)
+				DataRow[] drr = dt.Select("value = '" + pVal + "'");
+				if (drr != null)
 				{
 					// The row is found by id, but the selection is set by display name through
 					// FindStringExact. It matches the first item with exactly that name, and sets -1
 					// when none does.
-					if (dr.Length > 0) headId.SelectedIndex = headId.FindStringExact(dr[0]["name"].ToString());
+					if (drr.Length > 0) headId.SelectedIndex = headId.FindStringExact(drr[0]["name"].ToString());
 				}
 			}
 		}
@@ -274,10 +274,10 @@ namespace Client.Driver
 	
 			if (pVal != "")
 			{
-				DataRow[] dr = dt.Select("value = '" + pVal + "'");
-				if (dr != null)
+				DataRow[] drr = dt.Select("value = '" + pVal + "'");
+				if (drr != null)
 				{
-					if (dr.Length > 0) branchId.SelectedIndex = branchId.FindStringExact(dr[0]["name"].ToString());
+					if (drr.Length > 0) branchId.SelectedIndex = branchId.FindStringExact(drr[0]["name"].ToString());
 				}
 			}
 		}

@@ -321,15 +321,15 @@ namespace Client.Driver
                 this.sPara.AppendFormat("driverId,string,{0}|", this.mDriverId);
                 this.sPara.AppendFormat("mode,string,{0}|", "OPENTYPE");
 
-                CS_Driver_Biz sModDriver = new CS_Driver_Biz();
-                System.Data.DataSet sMod = sModDriver.Driver_NTx_DataSet("sp_drv_selectDriverHis",
+                CS_Driver_Biz biz = new CS_Driver_Biz();
+                System.Data.DataSet ds = biz.Driver_NTx_DataSet("sp_drv_selectDriverHis",
                     Client.Driver.Common.clsComn.GetDbName(this.mArea), this.sPara.ToString(), 82,
                     this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 
                 /*리스트 만들기*/
-                if (sMod.Tables[0] != null && sMod.Tables[0].Rows.Count > 0) 
+                if (ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0) 
                 {
-                    foreach (System.Data.DataRow dr in sMod.Tables[0].Rows)
+                    foreach (System.Data.DataRow dr in ds.Tables[0].Rows)
                     {
                         System.Windows.Forms.ListViewItem item = new System.Windows.Forms.ListViewItem(dr["rowNum"].ToString(), 0);
 

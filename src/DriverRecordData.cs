@@ -90,9 +90,9 @@ namespace Client.Driver
             StringBuilder sSqlParameters = new StringBuilder("");
             sSqlParameters.AppendFormat("driverId,string,{0}|", pDriverId);
             
-            CS_Driver_Biz objSaleIns = new CS_Driver_Biz();
+            CS_Driver_Biz biz = new CS_Driver_Biz();
 
-           DataSet dataset = objSaleIns.Driver_NTx_DataSet("sp_drv_selectDriverRecordData",
+           DataSet dataset = biz.Driver_NTx_DataSet("sp_drv_selectDriverRecordData",
                 Client.Driver.Common.clsComn.GetDbName(mArea),
                 sSqlParameters.ToString(),
                 82,
@@ -108,18 +108,18 @@ namespace Client.Driver
                
 
                 
-                ListViewItem items;
+                ListViewItem item;
 
-                foreach (DataRow rows in dataset.Tables[0].Rows)
+                foreach (DataRow row in dataset.Tables[0].Rows)
                 {
-                    items = new ListViewItem(rows["recordSeq"].ToString(), 0);
+                    item = new ListViewItem(row["recordSeq"].ToString(), 0);
 
-                    items.SubItems.Add(rows["rowNum"].ToString());
-                    items.SubItems.Add(rows["insertName"].ToString());
-                    items.SubItems.Add(rows["insertDate"].ToString());
-                    items.SubItems.Add(rows["memo"].ToString());
+                    item.SubItems.Add(row["rowNum"].ToString());
+                    item.SubItems.Add(row["insertName"].ToString());
+                    item.SubItems.Add(row["insertDate"].ToString());
+                    item.SubItems.Add(row["memo"].ToString());
 
-                    mList.Add(items);
+                    mList.Add(item);
                 }
 
                 list.BeginUpdate();

@@ -340,13 +340,13 @@ namespace Client.Driver
                                 default: sLicenseResult = " 도로교통공단 예외"; break;
                             }
 
-                            DataRow rows = mFailTable.NewRow();
-                            rows["기사ID"] = row[0].ToString();
-                            rows["지사명"] = row[1].ToString();
-                            rows["기사사번"] = row[2].ToString();
-                            rows["기사명"] = row[3].ToString();
-                            rows["실패사유"] = sLicenseResult;
-                            mFailTable.Rows.Add(rows);
+                            DataRow failRow = mFailTable.NewRow();
+                            failRow["기사ID"] = row[0].ToString();
+                            failRow["지사명"] = row[1].ToString();
+                            failRow["기사사번"] = row[2].ToString();
+                            failRow["기사명"] = row[3].ToString();
+                            failRow["실패사유"] = sLicenseResult;
+                            mFailTable.Rows.Add(failRow);
                         }
                         else
                         {
@@ -360,13 +360,13 @@ namespace Client.Driver
                     }
                     else
                     {
-                        DataRow rows = mFailTable.NewRow();
-                        rows["기사ID"] = row[0].ToString();
-                        rows["지사명"] = row[1].ToString();
-                        rows["기사사번"] = row[2].ToString();
-                        rows["기사명"] = row[3].ToString();
-                        rows["실패사유"] = reason;
-                        mFailTable.Rows.Add(rows);
+                        DataRow failRow = mFailTable.NewRow();
+                        failRow["기사ID"] = row[0].ToString();
+                        failRow["지사명"] = row[1].ToString();
+                        failRow["기사사번"] = row[2].ToString();
+                        failRow["기사명"] = row[3].ToString();
+                        failRow["실패사유"] = reason;
+                        mFailTable.Rows.Add(failRow);
                     }
                 }
 
@@ -394,13 +394,13 @@ namespace Client.Driver
                         // five-column order as the fail table.
                         foreach (System.Data.DataRow row in resultset.Tables[0].Rows)
                         {
-                            DataRow rows = mFailTable.NewRow();
-                            rows["기사ID"] = row[0].ToString();
-                            rows["지사명"] = row[1].ToString();
-                            rows["기사사번"] = row[2].ToString();
-                            rows["기사명"] = row[3].ToString();
-                            rows["실패사유"] = row[4].ToString();
-                            mFailTable.Rows.Add(rows);
+                            DataRow failRow = mFailTable.NewRow();
+                            failRow["기사ID"] = row[0].ToString();
+                            failRow["지사명"] = row[1].ToString();
+                            failRow["기사사번"] = row[2].ToString();
+                            failRow["기사명"] = row[3].ToString();
+                            failRow["실패사유"] = row[4].ToString();
+                            mFailTable.Rows.Add(failRow);
                         }
                     }
                 }
