@@ -253,7 +253,6 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker thisWorker = sender as BackgroundWorker;
             if (thread_mode == mFnInfo.mFnBulk)
             {
                 string fileName = "";
@@ -262,7 +261,6 @@ namespace Client.Driver
                 // including the reason column, so exported rejects keep the same order as the
                 // input.
                 mDataTable = clsDefine.GetColumn(mColumn);
-                mFailTable = new DataTable();
                 mFailTable = mDataTable.Clone();
 
                 for (int i = 0; i < mListFile.Count; i++)
@@ -299,8 +297,7 @@ namespace Client.Driver
                             foreach (DataRow oRow in oSheets.Rows)
                             {
                                 //워크시트 이름 구하기
-                                DataRow oRowSheet = (DataRow)oRow;
-                                arSheetName[arIdx] = oRowSheet["TABLE_NAME"].ToString();
+                                arSheetName[arIdx] = oRow["TABLE_NAME"].ToString();
                                 // Each sheet is read through its own connection string rather than
                                 // through oCon. oCon is used only to list the sheet names.
                                 OleDbDataAdapter oAdapter = new OleDbDataAdapter("SELECT * FROM [" + arSheetName[arIdx] + "]", connectionString);
@@ -508,8 +505,7 @@ namespace Client.Driver
                 fileName = this.saveFile.FileName;
                 Application.DoEvents();
 
-                string[] data = mColumnData;
-                if (clsDefine.Export2Excel(fileName, data, "E"))
+                if (clsDefine.Export2Excel(fileName, mColumnData, "E"))
                     MessageBox.Show("저장되었습니다.", "샘플파일저장");
                 else
                     MessageBox.Show("저장 실패하였습니다.", "샘플파일저장");
@@ -590,8 +586,7 @@ namespace Client.Driver
                 fileName = this.saveFile.FileName;
                 Application.DoEvents();
 
-                string[] data = mColumn;
-                if (clsDefine.Export2Fail(mFailTable, fileName, data, "F"))
+                if (clsDefine.Export2Fail(mFailTable, fileName, mColumn, "F"))
                 {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
                     mFailTable.Clear();

@@ -293,7 +293,6 @@ namespace Client.Driver
 
             // 입력내용을 테이블에 담는다
             sDataTable = new DataTable();
-            string msg = "";
             #region 입력테이블정의
             // Only selected rows are copied, and each row keeps just the hidden driverId from
             // column 0.

@@ -97,7 +97,6 @@ namespace Client.Driver
         {
             // Runs on the worker thread, so it only fills mList and calls the data layer; the
             // ListView is filled later in the completed handler on the UI thread.
-            BackgroundWorker worker = sender as BackgroundWorker;
 
             // thread_mode is set by SearcHis or btnDown_Click before RunWorkerAsync, so one worker
             // serves both the search and the Excel export.

@@ -111,7 +111,6 @@ namespace Client.Driver
         public DataTable mDataTable;
         public void bw_SA_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
             // 캐쉬차감
             string _payType = "12702";
             string _Mesage = "캐쉬차감이 완료되었습니다";
@@ -358,7 +357,6 @@ namespace Client.Driver
         {
             string _path = "C:\\";
             string _file = _path + "fail_account.xls";
-            System.Windows.Forms.SaveFileDialog _SaveFileDialog = new System.Windows.Forms.SaveFileDialog();
 
             saveFile.Filter = "MS Excel(*.xls)|*.xls|All Files(*.*)|*.*";
             saveFile.InitialDirectory = _path;
@@ -375,9 +373,8 @@ namespace Client.Driver
                     System.Windows.Forms.Application.DoEvents();
 
                     //파일로 출력하기 
-                    string[] mCol = mColumn;
                     // The rows are cleared only once saved, so a failed save can be tried again.
-                    if (Client.Driver.Common.clsDefine.Export2Fail(mFailTable, _file, mCol, "F"))
+                    if (Client.Driver.Common.clsDefine.Export2Fail(mFailTable, _file, mColumn, "F"))
                     {
                         MessageBox.Show("실패파일을 저장하였습니다.", "실패파일저장");
                         mFailTable.Clear();

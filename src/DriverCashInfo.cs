@@ -38,7 +38,7 @@ namespace Client.Driver
 
             // The saved height is reused when present; the width is fixed at 690.
             if (Client.Driver.Properties.Settings.Default.UCashWin != "")
-                this.Size = new System.Drawing.Size(690, Convert.ToInt32(Client.Driver.Properties.Settings.Default.UCashWin.ToString()));
+                this.Size = new System.Drawing.Size(690, Convert.ToInt32(Client.Driver.Properties.Settings.Default.UCashWin));
 
             // 164 is the height taken by the upper group and window frame, so the history control
             // gets the rest of the form height.
@@ -186,11 +186,11 @@ namespace Client.Driver
                 if (payCash.Text != "")
                 {
                     if (payType.SelectedValue.ToString() == "12701")
-                        result = (Convert.ToInt32(mSumCash) + Convert.ToInt32(payCash.Text));
+                        result = (mSumCash + Convert.ToInt32(payCash.Text));
                     else if (payType.SelectedValue.ToString() == "12702" && payWhy.SelectedValue.ToString() != "13028")
-                        result = (Convert.ToInt32(mSumCash) - Convert.ToInt32(payCash.Text));
+                        result = (mSumCash - Convert.ToInt32(payCash.Text));
                     else if (payType.SelectedValue.ToString() == "12702" && payWhy.SelectedValue.ToString() == "13028")
-                        result = (Convert.ToInt32(mSumCash));
+                        result = mSumCash;
                 }
 
                 afterInfo.Text = string.Format("{0:#,##0}", result);

@@ -151,9 +151,9 @@ namespace Client.Driver
             this.changeWhy.ValueMember = "SName";
             // An empty setting means no height has been saved yet, so the designer size is kept.
             // The stored value must parse as an integer.
-            if (Settings.Default.UOpenWin.ToString() != "")
+            if (Settings.Default.UOpenWin != "")
             {
-                base.Size = new Size(690, Convert.ToInt32(Settings.Default.UOpenWin.ToString()));
+                base.Size = new Size(690, Convert.ToInt32(Settings.Default.UOpenWin));
             }
             // 104 pixels are reserved for the status group box and the window chrome. For example,
             // a height of 400 gives the history grid 296.

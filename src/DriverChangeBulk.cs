@@ -382,7 +382,6 @@ namespace Client.Driver
         /// </summary>
         public void bw_SA_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker;
 
             //1. 전체 기사 정보
             if (thread_mode == mFnInfo.mFnBulk)
@@ -563,9 +562,7 @@ namespace Client.Driver
                 // Let the dialog repaint before the export blocks the UI thread.
                 Application.DoEvents();
 
-                String[] aTitle = mColumn;
-
-                if (clsDefine.Export2Fail(mFailTable, sDefaultName, aTitle, "E"))
+                if (clsDefine.Export2Fail(mFailTable, sDefaultName, mColumn, "E"))
                 {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
 

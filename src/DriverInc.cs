@@ -524,8 +524,7 @@ namespace Client.Driver
                 fileName = saveFile.FileName;
                 
                 Application.DoEvents();
-                string[] strColumn = mColumn;
-                if (clsDefine.Export2Fail(mFailTable, fileName, strColumn, "E"))
+                if (clsDefine.Export2Fail(mFailTable, fileName, mColumn, "E"))
                 {
                     MessageBox.Show("저장되었습니다.", "실패파일저장");
                     this.Dispose();

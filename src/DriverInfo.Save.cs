@@ -1012,8 +1012,8 @@ namespace Client.Driver
                                     // The service code is always 10001 here, whatever services
                                     // were checked on the form.
                                     pData.AppendFormat("pService,string,{0}|", "10001");
-                                    pData.AppendFormat("pBranchId,string,{0}|", dr[1].ToString().Split('|')[0].Split('@')[i].ToString());
-                                    pData.AppendFormat("pWarningDate,string,{0}|", dr[1].ToString().Split('|')[1].Split('@')[i].ToString());
+                                    pData.AppendFormat("pBranchId,string,{0}|", dr[1].ToString().Split('|')[0].Split('@')[i]);
+                                    pData.AppendFormat("pWarningDate,string,{0}|", dr[1].ToString().Split('|')[1].Split('@')[i]);
 
                                     // These inserts go to the allocation database, not to the
                                     // database the warnings were read from. Each call is separate,
@@ -1029,9 +1029,9 @@ namespace Client.Driver
                                     pData = new System.Text.StringBuilder("");
                                     pData.AppendFormat("pService,string,{0}|", "10001");
                                     pData.AppendFormat("pBadguy,string,{0}|", dr[0].ToString());
-                                    pData.AppendFormat("pCustSeq,string,{0}|", dr[2].ToString().Split('|')[0].Split('@')[i].ToString());
-                                    pData.AppendFormat("pBranchId,string,{0}|", dr[2].ToString().Split('|')[1].Split('@')[i].ToString());
-                                    pData.AppendFormat("pWarningDate,string,{0}|", dr[2].ToString().Split('|')[2].Split('@')[i].ToString());
+                                    pData.AppendFormat("pCustSeq,string,{0}|", dr[2].ToString().Split('|')[0].Split('@')[i]);
+                                    pData.AppendFormat("pBranchId,string,{0}|", dr[2].ToString().Split('|')[1].Split('@')[i]);
+                                    pData.AppendFormat("pWarningDate,string,{0}|", dr[2].ToString().Split('|')[2].Split('@')[i]);
 
                                     pBiz.Driver_MyTx_String("sp_cus_insertBadDriver", clsComn.GetDbAllocName(mArea), pData.ToString());
 

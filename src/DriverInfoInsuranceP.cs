@@ -631,13 +631,11 @@ namespace Client.Driver
 			, string pInsuranceEndDate
 			, string pInsuranceFee)
 		{
-			DriverInfo DF = this.ParentForm as DriverInfo;
-
 
             // The value is matched against the bound list's "value" member. No match leaves
             // SelectedIndex at -1, which the check below turns into the first entry. SetInfoClear
             // must bind the list first, because setting index 0 on an empty list throws.
-            insurance.SelectedValue = pInsurance.Clone();   
+            insurance.SelectedValue = pInsurance;   
 		    
 			insuranceNum.Text = pInsuranceNum;
 			insuranceStartDate.Text = pInsuranceStartDate;
@@ -839,10 +837,8 @@ namespace Client.Driver
 			, string pConSignYN
 			, string pSimgIncYN)
 		{
-			DriverInfo DF = this.ParentForm as DriverInfo;
 
-
-			conInsurance.SelectedValue = pConInsurance.Clone();
+			conInsurance.SelectedValue = pConInsurance;
 			conInsuranceNum.Text = pConInsuranceNum;
 			conInsuranceStartDate.Text = pConInsuranceStartDate;
 			conInsuranceEndDate.Text = pConInsuranceEndDate;

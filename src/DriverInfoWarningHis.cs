@@ -85,7 +85,6 @@ namespace Client.Driver
         }
         public void bw_SA_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker;
             if (thread_mode == mFnInfo.mFnSearch)
             {
                 try

@@ -200,7 +200,6 @@ namespace Client.Driver
              * 004 - 지국 (B)
              * */
 
-            BackgroundWorker worker = sender as BackgroundWorker;
             if (this.thread_mode == this.mFnInfo.mFnSearch)
             {
                 // With no region, city, head or branch selected, no query runs and moListDriver
@@ -241,8 +240,6 @@ namespace Client.Driver
                     // mSql keeps a readable form of the procedure call with the same arguments.
                     // btnDown_Click passes it to SaveMenuAuth, so a download is only possible
                     // after a search has reached this point.
-                    mSql = new System.Text.StringBuilder("");
-
                     mSql = new System.Text.StringBuilder("");
                     mSql.AppendFormat("sp_drv_selectCustBizDriver '{0}','{1}','{2}','{3}','{4}','{5}'",
                         mSearchArea, mSearchCity, mSearchHead, mSearchBranch, mUserInfo.mBranchID, mUserInfo.mUnionID);
@@ -876,11 +873,10 @@ namespace Client.Driver
 
         private ToolStripMenuItem[] GetMenuItem(String mode)
         {
-            ToolStripMenuItem[] driverMenuM = new ToolStripMenuItem[2] {
+            return new ToolStripMenuItem[2] {
                         new ToolStripMenuItem("기사취소내역삭제")
                         ,new ToolStripMenuItem("열복사(클릭후붙여넣기)")
                     };
-            return driverMenuM;
         }
 
         private void listDriver_MouseClick(object sender, MouseEventArgs e)
@@ -969,7 +965,6 @@ namespace Client.Driver
             // name. Their form depends on the current culture's date format.
             string tSaveFileName = initialPath + strFileName + DateTime.Now.Date.ToString().Substring(0, 10) + ".csv";
 
-            SaveFileDialog fileDlg = new SaveFileDialog();
             saveFile.Filter = "MS CSV(*.csv)|*.csv|All Files(*.*)|*.*";
             saveFile.InitialDirectory = initialPath;
             saveFile.FileName = tSaveFileName;
@@ -1008,8 +1003,7 @@ namespace Client.Driver
         private System.Data.DataTable GetSelectData()
         {
             
-            DataTable mDt = new DataTable();
-            mDt = null;
+            DataTable mDt = null;
 
             if (listDriver.Items.Count > 0)
             {

@@ -231,7 +231,6 @@ namespace Client.Driver
         /// <param name="e"></param>
         public void bw_SA_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            System.ComponentModel.BackgroundWorker worker = sender as System.ComponentModel.BackgroundWorker;
 
             // This runs on the worker thread. Only the bulk mode does any work here.
             if (this.thread_mode == mFnInfo.mFnBulk)
@@ -446,7 +445,6 @@ namespace Client.Driver
             string sfileName = savePath + this.mUserInfo.mUserID + "_fail_SimgInc+" + System.DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".xls";
 
             // 파일 다이얼 로그로 변경
-            System.Windows.Forms.SaveFileDialog sSaveFileDialog = new System.Windows.Forms.SaveFileDialog();
             saveFile.Filter = "MS Excel(*.xls)|*.xls|All Files(*.*)|*.*";
             saveFile.InitialDirectory = savePath;
             saveFile.FileName = sfileName;
@@ -460,11 +458,7 @@ namespace Client.Driver
                 // runs.
                 System.Windows.Forms.Application.DoEvents();
 
-                string[] resultColumns;
-
-                resultColumns = mColumn;
-
-                if (Client.Driver.Common.clsDefine.Export2Fail(mFailTable, sfileName, resultColumns, "E"))
+                if (Client.Driver.Common.clsDefine.Export2Fail(mFailTable, sfileName, mColumn, "E"))
                 {
                     System.Windows.Forms.MessageBox.Show("저장되었습니다.", "실패파일저장");
 

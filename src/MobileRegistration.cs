@@ -64,7 +64,7 @@ namespace Client.Driver
             bw_driver.WorkerReportsProgress = true;
 
             //날짜
-            searchStartDay1.Text = DateTime.Now.Date.AddMonths((System.Convert.ToInt32(-1))).ToShortDateString();
+            searchStartDay1.Text = DateTime.Now.Date.AddMonths(-1).ToShortDateString();
             searchEndDay1.Text = DateTime.Now.Date.ToShortDateString();
             searchFlag1.DataSource = Client.Driver.Common.clsDefine.GetDay("신청일", "W");
             searchFlag1.DisplayMember = "LName";
@@ -142,7 +142,6 @@ namespace Client.Driver
         /// </summary>
         private void bw_SA_DoWork(object sender, DoWorkEventArgs e)
         {
-            BackgroundWorker worker = sender as BackgroundWorker; 
             // This runs on the worker thread. It only fills moListDriver, and the list view itself
             // is built in RunWorkerCompleted on the UI thread.
             if (thread_mode == mFnInfo.mFnSearch)//검색
@@ -455,7 +454,6 @@ namespace Client.Driver
             msListDriver.Clear();
             ListViewItem lwi = new ListViewItem();
             string searchText = searchName.Text.Trim();
-            string str2 = searchPcsNum.Text.Trim();
             int idColumn = listDriver.Columns["driverId"].DisplayIndex;//기사ID
             int nameColumn = listDriver.Columns["기사명"].DisplayIndex;//기사명
             int numColumn = listDriver.Columns["사번"].DisplayIndex;//사번
@@ -848,8 +846,7 @@ namespace Client.Driver
         /// <returns></returns>
         private ToolStripMenuItem[] GetMenuItem(string mode)
         {
-            ToolStripMenuItem[] item = new ToolStripMenuItem[] { new ToolStripMenuItem("기사등록"), new ToolStripMenuItem("열복사(클릭후붙여넣기)") };
-            return item;
+            return new ToolStripMenuItem[] { new ToolStripMenuItem("기사등록"), new ToolStripMenuItem("열복사(클릭후붙여넣기)") };
         }
 
         private void listDriver_MouseClick(object sender, MouseEventArgs e)
@@ -1092,8 +1089,7 @@ namespace Client.Driver
         {
             // The result is null when the list has no items, so callers must guard against null
             // before reading its rows.
-            DataTable dTable = new DataTable();
-            dTable = null;
+            DataTable dTable = null;
 
             if (listDriver.Items.Count > 0)
             {
@@ -1173,8 +1169,6 @@ namespace Client.Driver
             }
 
 
-            DataTable dTable = new DataTable();
-            dTable = mDataTable.Clone();
             StringBuilder sMessage = null;
             sMessage = new StringBuilder("");
 

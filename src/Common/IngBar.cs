@@ -68,14 +68,14 @@ namespace Client.Driver.Common
 
             if (goingUp)
             {
-                if (Convert.ToInt16(proBar.Value + 3) > 100)
+                if (proBar.Value + 3 > 100)
                     proBar.Value = 100;
                 else
                     proBar.Value += 3;
             }
             else
             {
-                if (Convert.ToInt16(proBar.Value - 3) < 0)
+                if (proBar.Value - 3 < 0)
                     proBar.Value = 0;
                 else
                     proBar.Value -= 3;

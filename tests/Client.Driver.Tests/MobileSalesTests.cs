@@ -233,7 +233,7 @@ namespace Client.Driver.Tests
         [Fact]
         public void SalesSearchNeedsARegion()
         {
-            DriverSales sales = Tab<DriverSales>();
+            Tab<DriverSales>();
             Search();
             Assert.Equal(new[] { "고객일", "고객이" }, Rows.Items.Cast<ListViewItem>().Select(i => i.SubItems[6].Text));
             Assert.StartsWith("총 2 명", Info);
@@ -274,7 +274,7 @@ namespace Client.Driver.Tests
         [Fact]
         public void SalesCsvDownloadsAfterTheSmsCode()
         {
-            DriverSales sales = Tab<DriverSales>();
+            Tab<DriverSales>();
             Assert.Equal(new[] { "엑셀다운을 할 데이터가 없습니다" }, Ui.Answer(mTab, "btnDown"));
             Search();
             Ui.Raise(Rows, "OnColumnClick", new ColumnClickEventArgs(9));
