@@ -380,8 +380,8 @@ namespace Client.Driver
 
         private void searchValue_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Enter (character 13) runs the same search, including its empty-keyword check.
-            if (e.KeyChar == 13) btnSearch_Click(null, null);
+            // Enter runs the same search, including its empty-keyword check.
+            if (e.KeyChar == (char)Keys.Enter) btnSearch_Click(null, null);
         }
     }
 }

@@ -523,9 +523,9 @@ namespace Client.Driver
         //
         private void payCash_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, Backspace (8) and Enter (13) are accepted. Pasted text is not filtered
+            // Only digits, Backspace and Enter are accepted. Pasted text is not filtered
             // here.
-            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)13) e.Handled = true;
+            if (!char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter) e.Handled = true;
         }
 
         // 대상지사

@@ -275,9 +275,9 @@ namespace Client.Driver
         }
         private void payCash_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits, backspace (8) and enter (13) are accepted from the keyboard; pasted
+            // Only digits, backspace and enter are accepted from the keyboard; pasted
             // text is not filtered here, which is why the sum routine catches conversion failures.
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)13)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter)
             {
                 e.Handled = true;
             }

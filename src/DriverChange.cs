@@ -77,7 +77,7 @@ namespace Client.Driver
                 objParameter.AppendFormat("result,string,{0}|", "");
                 // The backend returns an empty string on success and a message on failure. The
                 // history is refreshed only on success.
-                string result = biz.Driver_Tx_String("sp_drv_saveDriverChange", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 0x52, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+                string result = biz.Driver_Tx_String("sp_drv_saveDriverChange", Common.clsComn.GetDbName(this.mArea), objParameter.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
                 if (result != "")
                 {
                     MessageBox.Show(result, "상태변경");

@@ -120,10 +120,9 @@ namespace Client.Driver
                         i++;
                         driverIdsb.AppendFormat("{0}@", dr["driverId"].ToString());
 
-                        // Same test as i == 1000. Drivers go out in batches of 1000, so 2500
-                        // selected rows make three calls of 1000, 1000 and 500, each carrying the
-                        // same four insurance fields.
-                        if (i.ToString() == "1000")
+                        // Drivers go out in batches of 1000, so 2500 selected rows make three
+                        // calls of 1000, 1000 and 500, each carrying the same four insurance fields.
+                        if (i == 1000)
                         {
                             // Each parameter is "name,string,value|", and the ids inside it are
                             // '@'-terminated, as in "driverIds,string,a@b@|".

@@ -183,35 +183,35 @@ namespace Client.Driver {
 		}
 
 		private void pcsNum_KeyPress(object sender, KeyPressEventArgs e) {
-			// Lets through digits, '-' and the control codes 8 (backspace), 3 (Ctrl+C) and 22
+			// Lets through digits, '-', backspace and the control codes 3 (Ctrl+C) and 22
 			// (Ctrl+V), so copy and paste still work while other keys are blocked.
-			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 3 && e.KeyChar != 22 && e.KeyChar != '-') {
+			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != 3 && e.KeyChar != 22 && e.KeyChar != '-') {
 				e.Handled = true;
 			}
 		}
 
 		private void handPhone_KeyPress(object sender, KeyPressEventArgs e) {
-			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 3 && e.KeyChar != 22 && e.KeyChar != '-') {
+			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != 3 && e.KeyChar != 22 && e.KeyChar != '-') {
 				e.Handled = true;
 			}
 		}
 
 		private void realAccount_KeyPress(object sender, KeyPressEventArgs e) {
 			// The same as the phone filter, except that '-' is not allowed in account numbers.
-			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8 && e.KeyChar != 3 && e.KeyChar != 22) {
+			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != 3 && e.KeyChar != 22) {
 				e.Handled = true;
 			}
 		}
 
 		private void point_KeyPress(object sender, KeyPressEventArgs e) {
 			// Only digits and backspace get through, so copy and paste shortcuts are blocked here.
-			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8) {
+			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back) {
 				e.Handled = true;
 			}
 		}
 
 		private void driverSeq_KeyPress(object sender, KeyPressEventArgs e) {
-			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8) {
+			if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back) {
 				e.Handled = true;
 			}
 		}

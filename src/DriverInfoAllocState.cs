@@ -155,7 +155,7 @@ namespace Client.Driver
         private void maxCompleteOrderCnt_KeyPress(object sender, KeyPressEventArgs e)
         {
             //숫자와 Backspace키, Enter키만 입력받습니다
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)13)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter)
             {
                 e.Handled = true;
             }
@@ -164,7 +164,7 @@ namespace Client.Driver
         private void maxAlloc_KeyPress(object sender, KeyPressEventArgs e)
         {
             //숫자와 Backspace키, Enter키만 입력받습니다
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)13)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter)
             {
                 e.Handled = true;
             }
@@ -173,7 +173,7 @@ namespace Client.Driver
         private void homeRadius_KeyPress(object sender, KeyPressEventArgs e)
         {
             //숫자와 Backspace키, Enter키만 입력받습니다
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)8 && e.KeyChar != (char)13)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back && e.KeyChar != (char)Keys.Enter)
             {
                 e.Handled = true;
             }

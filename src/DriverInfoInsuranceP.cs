@@ -1357,9 +1357,9 @@ namespace Client.Driver
         /// </summary>
         private void insuranceFee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only number characters and backspace (8) pass. Pasted text is not filtered, so the
+            // Only number characters and backspace pass. Pasted text is not filtered, so the
             // fee may still contain other characters.
-            if(!Char.IsNumber(e.KeyChar) && e.KeyChar!=8)
+            if(!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -1370,7 +1370,7 @@ namespace Client.Driver
         /// </summary>
         private void conInsuranceFee_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != 8)
+            if (!Char.IsNumber(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
