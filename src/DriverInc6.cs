@@ -345,8 +345,8 @@ namespace Client.Driver
 			// An unchecked box gives "". A picker whose date is 1999-01-01 also gives "".
 			// Otherwise the date is given as yyyyMMdd, so 2011-08-02 becomes "20110802"
 			// whatever the short-date format.
-			mInsuranceStartDate  = (insuranceStartYN.Checked.Equals(true))?insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
-			mInsuranceEndDate    = (insuranceEndYN.Checked.Equals(true))?insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
+			mInsuranceStartDate  = (insuranceStartYN.Checked)?insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
+			mInsuranceEndDate    = (insuranceEndYN.Checked)?insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", ""):"";
 		}
 
 		#endregion

@@ -304,9 +304,9 @@ namespace Client.Driver
         {
             mInsurance = insurance.SelectedValue.ToString();
             mInsuranceNum = insuranceNum.Text;
-            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ?
+            mInsuranceStartDate = insuranceStartYN.Checked ?
                                 insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
-            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ?
+            mInsuranceEndDate = insuranceEndYN.Checked ?
                                 insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
         }
 

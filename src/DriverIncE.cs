@@ -80,9 +80,9 @@ namespace Client.Driver
 				mInsuranceNum = insuranceNum.Text;
 				// An unchecked box yields "" so the start date is left blank. A checked one gives the
 				// picker's date as yyyyMMdd, turning 2011-08-02 into "20110802"; 1999-01-01 gives "".
-				mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+				mInsuranceStartDate = insuranceStartYN.Checked ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
 				// The end date follows the same rule, keyed on insuranceEndYN.
-				mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+				mInsuranceEndDate = insuranceEndYN.Checked ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
 		}
 
 		private void insuranceStartYN_CheckedChanged(object sender, System.EventArgs e)

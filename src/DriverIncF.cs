@@ -92,8 +92,8 @@ namespace Client.Driver
             // Only checked dates are returned; an unchecked box yields "". The picker's date is given
             // as yyyyMMdd, so 2011-08-02 becomes "20110802" whatever the culture, and the date
             // 1999-01-01 becomes "".
-            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
-            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : ""; 
+            mInsuranceStartDate = insuranceStartYN.Checked ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+            mInsuranceEndDate = insuranceEndYN.Checked ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : ""; 
 		}
 
 		private void insuranceStartYN_CheckedChanged(object sender, System.EventArgs e)

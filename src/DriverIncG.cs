@@ -72,8 +72,8 @@ namespace Client.Driver
             mInsuranceNum = insuranceNum.Text;
             // A date is sent only when its checkbox is ticked, otherwise an empty string. The date
             // is given as yyyyMMdd, so 2011-08-02 becomes "20110802"; 1999-01-01 gives "".
-            mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
-            mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : ""; 
+            mInsuranceStartDate = insuranceStartYN.Checked ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+            mInsuranceEndDate = insuranceEndYN.Checked ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : ""; 
         }
 
         private void insuranceStartYN_CheckedChanged(object sender, EventArgs e)

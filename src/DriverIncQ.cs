@@ -85,8 +85,8 @@ namespace Client.Driver {
 			mInsuranceNum = insuranceNum.Text;
 			// An unchecked date becomes an empty string. A checked date is given as yyyyMMdd, so
 			// 2011-08-02 becomes "20110802" whatever the short date format; 1999-01-01 gives "".
-			mInsuranceStartDate = insuranceStartYN.Checked.Equals(true) ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
-			mInsuranceEndDate = insuranceEndYN.Checked.Equals(true) ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+			mInsuranceStartDate = insuranceStartYN.Checked ? insuranceStartDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
+			mInsuranceEndDate = insuranceEndYN.Checked ? insuranceEndDate.Value.ToString("yyyyMMdd").Replace("19990101", "") : "";
 		}
 
 		private void insuranceStartYN_CheckedChanged(object sender, EventArgs e) {
