@@ -10,7 +10,7 @@ using Client.Driver.Common;
 
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
-using Word = Microsoft.Office.Interop.Excel;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Client.Driver
 {

@@ -315,7 +315,7 @@ namespace Client.Driver
 			this.shuttleEndDate.Text = pShuttleEndDate;
 			this.shuttleCarNum.Text = pShuttleCarNum;
 			this.shuttleCarName.Text = pShuttleCarName;
-			// The summary is built before the empty check, so line 313 can overwrite it. For
+			// The summary is built before the empty check, so that check can overwrite it. For
 			// example, "2011-06-01" and "" first gives "2011-06-01~", then the unused text.
 			this.kshuttleInfo.Text = pShuttleStartDate + "~" + pShuttleEndDate;
 			if (pShuttleStartDate == "" || pShuttleEndDate == "")

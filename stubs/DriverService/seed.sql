@@ -60,7 +60,7 @@ INSERT INTO driverPenalty (driverId, branchId, orderNum, penaltyWhy, penaltyMinu
 INSERT INTO driverOutCash (driverId, branchId, orderNum, outCash, insertDate) VALUES ('D0001','B011','O20002',3000,datetime('now','localtime','-2 days'));
 INSERT INTO badDriver VALUES ('D0004','10001','B011','2023-09-01'), ('D0004','10001','B021','2023-10-01');
 INSERT INTO custBadDriver VALUES ('D0004','10001','C100','B011','2023-09-02');
--- Issue 4: the licence authority's records, post codes, a second registration of 김기사, photos, accounts, calls, limits, records.
+-- The licence authority's records, post codes, a second registration of 김기사, photos, accounts, calls, limits, records.
 INSERT INTO licenseAuthority VALUES ('110112345601','김기사','8001011234560','27902'), ('110223456702','이운전','8505051234562','27905'),
     ('110334567803','박대리','9009092234563','27902'), ('110445678904','최탁송','7503031234566','27904');
 INSERT INTO postNum VALUES ('06236','서울','강남구','역삼동'), ('06164','서울','강남구','삼성동'), ('06018','서울','강남구','신사동'),
@@ -79,7 +79,7 @@ INSERT INTO driverWarning (driverId, warningType, warningReason, memo, warningDa
     ('D0001','등록','고객불만','배차 후 연락두절','2025-01-20','B011','admin','2025-01-10 10:00:00'),
     ('D0001','해제','고객불만','','','B011','admin','2025-01-20 09:00:00');
 INSERT INTO driverRecord (driverId, memo, insertId, insertDate) VALUES ('D0001','입사 교육 이수','admin','2024-01-03 09:00:00');
--- Issue 6: 박대리 has a terminal too, so per-trip insurance passes two drivers.
+-- 박대리 has a terminal too, so per-trip insurance passes two drivers.
 UPDATE drivers SET pcsNum = '01012340003' WHERE driverId = 'D0003';
 -- Mobile sign-ups: insurance types (290) and sign-up statuses (289); the first row of each is the "all" filter.
 INSERT INTO code VALUES ('290','','전체',0), ('290','29001','모두신청',1), ('290','29002','건별대리',2), ('290','29003','건별탁송',3),
@@ -93,7 +93,7 @@ INSERT INTO mobileReg (branchId, driverName, socialNo, pcsNum, licenseType, lice
     ('B021','마신청','840404-1234565','01055550005','1종보통','11-09-555555-05','N','전업','29002','28902','','','','','',datetime('now','localtime','-40 days'));
 INSERT INTO custUsage VALUES ('C0001','고객일','개인','D0001','2025-11-02',12,'2025-11-03','2026-07-20'), ('C0002','고객이','법인','D0001','2026-02-10',3,'2026-02-11','2026-06-30'),
     ('C0003','고객삼','개인','D0003','2026-04-01',0,'',''), ('C0004','고객사','개인','D0004','2026-03-05',5,'2026-03-06','2026-05-01');
--- Issue 3: a driver of its own for DriverInfo's tests (수원지사, away from the drivers other lists and dialogs change), with quick service.
+-- A driver of its own for DriverInfo's tests (수원지사, away from the drivers other lists and dialogs change), with quick service.
 INSERT INTO branchService VALUES ('B031','10002');
 INSERT INTO drivers (driverId, areaCode, cityCode, headId, branchId, driverNum, driverSeq, driverName, socialNo1, socialNo2, handPhone, pcsNum,
     driverOpenType, licenseType, licenseNum, joinDate, driverCash, outCash, point, driverGrade, driverGroup, driverPart, licenseStick, memo, insuranceFee) VALUES

@@ -17,7 +17,7 @@ namespace Client.Driver.Tests
     public class DriverInfoDialogTests : IDisposable
     {
         DriverMain mMain;
-        readonly string mDir = Path.Combine(Path.GetTempPath(), "i4-" + Guid.NewGuid().ToString("N"));
+        readonly string mDir = Path.Combine(Path.GetTempPath(), "driverinfo-" + Guid.NewGuid().ToString("N"));
 
         public DriverInfoDialogTests() { Directory.CreateDirectory(mDir); }
 

@@ -200,7 +200,7 @@ namespace Client.Driver.Tests
             main.initClose();
         }
 
-        // Rules the jobs rest on: a save or copy refused, with the form kept open and nothing written.
+        // Refusals and locks: a save or copy refused with the form kept open and nothing written, an insurer that cannot be changed.
 
         [Fact]
         public void SavesAreRefusedWithTheirMessage()
