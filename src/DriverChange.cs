@@ -137,7 +137,7 @@ namespace Client.Driver
         {
             // Stores the height so the next open can restore it. Form width is fixed by the
             // minimum and maximum size.
-            Settings.Default.UOpenWin = base.Height.ToString();
+            Settings.Default.UOpenWin = this.Height.ToString();
             Settings.Default.Save();
             // The form disposes itself once closed, so an instance cannot be shown again after
             // closing.
@@ -153,18 +153,18 @@ namespace Client.Driver
             // The stored value must parse as an integer.
             if (Settings.Default.UOpenWin != "")
             {
-                base.Size = new Size(690, Convert.ToInt32(Settings.Default.UOpenWin));
+                this.Size = new Size(690, Convert.ToInt32(Settings.Default.UOpenWin));
             }
             // 104 pixels are reserved for the status group box and the window chrome. For example,
             // a height of 400 gives the history grid 296.
-            this.uDriverOpenType.GetSize(base.Height - 104);
+            this.uDriverOpenType.GetSize(this.Height - 104);
             this.SetDriverInfo();
         }
 
         private void DriverChange_Resize(object sender, EventArgs e)
         {
-            this.uDriverOpenType.Size = new Size(690, base.Height - 104);
-            this.uDriverOpenType.GetSize(base.Height - 104);
+            this.uDriverOpenType.Size = new Size(690, this.Height - 104);
+            this.uDriverOpenType.GetSize(this.Height - 104);
         }
 
         public void SaveDriverData(Common.clsInfo.UserInfo pUserInfo, DriverData1 pClass1, DriverData3 pClass3)

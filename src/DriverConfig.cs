@@ -128,7 +128,7 @@ namespace Client.Driver
 			this.groupBox1.SuspendLayout();
 			this.panel1.SuspendLayout();
 			this.pn1.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.groupBox1.Controls.Add(this.panel1);
 			this.groupBox1.Controls.Add(this.pn1);
 			this.groupBox1.ForeColor = System.Drawing.SystemColors.GradientActiveCaption;
@@ -233,30 +233,30 @@ namespace Client.Driver
 			this.btnReg.Text = "적용";
 			this.btnReg.UseVisualStyleBackColor = true;
 			this.btnReg.Click += new System.EventHandler(this.btnReg_Click);
-			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 12f);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 12f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			base.ClientSize = new System.Drawing.Size(369, 167);
-			base.Controls.Add(this.btnReg);
-			base.Controls.Add(this.groupBox1);
-			base.DoubleBuffered = true;
+			this.ClientSize = new System.Drawing.Size(369, 167);
+			this.Controls.Add(this.btnReg);
+			this.Controls.Add(this.groupBox1);
+			this.DoubleBuffered = true;
 			this.ForeColor = System.Drawing.SystemColors.ControlText;
-			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "DriverConfig";
-			base.ShowIcon = false;
-			base.ShowInTaskbar = false;
-			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "DriverConfig";
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "설정";
-			base.Load += new System.EventHandler(DriverConfig_Load);
-			base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(DriverConfig_FormClosed);
+			this.Load += new System.EventHandler(DriverConfig_Load);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(DriverConfig_FormClosed);
 			this.groupBox1.ResumeLayout(false);
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();
 			this.pn1.ResumeLayout(false);
 			this.pn1.PerformLayout();
-			base.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 	}
 }

@@ -99,7 +99,7 @@ namespace Client.Driver
 			this.shuttleEndDate = new System.Windows.Forms.DateTimePicker();
 			this.pnShuttleK.SuspendLayout();
 			this.pnShuttleO.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.label2.BackColor = System.Drawing.Color.Azure;
 			this.label2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.label2.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -271,25 +271,25 @@ namespace Client.Driver
 			this.shuttleEndDate.Size = new System.Drawing.Size(95, 21);
 			this.shuttleEndDate.TabIndex = 397;
 			this.shuttleEndDate.Value = new System.DateTime(2011, 6, 10, 0, 0, 0, 0);
-			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 12f);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			base.Controls.Add(this.pnShuttleO);
-			base.Controls.Add(this.maxCompleteOrderCnt);
-			base.Controls.Add(this.homeRadius);
-			base.Controls.Add(this.label2);
-			base.Controls.Add(this.maxAlloc);
-			base.Controls.Add(this.label1);
-			base.Controls.Add(this.label30);
-			base.Controls.Add(this.pnShuttleK);
-			base.DoubleBuffered = true;
-			base.Name = "DriverInfoAlloc";
-			base.Size = new System.Drawing.Size(691, 83);
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 12f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.pnShuttleO);
+			this.Controls.Add(this.maxCompleteOrderCnt);
+			this.Controls.Add(this.homeRadius);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.maxAlloc);
+			this.Controls.Add(this.label1);
+			this.Controls.Add(this.label30);
+			this.Controls.Add(this.pnShuttleK);
+			this.DoubleBuffered = true;
+			this.Name = "DriverInfoAlloc";
+			this.Size = new System.Drawing.Size(691, 83);
 			this.pnShuttleK.ResumeLayout(false);
 			this.pnShuttleK.PerformLayout();
 			this.pnShuttleO.ResumeLayout(false);
 			this.pnShuttleO.PerformLayout();
-			base.ResumeLayout(false);
-			base.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
 		}
 
 		public DriverInfoAlloc()

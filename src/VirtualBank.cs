@@ -53,9 +53,9 @@ namespace Client.Driver
 		
 		public VirtualBank()
 		{
-			base.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
-			base.SetStyle(ControlStyles.UserPaint, true);
-			base.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
+			this.SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+			this.SetStyle(ControlStyles.UserPaint, true);
+			this.SetStyle(ControlStyles.AllPaintingInWmPaint, true);
 			this.InitializeComponent();
 		}
 		
@@ -214,7 +214,7 @@ namespace Client.Driver
 			        this.mDriverInfo.SetDriverInfo();
 			    }
 			    // Close (FormClosed disposes): Mono leaves the owner disabled when a modal dialog is disposed directly.
-			    base.Close();
+			    this.Close();
 			}
 		}
 		
@@ -274,7 +274,7 @@ namespace Client.Driver
 				    {
 				        this.mDriverInfo.SetDriverInfo();
 				    }
-				    base.Close();
+				    this.Close();
 				}
 			}
 		}
@@ -307,7 +307,7 @@ namespace Client.Driver
 			this.btnAdd = new PulseButton.PulseButton();
 			this.imgHeight = new System.Windows.Forms.ImageList(this.components);
 			this.groupBox1.SuspendLayout();
-			base.SuspendLayout();
+			this.SuspendLayout();
 			this.groupBox1.Controls.Add(this.account);
 			this.groupBox1.Controls.Add(this.label17);
 			this.groupBox1.Controls.Add(this.bank);
@@ -424,27 +424,27 @@ namespace Client.Driver
 			this.imgHeight.ImageStream = ((System.Windows.Forms.ImageListStreamer)resources.GetObject("imgHeight.ImageStream"));
 			this.imgHeight.TransparentColor = System.Drawing.Color.Transparent;
 			this.imgHeight.Images.SetKeyName(0, "imgHeight.JPG");
-			base.AutoScaleDimensions = new System.Drawing.SizeF(7f, 12f);
-			base.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.AutoScaleDimensions = new System.Drawing.SizeF(7f, 12f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.BackColor = System.Drawing.SystemColors.ControlLightLight;
-			base.ClientSize = new System.Drawing.Size(310, 208);
-			base.Controls.Add(this.btnAdd);
-			base.Controls.Add(this.listData);
-			base.Controls.Add(this.btnEdit);
-			base.Controls.Add(this.groupBox1);
-			base.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "VirtualBank";
-			base.ShowIcon = false;
-			base.ShowInTaskbar = false;
-			base.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.ClientSize = new System.Drawing.Size(310, 208);
+			this.Controls.Add(this.btnAdd);
+			this.Controls.Add(this.listData);
+			this.Controls.Add(this.btnEdit);
+			this.Controls.Add(this.groupBox1);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "VirtualBank";
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "가상계좌변경";
-			base.Load += new System.EventHandler(this.VirtualBank_Load);
-			base.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.VirtualBank_FormClosed);
+			this.Load += new System.EventHandler(this.VirtualBank_Load);
+			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.VirtualBank_FormClosed);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
-			base.ResumeLayout(false);
+			this.ResumeLayout(false);
 		}
 	}
 }
