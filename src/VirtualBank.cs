@@ -79,8 +79,8 @@ namespace Client.Driver
 		{
 			StringBuilder stringBuilder = new StringBuilder("");
 			stringBuilder.AppendFormat("driverId,string,{0}|", this.mDriverId);
-		    CS_Driver_Biz cs_Driver_Biz = new CS_Driver_Biz();
-            DataSet dataSet = cs_Driver_Biz.Driver_NTx_DataSet("sp_drv_selectVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+		    CS_Driver_Biz biz = new CS_Driver_Biz();
+            DataSet dataSet = biz.Driver_NTx_DataSet("sp_drv_selectVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			// Each kept row becomes a list item whose text is CD, with bankName and accountNo as
 			// subitems 1 and 2; the edit prompt and the oldAccount parameter read those subitem
 			// indices, so this order must hold.
@@ -128,7 +128,7 @@ namespace Client.Driver
 				MessageBox.Show("선택된 은행이 없습니다", "계좌생성");
 				return;
 			}
-            CS_Driver_Biz cs_Driver_Biz = new CS_Driver_Biz();
+            CS_Driver_Biz biz = new CS_Driver_Biz();
 			StringBuilder stringBuilder = new StringBuilder("");
 			stringBuilder.AppendFormat("mode,string,{0}|", "CHECK");
 			stringBuilder.AppendFormat("areaCode,string,{0}|", this.mArea);
@@ -142,11 +142,11 @@ namespace Client.Driver
 		    // mCity, uses the plain one. The same split appears in add and edit.
 		    if (this.mCity != "J00015")
 			{
-			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 			else
 			{
-			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 		    // The reply is read as "flag|value": "O|<account>" fills the new account box, anything
 		    // else shows the part after the first '|' as the message. A reply with no '|' throws
@@ -177,7 +177,7 @@ namespace Client.Driver
 				return;
 			}
 
-            CS_Driver_Biz cs_Driver_Biz = new CS_Driver_Biz();
+            CS_Driver_Biz biz = new CS_Driver_Biz();
 			StringBuilder stringBuilder = new StringBuilder("");
 			stringBuilder.AppendFormat("mode,string,{0}|", "INSERT");
 			stringBuilder.AppendFormat("areaCode,string,{0}|", this.mArea);
@@ -189,11 +189,11 @@ namespace Client.Driver
 		    string result;
 		    if (this.mCity != "J00015")
 			{
-			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 			else
 			{
-			    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+			    result = biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 			}
 		    // Unlike generation, insert and update count only an empty reply as success; any
 		    // non-empty reply is shown as an error using the text after its first '|'.
@@ -240,7 +240,7 @@ namespace Client.Driver
             DialogResult dialogResult = MessageBox.Show("기사님의 계좌(" + this.listData.Items[selectedIndex].SubItems[1].Text + "-" + this.listData.Items[selectedIndex].SubItems[2].Text + ")를 변경하면, 기존 계좌에 대한 정보를 확인하기에 어려움이 있습니다\n그래도 계좌변경하시겠습니까?", "계좌변경", MessageBoxButtons.YesNo);
 			if (dialogResult == DialogResult.Yes)
 			{
-                CS_Driver_Biz cs_Driver_Biz = new CS_Driver_Biz();
+                CS_Driver_Biz biz = new CS_Driver_Biz();
 				StringBuilder stringBuilder = new StringBuilder("");
 				stringBuilder.AppendFormat("mode,string,{0}|", "UPDATE");
 				stringBuilder.AppendFormat("areaCode,string,{0}|", this.mArea);
@@ -254,11 +254,11 @@ namespace Client.Driver
 			    string result;
 			    if (this.mCity != "J00015")
 				{
-				    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+				    result = biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccount", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 				}
 				else
 				{
-				    result = cs_Driver_Biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
+				    result = biz.Driver_Tx_String("sp_drv_updateDriverVirtualAccountInc", "INT_Main", stringBuilder.ToString(), 82, this.mUserInfo.mBranchID, this.mUserInfo.mUserID);
 				}
 			    if (result != "")
 				{
